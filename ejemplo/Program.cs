@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using Common;
+
+namespace Ejemplo
+{
+    /// <summary>
+    /// The shell's part: Ejemplo.exe &lt;Nombre&gt; [args] opens a plain MDI host window and shows the named
+    /// screen as its MDI child, or runs the named generator with its arguments.
+    /// </summary>
+    public static class Program
+    {
+        [STAThread]
+        public static int Main(string[] args)
+        {
+            var datos = Datos.DesdeConfiguracion(out var conexion);
+            var trabajos = Trabajos(datos, conexion);
+            if (args.Length == 0 || !trabajos.ContainsKey(args[0]))
+            {
+                Console.WriteLine("Uso: Ejemplo.exe <Nombre> [args]. Nombres: " + string.Join(", ", trabajos.Keys));
+                return 1;
+            }
+            Application.EnableVisualStyles();
+            var host = new Form { IsMdiContainer = true, Text = "MdlPolizasReportes", WindowState = FormWindowState.Maximized };
+            host.Shown += (s, e) =>
+            {
+                var pantalla = trabajos[args[0]](args.Skip(1).ToArray());
+                if (pantalla != null)
+                {
+                    pantalla.MdiParent = host;
+                    pantalla.Show();
+                }
+                else if (Application.OpenForms.Count == 1)
+                    host.Close();
+            };
+            Application.Run(host);
+            return 0;
+        }
+
+        /// <summary>Each job by name: a screen to show, or a generator that runs and returns null.</summary>
+        public static Dictionary<string, Func<string[], Form>> Trabajos(Datos datos, ConnectionInformation conexion)
+        {
+            Traer_FiltradoHandler traer = datos.TraerFiltrado;
+            return new Dictionary<string, Func<string[], Form>>(StringComparer.OrdinalIgnoreCase)
+            {
+            };
+        }
+
+        private static DateTime Fecha(string texto)
+        {
+            return DateTime.ParseExact(texto, "yyyy-MM-dd", CultureInfo.InvariantCulture);
+        }
+    }
+}
