@@ -10,11 +10,11 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors
 {
-    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+    public enum ImageLocation { Default, MiddleRight }
 
-    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
+    public enum ImageAlignToText { None, LeftCenter }
 
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum LabelAutoSizeMode { Default, None }
 
     /// <summary>Imagen de un SimpleButton y su posición.</summary>
     public class SimpleButtonImageOptions
@@ -33,10 +33,8 @@ namespace DevExpress.XtraEditors
             set
             {
                 location = value;
-                boton.ImageAlign = value == ImageLocation.MiddleRight ? ContentAlignment.MiddleRight
-                    : value == ImageLocation.MiddleLeft ? ContentAlignment.MiddleLeft : ContentAlignment.MiddleCenter;
-                boton.TextImageRelation = value == ImageLocation.MiddleRight ? TextImageRelation.TextBeforeImage
-                    : value == ImageLocation.MiddleLeft ? TextImageRelation.ImageBeforeText : TextImageRelation.Overlay;
+                boton.ImageAlign = value == ImageLocation.MiddleRight ? ContentAlignment.MiddleRight : ContentAlignment.MiddleCenter;
+                boton.TextImageRelation = value == ImageLocation.MiddleRight ? TextImageRelation.TextBeforeImage : TextImageRelation.Overlay;
             }
         }
 
@@ -47,7 +45,6 @@ namespace DevExpress.XtraEditors
             {
                 imageToTextAlignment = value;
                 if (value == ImageAlignToText.LeftCenter) { boton.ImageAlign = ContentAlignment.MiddleLeft; boton.TextImageRelation = TextImageRelation.ImageBeforeText; }
-                else if (value == ImageAlignToText.RightCenter) { boton.ImageAlign = ContentAlignment.MiddleRight; boton.TextImageRelation = TextImageRelation.TextBeforeImage; }
             }
         }
     }

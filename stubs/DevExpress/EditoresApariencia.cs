@@ -6,7 +6,7 @@ using System.Drawing;
 
 namespace DevExpress.Utils
 {
-    public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum FormatType { None, Numeric, DateTime }
 
     public enum HorzAlignment { Default, Near, Center, Far }
 
@@ -104,7 +104,7 @@ namespace DevExpress.Utils
 
 namespace DevExpress.LookAndFeel
 {
-    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, WindowsXP, Skin }
+    public enum LookAndFeelStyle { Skin, Office2003 }
 
     /// <summary>Estilo visual de un control: un contenedor de valores (no hay skins en Windows Forms).</summary>
     public class UserLookAndFeel

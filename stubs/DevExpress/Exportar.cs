@@ -11,7 +11,7 @@ using MiniExcelLibs;
 
 namespace DevExpress.Export
 {
-    public enum ExportType { Default, DataAware, WYSIWYG }
+    public enum ExportType { Default, WYSIWYG }
 }
 
 namespace DevExpress.XtraPrinting

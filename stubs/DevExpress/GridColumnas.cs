@@ -102,8 +102,6 @@ namespace DevExpress.XtraGrid.Columns
 
         public int Count => columnas.Count;
 
-        public GridColumn this[int indice] => columnas[indice];
-
         /// <summary>La columna de ese FieldName (o de ese Name), null si no hay.</summary>
         public GridColumn this[string fieldName] =>
             columnas.FirstOrDefault(c => c.FieldName == fieldName) ?? columnas.FirstOrDefault(c => c.Name == fieldName);

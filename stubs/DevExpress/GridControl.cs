@@ -75,21 +75,20 @@ namespace DevExpress.XtraGrid
             set
             {
                 dataSource = value;
-                (mainView as GridView)?.EnlazarFuente(dataSource);
+                Vista.EnlazarFuente(dataSource);
             }
         }
 
         /// <summary>Vuelve a leer las filas de la fuente.</summary>
         public void RefreshDataSource()
         {
-            (mainView as GridView)?.EnlazarFuente(dataSource);
+            Vista.EnlazarFuente(dataSource);
         }
 
         /// <summary>Deja la vista con sus columnas y filas listas antes de mostrarse.</summary>
         public void ForceInitialize()
         {
-            var vista = mainView as GridView;
-            if (vista != null && vista.Columns.Count == 0) vista.EnlazarFuente(dataSource);
+            if (Vista.Columns.Count == 0) Vista.EnlazarFuente(dataSource);
         }
 
         /// <summary>Escribe en un .xlsx lo que muestra la vista principal (títulos, columnas visibles en su orden, textos).</summary>
@@ -100,9 +99,19 @@ namespace DevExpress.XtraGrid
 
         public void ExportToXlsx(string filePath, XlsxExportOptionsEx options)
         {
-            var vista = mainView as GridView;
-            if (vista == null) throw new InvalidOperationException("El GridControl no tiene una GridView como MainView.");
-            ExportadorXlsx.Escribir(vista, filePath);
+            ExportadorXlsx.Escribir(Vista, filePath);
+        }
+
+        /// <summary>La GridView principal; sin MainView asignada se crea una, como hace el GridControl de DevExpress.</summary>
+        private GridView Vista
+        {
+            get
+            {
+                if (mainView == null) MainView = new GridView();
+                var vista = mainView as GridView;
+                if (vista == null) throw new InvalidOperationException("La MainView del GridControl no es una GridView.");
+                return vista;
+            }
         }
 
         public void BeginInit() { }

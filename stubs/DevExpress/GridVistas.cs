@@ -389,6 +389,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 AllowUserToAddRows = false;
                 AllowUserToDeleteRows = false;
                 RowHeadersVisible = false;
+                EnableHeadersVisualStyles = false;
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect;
                 BackgroundColor = SystemColors.Window;
             }
