@@ -1,0 +1,181 @@
+-- Tablas de la base de la compañía (MariaDB). db/iniciar.sh las carga en la base del App.config.
+-- Clave de un documento de póliza: (ciaId, sucursal, ramo, poliza, anexo); codigo es su número interno único.
+-- Una póliza con número negativo es temporal (aún no definitiva).
+
+CREATE TABLE empresa (
+    ciaId       VARCHAR(5)   NOT NULL PRIMARY KEY,
+    nombre      VARCHAR(120) NOT NULL,
+    ruc         VARCHAR(13)  NOT NULL,
+    direccion   VARCHAR(200) NOT NULL,
+    ciudad      VARCHAR(60)  NOT NULL,
+    telefono    VARCHAR(40)  NULL,
+    logo        LONGBLOB     NULL
+);
+
+-- Sucursales (métodos de trabajo): 1 GUAYAQUIL, 2 QUITO, con su firma técnica.
+CREATE TABLE sucursal (
+    ciaId         VARCHAR(5)   NOT NULL,
+    codigo        BIGINT       NOT NULL,
+    descripcion   VARCHAR(60)  NOT NULL,
+    ruc           VARCHAR(13)  NOT NULL,
+    direccion     VARCHAR(200) NOT NULL,
+    ciudad        VARCHAR(60)  NOT NULL,
+    telefono      VARCHAR(40)  NULL,
+    firmaTecnica  VARCHAR(120) NOT NULL,
+    cargoFirma    VARCHAR(120) NOT NULL,
+    PRIMARY KEY (ciaId, codigo),
+    FOREIGN KEY (ciaId) REFERENCES empresa (ciaId)
+);
+
+CREATE TABLE ramo (
+    id      INT          NOT NULL PRIMARY KEY,
+    titulo  VARCHAR(80)  NOT NULL,
+    grupo   VARCHAR(10)  NOT NULL,              -- GENERALES / VIDA
+    estado  CHAR(1)      NOT NULL DEFAULT 'A',  -- A activo, I inactivo
+    CHECK (grupo IN ('GENERALES', 'VIDA'))
+);
+
+-- Ramos que opera cada sucursal.
+CREATE TABLE ramo_sucursal (
+    ciaId     VARCHAR(5) NOT NULL,
+    sucursal  BIGINT     NOT NULL,
+    ramo      INT        NOT NULL,
+    estado    CHAR(1)    NOT NULL DEFAULT 'A',
+    PRIMARY KEY (ciaId, sucursal, ramo),
+    FOREIGN KEY (ciaId, sucursal) REFERENCES sucursal (ciaId, codigo),
+    FOREIGN KEY (ramo) REFERENCES ramo (id)
+);
+
+CREATE TABLE tipo_seguro (
+    codigo       CHAR(2)     NOT NULL PRIMARY KEY,
+    descripcion  VARCHAR(60) NOT NULL
+);
+
+-- Entidades: clientes (asegurados y solicitantes), proveedores y beneficiarios.
+CREATE TABLE cliente (
+    ciaId           VARCHAR(5)   NOT NULL,
+    codigo          INT          NOT NULL,
+    identificacion  VARCHAR(13)  NOT NULL,      -- cédula o RUC
+    razonSocial     VARCHAR(120) NOT NULL,
+    tipo            CHAR(1)      NOT NULL DEFAULT 'C',  -- C cliente, P proveedor, B beneficiario
+    direccion       VARCHAR(200) NULL,
+    ciudad          VARCHAR(60)  NULL,
+    telefono        VARCHAR(40)  NULL,
+    activo          TINYINT(1)   NOT NULL DEFAULT 1,
+    deuda           DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PRIMARY KEY (ciaId, codigo)
+);
+
+CREATE TABLE broker (
+    codigo       INT          NOT NULL PRIMARY KEY,
+    razonSocial  VARCHAR(120) NOT NULL,
+    ruc          VARCHAR(13)  NOT NULL
+);
+
+-- Documentos de póliza: la póliza (anexo 0) y sus anexos.
+CREATE TABLE poliza (
+    codigo             INT           NOT NULL PRIMARY KEY,
+    ciaId              VARCHAR(5)    NOT NULL,
+    sucursal           BIGINT        NOT NULL,
+    ramo               INT           NOT NULL,
+    poliza             INT           NOT NULL,
+    anexo              INT           NOT NULL DEFAULT 0,
+    tipoDocumento      VARCHAR(12)   NOT NULL,     -- EMISION, RENOVACION, ANEXO
+    cliente            INT           NOT NULL,     -- asegurado
+    solicitante        INT           NOT NULL,
+    broker             INT           NULL,         -- null: negocio directo
+    tipoSeguro         CHAR(2)       NOT NULL,
+    fechaEmision       DATE          NOT NULL,
+    fechaFacturacion   DATE          NULL,
+    vigenciaDesde      DATE          NOT NULL,
+    vigenciaHasta      DATE          NOT NULL,
+    sumaAsegurada      DECIMAL(18,2) NOT NULL,
+    tasa               DECIMAL(9,4)  NOT NULL,
+    primaNeta          DECIMAL(18,2) NOT NULL,
+    factura            VARCHAR(20)   NULL,
+    estadoFactura      CHAR(1)       NOT NULL DEFAULT 'N',  -- F facturada, N no facturada
+    estado             CHAR(1)       NOT NULL DEFAULT 'V',  -- V vigente, L liberada
+    fechaLiberacion    DATE          NULL,
+    usuarioLiberacion  VARCHAR(20)   NULL,
+    motivoLiberacion   VARCHAR(200)  NULL,
+    renovacionDe       INT           NULL,         -- codigo del documento que esta póliza renueva
+    usuario            VARCHAR(20)   NOT NULL,     -- quien emitió el documento
+    tiempoEmision      INT           NOT NULL,     -- minutos que tomó emitirlo
+    asientoPrima       VARCHAR(20)   NULL,
+    asientoReaseguro   VARCHAR(20)   NULL,
+    asientoBroker      VARCHAR(20)   NULL,
+    UNIQUE KEY (ciaId, sucursal, ramo, poliza, anexo),
+    FOREIGN KEY (ciaId, sucursal) REFERENCES sucursal (ciaId, codigo),
+    FOREIGN KEY (ramo) REFERENCES ramo (id),
+    FOREIGN KEY (ciaId, cliente) REFERENCES cliente (ciaId, codigo),
+    FOREIGN KEY (ciaId, solicitante) REFERENCES cliente (ciaId, codigo),
+    FOREIGN KEY (broker) REFERENCES broker (codigo),
+    FOREIGN KEY (tipoSeguro) REFERENCES tipo_seguro (codigo),
+    FOREIGN KEY (renovacionDe) REFERENCES poliza (codigo)
+);
+
+-- Cobros de prima de cada documento.
+CREATE TABLE cobro (
+    id            INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    codigoPoliza  INT           NOT NULL,
+    fecha         DATE          NOT NULL,
+    valor         DECIMAL(18,2) NOT NULL,
+    FOREIGN KEY (codigoPoliza) REFERENCES poliza (codigo)
+);
+
+-- Siniestros pagados.
+CREATE TABLE siniestro (
+    id             INT           NOT NULL PRIMARY KEY,
+    codigoPoliza   INT           NOT NULL,
+    fechaSiniestro DATE          NOT NULL,
+    fechaPago      DATE          NOT NULL,
+    valorPagado    DECIMAL(18,2) NOT NULL,
+    descripcion    VARCHAR(200)  NOT NULL,
+    FOREIGN KEY (codigoPoliza) REFERENCES poliza (codigo)
+);
+
+-- Contragarantías que entrega un cliente, ligadas o no a una póliza.
+CREATE TABLE contragarantia (
+    id            INT           NOT NULL PRIMARY KEY,
+    ciaId         VARCHAR(5)    NOT NULL,
+    cliente       INT           NOT NULL,
+    tipo          CHAR(3)       NOT NULL,      -- PER personal, REA real
+    entidad       VARCHAR(120)  NOT NULL,
+    descripcion   VARCHAR(120)  NOT NULL,
+    valor         DECIMAL(18,2) NOT NULL,
+    observacion   VARCHAR(200)  NULL,
+    codigoPoliza  INT           NULL,
+    estado        VARCHAR(10)   NOT NULL DEFAULT 'ACTIVA',  -- ACTIVA, DEVUELTA
+    FOREIGN KEY (ciaId, cliente) REFERENCES cliente (ciaId, codigo),
+    FOREIGN KEY (codigoPoliza) REFERENCES poliza (codigo),
+    CHECK (tipo IN ('PER', 'REA'))
+);
+
+-- Vehículos asegurados (ítems de pólizas de vehículos).
+CREATE TABLE vehiculo (
+    codigoPoliza      INT           NOT NULL,
+    item              INT           NOT NULL,
+    sumaAsegurada     DECIMAL(18,2) NOT NULL,
+    primaNeta         DECIMAL(18,2) NOT NULL,
+    tipoNegocio       VARCHAR(20)   NOT NULL,   -- NUEVO, RENOVACION
+    clase             VARCHAR(30)   NOT NULL,
+    tipo              VARCHAR(30)   NOT NULL,
+    servicio          VARCHAR(20)   NOT NULL,
+    marca             VARCHAR(30)   NOT NULL,
+    modelo            VARCHAR(40)   NOT NULL,
+    anio              INT           NOT NULL,
+    placa             VARCHAR(10)   NOT NULL,
+    chasis            VARCHAR(30)   NOT NULL,
+    motor             VARCHAR(30)   NOT NULL,
+    carroceria        VARCHAR(30)   NOT NULL,
+    color             VARCHAR(20)   NOT NULL,
+    asistencia        VARCHAR(20)   NULL,       -- plan de asistencia; null: sin asistencia
+    numeroAsistencia  VARCHAR(20)   NULL,
+    conductor         VARCHAR(120)  NOT NULL,
+    identificacion    VARCHAR(13)   NOT NULL,
+    genero            CHAR(1)       NOT NULL,
+    fechaNacimiento   DATE          NOT NULL,
+    ocupantes         INT           NOT NULL,
+    PRIMARY KEY (codigoPoliza, item),
+    FOREIGN KEY (codigoPoliza) REFERENCES poliza (codigo)
+);
