@@ -151,6 +151,18 @@ CREATE TABLE contragarantia (
     CHECK (tipo IN ('PER', 'REA'))
 );
 
+-- Ítems (objetos asegurados) de cada documento: secuencia 1, 2, … dentro del documento.
+CREATE TABLE poliza_item (
+    codigoPoliza   INT           NOT NULL,
+    secuencia      INT           NOT NULL,
+    descripcion    VARCHAR(200)  NOT NULL,
+    sumaAsegurada  DECIMAL(18,2) NOT NULL,
+    tasa           DECIMAL(9,4)  NOT NULL,
+    primaNeta      DECIMAL(18,2) NOT NULL,
+    PRIMARY KEY (codigoPoliza, secuencia),
+    FOREIGN KEY (codigoPoliza) REFERENCES poliza (codigo)
+);
+
 -- Vehículos asegurados (ítems de pólizas de vehículos).
 CREATE TABLE vehiculo (
     codigoPoliza      INT           NOT NULL,

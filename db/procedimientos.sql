@@ -96,6 +96,246 @@ BEGIN
     WHERE e.ciaId = ciaId AND s.codigo = sucursal;
 END //
 
+-- ===================================================================== Listados
+
+-- Los documentos de un listado de pólizas (tmp_listado), filtrados por los argumentos de los listados:
+-- condicion '>0' definitivas, '<0' temporales, otro: todas; tipoFecha 'V' vencidas (vigencia hasta en el rango,
+-- antes de hoy), 'PV' por vencer (en el rango, desde hoy), otro: por fecha de emisión (de facturación si
+-- tipoEstado es 'F'); tipoEstado 'F' facturadas, 'N' no facturadas, otro: todas. clientes (asegurado o
+-- solicitante) null: todos.
+CREATE PROCEDURE prc_listado_polizas(IN ciaId VARCHAR(5), IN sucursales VARCHAR(1000), IN ramos VARCHAR(1000),
+    IN clientes VARCHAR(1000), IN condicion VARCHAR(5), IN tiposSeguro VARCHAR(1000), IN desde DATE, IN hasta DATE,
+    IN tipoFecha VARCHAR(2), IN separador VARCHAR(5), IN tipoEstado VARCHAR(2))
+BEGIN
+    DECLARE sep VARCHAR(5) DEFAULT IF(separador IS NULL OR separador = '', ',', separador);
+    DROP TEMPORARY TABLE IF EXISTS tmp_listado;
+    CREATE TEMPORARY TABLE tmp_listado AS
+    SELECT p.codigo AS codigoPoliza, p.sucursal AS sucursalId, s.descripcion AS sucursal, p.ramo AS ramoId,
+           r.titulo AS ramo, p.poliza, p.anexo, p.tipoDocumento, p.cliente AS clienteId, c.razonSocial AS cliente,
+           so.razonSocial AS solicitante, p.tipoSeguro, t.descripcion AS tipoSeguroDescripcion,
+           p.fechaEmision, p.fechaFacturacion, p.vigenciaDesde, p.vigenciaHasta, p.sumaAsegurada, p.tasa,
+           p.primaNeta, p.factura, p.estadoFactura, p.broker AS brokerId, COALESCE(b.razonSocial, 'DIRECTO') AS broker,
+           p.usuario
+    FROM poliza p
+    JOIN sucursal s ON s.ciaId = p.ciaId AND s.codigo = p.sucursal
+    JOIN ramo r ON r.id = p.ramo
+    JOIN cliente c ON c.ciaId = p.ciaId AND c.codigo = p.cliente
+    JOIN cliente so ON so.ciaId = p.ciaId AND so.codigo = p.solicitante
+    JOIN tipo_seguro t ON t.codigo = p.tipoSeguro
+    LEFT JOIN broker b ON b.codigo = p.broker
+    WHERE p.ciaId = ciaId
+      AND FIND_IN_SET(p.sucursal, REPLACE(REPLACE(sucursales, ' ', ''), sep, ',')) > 0
+      AND (ramos IS NULL OR FIND_IN_SET(p.ramo, REPLACE(REPLACE(ramos, ' ', ''), sep, ',')) > 0)
+      AND (clientes IS NULL OR FIND_IN_SET(p.cliente, REPLACE(REPLACE(clientes, ' ', ''), sep, ',')) > 0
+           OR FIND_IN_SET(p.solicitante, REPLACE(REPLACE(clientes, ' ', ''), sep, ',')) > 0)
+      AND FIND_IN_SET(p.tipoSeguro, REPLACE(REPLACE(tiposSeguro, ' ', ''), sep, ',')) > 0
+      AND CASE condicion WHEN '>0' THEN p.poliza > 0 WHEN '<0' THEN p.poliza < 0 ELSE TRUE END
+      AND CASE tipoEstado WHEN 'F' THEN p.estadoFactura = 'F' WHEN 'N' THEN p.estadoFactura = 'N' ELSE TRUE END
+      AND CASE tipoFecha
+            WHEN 'V' THEN p.vigenciaHasta BETWEEN desde AND hasta AND p.vigenciaHasta < CURDATE()
+            WHEN 'PV' THEN p.vigenciaHasta BETWEEN desde AND hasta AND p.vigenciaHasta >= CURDATE()
+            ELSE IF(tipoEstado = 'F', p.fechaFacturacion, p.fechaEmision) BETWEEN desde AND hasta
+          END;
+END //
+
+CREATE PROCEDURE prc_imagen(IN ciaId VARCHAR(5))
+BEGIN
+    SELECT e.logo AS imagen
+    FROM empresa e
+    WHERE ciaId IS NULL OR e.ciaId = ciaId
+    ORDER BY e.ciaId
+    LIMIT 1;
+END //
+
+CREATE PROCEDURE SOL_SEGURO_POLIZAS_IMPX(IN ciaId VARCHAR(5), IN sucursales VARCHAR(1000), IN ramos VARCHAR(1000),
+    IN condicion VARCHAR(5), IN tiposSeguro VARCHAR(1000), IN desde DATETIME, IN hasta DATETIME, IN tipoFecha VARCHAR(2),
+    IN separador VARCHAR(5), IN tipoEstado VARCHAR(2), IN p11 VARCHAR(100), IN p12 VARCHAR(100))
+BEGIN
+    CALL prc_listado_polizas(ciaId, sucursales, ramos, NULL, condicion, tiposSeguro, DATE(desde), DATE(hasta),
+        tipoFecha, separador, tipoEstado);
+    SELECT * FROM tmp_listado ORDER BY sucursalId, ramoId, poliza, anexo;
+    CALL prc_imagen(ciaId);
+END //
+
+-- tipoPoliza 'D' definitivas, 'T' temporales, '' todas; tipoSituacion 'T', 'V', 'PV'; tipoEstado 'F', 'N', ''.
+CREATE PROCEDURE SOL_SEGURO_POLIZAS_CLIENTE_IMPX(IN ciaId VARCHAR(5), IN sucursales VARCHAR(1000),
+    IN clientes VARCHAR(1000), IN tipoPoliza VARCHAR(2), IN tiposSeguro VARCHAR(1000), IN desde DATETIME,
+    IN hasta DATETIME, IN tipoSituacion VARCHAR(2), IN separador VARCHAR(5), IN tipoEstado VARCHAR(2))
+BEGIN
+    CALL prc_listado_polizas(ciaId, sucursales, NULL, clientes,
+        CASE tipoPoliza WHEN 'D' THEN '>0' WHEN 'T' THEN '<0' ELSE '' END,
+        tiposSeguro, DATE(desde), DATE(hasta), tipoSituacion, separador, tipoEstado);
+    SELECT * FROM tmp_listado ORDER BY cliente, sucursalId, ramoId, poliza, anexo;
+    CALL prc_imagen(ciaId);
+END //
+
+-- Pólizas definitivas cuya vigencia termina en el rango. filtro 'V': solo las no renovadas, 'T': todas;
+-- estado 'F' facturadas, 'NF' no facturadas, 'T' todas.
+CREATE PROCEDURE SOL_SEGURO_VENCIMIENTO_POLIZAS(IN ciaId VARCHAR(5), IN sucursales VARCHAR(1000), IN desde DATETIME,
+    IN hasta DATETIME, IN filtro VARCHAR(2), IN estado VARCHAR(2))
+BEGIN
+    SELECT p.codigo AS codigoPoliza, p.sucursal AS sucursalId, s.descripcion AS sucursal, p.ramo AS ramoId,
+           r.titulo AS ramo, p.poliza, p.anexo, c.razonSocial AS cliente, COALESCE(b.razonSocial, 'DIRECTO') AS broker,
+           p.fechaEmision, p.vigenciaDesde, p.vigenciaHasta, p.sumaAsegurada, p.primaNeta, p.factura,
+           IF(p.estadoFactura = 'F', 'FACTURADA', 'NO FACTURADA') AS estadoFactura,
+           CASE WHEN n.codigo IS NOT NULL THEN 'RENOVADA'
+                WHEN p.estado = 'L' THEN 'LIBERADA'
+                WHEN p.vigenciaHasta < CURDATE() THEN 'VENCIDA'
+                ELSE 'POR VENCER' END AS estado,
+           n.poliza AS renovadaCon, DATEDIFF(p.vigenciaHasta, CURDATE()) AS diasPorVencer
+    FROM poliza p
+    JOIN sucursal s ON s.ciaId = p.ciaId AND s.codigo = p.sucursal
+    JOIN ramo r ON r.id = p.ramo
+    JOIN cliente c ON c.ciaId = p.ciaId AND c.codigo = p.cliente
+    LEFT JOIN broker b ON b.codigo = p.broker
+    LEFT JOIN poliza n ON n.renovacionDe = p.codigo
+    WHERE p.ciaId = ciaId AND p.poliza > 0 AND p.anexo = 0
+      AND FIND_IN_SET(p.sucursal, REPLACE(sucursales, ' ', '')) > 0
+      AND p.vigenciaHasta BETWEEN DATE(desde) AND DATE(hasta)
+      AND (filtro <> 'V' OR n.codigo IS NULL)
+      AND CASE estado WHEN 'F' THEN p.estadoFactura = 'F' WHEN 'NF' THEN p.estadoFactura = 'N' ELSE TRUE END
+    ORDER BY p.vigenciaHasta, p.sucursal, p.ramo, p.poliza;
+    CALL prc_imagen(ciaId);
+END //
+
+-- Pólizas liberadas en el rango.
+CREATE PROCEDURE ConsultaPolizasLiberadas(IN desde DATETIME, IN hasta DATETIME)
+BEGIN
+    SELECT p.fechaLiberacion AS `Fecha Lib`, p.poliza AS Poliza, r.titulo AS Ramo, c.razonSocial AS Asegurado,
+           so.razonSocial AS Solicitante, p.vigenciaDesde AS `Vig Desde`, p.vigenciaHasta AS `Vig Hasta`,
+           p.sumaAsegurada AS `Suma Aseg`, p.primaNeta AS `Prima Neta`, p.usuarioLiberacion AS `Usuario Lib`,
+           p.motivoLiberacion AS `Motivo Lib`, s.descripcion AS Sucursal
+    FROM poliza p
+    JOIN sucursal s ON s.ciaId = p.ciaId AND s.codigo = p.sucursal
+    JOIN ramo r ON r.id = p.ramo
+    JOIN cliente c ON c.ciaId = p.ciaId AND c.codigo = p.cliente
+    JOIN cliente so ON so.ciaId = p.ciaId AND so.codigo = p.solicitante
+    WHERE p.estado = 'L' AND p.fechaLiberacion BETWEEN DATE(desde) AND DATE(hasta)
+    ORDER BY p.fechaLiberacion, p.sucursal, p.poliza;
+    CALL prc_imagen(NULL);
+END //
+
+-- Contragarantías. rpt1: por tipo (filtro PER, REA, TOD); rpt2: por póliza (VI ligadas a una póliza, NV no ligadas,
+-- TD todas); rpt3: las de pólizas liberadas. cliente null: todos los clientes.
+CREATE PROCEDURE SP_SOL_SEGURO_ENTIDAD_CONTRAGARANTIAS_RPT(IN cliente VARCHAR(20), IN p2 VARCHAR(20),
+    IN reporte VARCHAR(5), IN filtro VARCHAR(5))
+BEGIN
+    IF reporte = 'rpt1' THEN
+        SELECT g.descripcion AS ContraGarantia, c.razonSocial AS Cliente,
+               IF(g.tipo = 'PER', 'PERSONAL', 'REAL') AS `Tipo Garantía`, g.entidad AS Entidad, g.valor AS Valor,
+               g.observacion AS Observacion
+        FROM contragarantia g JOIN cliente c ON c.ciaId = g.ciaId AND c.codigo = g.cliente
+        WHERE (cliente IS NULL OR cliente = '' OR g.cliente = cliente)
+          AND (filtro IS NULL OR filtro NOT IN ('PER', 'REA') OR g.tipo = filtro)
+        ORDER BY c.razonSocial, g.id;
+    ELSEIF reporte = 'rpt2' THEN
+        SELECT s.descripcion AS Sucursal, r.titulo AS Ramo, p.poliza AS Poliza, g.id AS Codigo,
+               c.razonSocial AS Cliente, g.descripcion AS ContraGarantia, g.valor AS Valor, g.estado AS Estado
+        FROM contragarantia g JOIN cliente c ON c.ciaId = g.ciaId AND c.codigo = g.cliente
+        LEFT JOIN poliza p ON p.codigo = g.codigoPoliza
+        LEFT JOIN sucursal s ON s.ciaId = p.ciaId AND s.codigo = p.sucursal
+        LEFT JOIN ramo r ON r.id = p.ramo
+        WHERE (cliente IS NULL OR cliente = '' OR g.cliente = cliente)
+          AND CASE filtro WHEN 'VI' THEN g.codigoPoliza IS NOT NULL WHEN 'NV' THEN g.codigoPoliza IS NULL ELSE TRUE END
+        ORDER BY r.titulo, c.razonSocial, g.id;
+    ELSE
+        SELECT s.descripcion AS Sucursal, r.titulo AS Ramo, p.poliza AS Poliza, p.fechaLiberacion AS `Fecha Lib`,
+               g.id AS Codigo, c.razonSocial AS Cliente, g.descripcion AS ContraGarantia, g.valor AS Valor,
+               g.estado AS Estado
+        FROM contragarantia g JOIN cliente c ON c.ciaId = g.ciaId AND c.codigo = g.cliente
+        JOIN poliza p ON p.codigo = g.codigoPoliza
+        JOIN sucursal s ON s.ciaId = p.ciaId AND s.codigo = p.sucursal
+        JOIN ramo r ON r.id = p.ramo
+        WHERE p.estado = 'L' AND (cliente IS NULL OR cliente = '' OR g.cliente = cliente)
+        ORDER BY p.fechaLiberacion, g.id;
+    END IF;
+END //
+
+-- Primas anticipadas: documentos facturados en el rango cuya vigencia empieza después del rango.
+CREATE PROCEDURE SOL_SEGURO_POLIZAS_PRIMAS_ANTICIPADAS_RPT(IN desde DATETIME, IN hasta DATETIME)
+BEGIN
+    SELECT p.poliza AS Poliza, s.descripcion AS Oficina, p.vigenciaDesde AS `Vigencia Desde`,
+           p.vigenciaHasta AS `Vigencia Hasta`, DATEDIFF(p.vigenciaHasta, p.vigenciaDesde) AS `Vigencia Dias`,
+           so.razonSocial AS Solicitante, p.sumaAsegurada AS Suma, p.primaNeta AS `Prima Neta`,
+           p.factura AS `No. Factura`, IF(p.estado = 'L', 'LIBERADA', 'VIGENTE') AS Estado,
+           p.asientoPrima AS `Asiento Prima`, p.asientoReaseguro AS `Asiento Rease`, p.asientoBroker AS `Asiento Brok`,
+           r.titulo AS Ramo, p.anexo AS Anexo, p.fechaFacturacion AS `Fecha Factura`
+    FROM poliza p
+    JOIN sucursal s ON s.ciaId = p.ciaId AND s.codigo = p.sucursal
+    JOIN ramo r ON r.id = p.ramo
+    JOIN cliente so ON so.ciaId = p.ciaId AND so.codigo = p.solicitante
+    WHERE p.estadoFactura = 'F' AND p.fechaFacturacion BETWEEN DATE(desde) AND DATE(hasta)
+      AND p.vigenciaDesde > DATE(hasta)
+    ORDER BY p.fechaFacturacion, p.sucursal, p.poliza;
+END //
+
+-- Consulta genérica de documentos: set 0 las relaciones (tabla1, tabla2, pk, fk, contando los sets siguientes
+-- desde 0), set 1 los documentos emitidos en el rango del XML <filtro><desde/><hasta/></filtro>, set 2 sus ítems.
+CREATE PROCEDURE SOL_SEGURO_DOCUMENTOS_XML(IN xml TEXT)
+BEGIN
+    DECLARE desde DATE DEFAULT CAST(NULLIF(TRIM(ExtractValue(xml, '/filtro/desde')), '') AS DATE);
+    DECLARE hasta DATE DEFAULT CAST(NULLIF(TRIM(ExtractValue(xml, '/filtro/hasta')), '') AS DATE);
+    SELECT 0 AS tabla1, 1 AS tabla2, 'codigoPoliza' AS pk, 'codigoPoliza' AS fk;
+    SELECT p.codigo AS codigoPoliza, s.descripcion AS sucursal, r.titulo AS ramo, p.poliza, p.anexo,
+           p.tipoDocumento AS documento, c.razonSocial AS cliente, COALESCE(b.razonSocial, 'DIRECTO') AS broker,
+           p.fechaEmision, p.vigenciaDesde, p.vigenciaHasta,
+           CAST(p.sumaAsegurada AS DOUBLE) AS sumaAsegurada, CAST(p.tasa / 100 AS DOUBLE) AS tasaPrima,
+           CAST(p.primaNeta AS DOUBLE) AS primaNeta
+    FROM poliza p
+    JOIN sucursal s ON s.ciaId = p.ciaId AND s.codigo = p.sucursal
+    JOIN ramo r ON r.id = p.ramo
+    JOIN cliente c ON c.ciaId = p.ciaId AND c.codigo = p.cliente
+    LEFT JOIN broker b ON b.codigo = p.broker
+    WHERE (desde IS NULL OR p.fechaEmision >= desde) AND (hasta IS NULL OR p.fechaEmision <= hasta)
+    ORDER BY p.fechaEmision, p.codigo;
+    SELECT i.codigoPoliza, i.secuencia, i.descripcion, CAST(i.sumaAsegurada AS DOUBLE) AS sumaAsegurada,
+           CAST(i.tasa / 100 AS DOUBLE) AS tasaItem, CAST(i.primaNeta AS DOUBLE) AS primaNeta
+    FROM poliza_item i JOIN poliza p ON p.codigo = i.codigoPoliza
+    WHERE (desde IS NULL OR p.fechaEmision >= desde) AND (hasta IS NULL OR p.fechaEmision <= hasta)
+    ORDER BY i.codigoPoliza, i.secuencia;
+END //
+
+-- ===================================================================== Diálogos de búsqueda
+
+-- Entidades (clientes, proveedores, beneficiarios): valor (null: todas) en el nombre, la cédula/RUC o el código;
+-- activos 'True': solo las activas.
+CREATE PROCEDURE SOL_CXC_ENTIDAD_C(IN empresa VARCHAR(5), IN sucursal BIGINT, IN campo VARCHAR(5),
+    IN valor VARCHAR(120), IN activos VARCHAR(5))
+BEGIN
+    SELECT c.codigo AS CODIGO, c.identificacion AS `CEDULA/RUC`, IF(c.deuda > 0, 'SI', 'NO') AS `TIENE DEUDA`,
+           c.razonSocial AS `CLIENTE/PROVEEDOR/BENFICIARIO`
+    FROM cliente c
+    WHERE c.ciaId = empresa
+      AND (activos IS NULL OR activos NOT IN ('True', 'true', '1', 'S') OR c.activo = 1)
+      AND (valor IS NULL OR TRIM(valor) = ''
+           OR c.razonSocial LIKE CONCAT('%', TRIM(valor), '%')
+           OR c.identificacion LIKE CONCAT(TRIM(valor), '%')
+           OR CAST(c.codigo AS CHAR) = TRIM(valor))
+    ORDER BY c.razonSocial;
+END //
+
+-- Documentos de póliza: valor (null: todos) en el nombre del solicitante o el número de póliza;
+-- a lo más registros filas (999 si es null).
+CREATE PROCEDURE SOL_SEGURO_POLIZAS_CI(IN campo VARCHAR(5), IN valor VARCHAR(120), IN p3 VARCHAR(20), IN registros INT)
+BEGIN
+    DECLARE maximo INT DEFAULT IFNULL(registros, 999);
+    SELECT s.descripcion AS Sucursal, r.titulo AS Ramo, p.poliza, p.anexo, p.tipoDocumento AS documento,
+           p.fechaEmision AS `Fecha Emision`, p.vigenciaDesde AS `Vigencia Desde`, p.vigenciaHasta AS `Vigencia Hasta`,
+           so.razonSocial AS Solicitante,
+           CASE WHEN p.poliza < 0 THEN 'TEMPORAL' WHEN p.estado = 'L' THEN 'LIBERADA'
+                WHEN p.vigenciaHasta < CURDATE() THEN 'VENCIDA' ELSE 'VIGENTE' END AS status,
+           p.ramo AS ramoId, p.sucursal AS sucursalId
+    FROM poliza p
+    JOIN sucursal s ON s.ciaId = p.ciaId AND s.codigo = p.sucursal
+    JOIN ramo r ON r.id = p.ramo
+    JOIN cliente so ON so.ciaId = p.ciaId AND so.codigo = p.solicitante
+    WHERE valor IS NULL OR TRIM(valor) = ''
+       OR so.razonSocial LIKE CONCAT('%', TRIM(valor), '%')
+       OR CAST(p.poliza AS CHAR) = TRIM(valor)
+    ORDER BY p.fechaEmision DESC, p.codigo DESC
+    LIMIT maximo;
+END //
+
 -- ===================================================================== Producción y estadísticas
 
 -- Comparativa anual por sucursal y ramo: cada año de desde al año del corte, hasta el día y mes del corte.
@@ -160,7 +400,7 @@ END //
 -- produccionAcumuladaBroker de rptListadoProduccionBrokers: prima neta acumulada por broker, sucursal y año.
 CREATE PROCEDURE prc_produccion_broker_listado()
 BEGIN
-    SELECT COALESCE(b.razonSocial, 'DIRECTO') AS razonSocial, x.sucursal, s.descripcion AS nombreSucursal,
+    SELECT COALESCE(b.razonSocial, 'DIRECTO') AS razonSocial, x.sucursal AS sucursalId, s.descripcion AS sucursal,
            x.anio AS `año`, SUM(x.prima_neta) AS prima_neta, SUM(x.siniestros) AS `Siniestros Pagados`
     FROM tmp_produccion x JOIN sucursal s ON s.ciaId = '1' AND s.codigo = x.sucursal
     LEFT JOIN broker b ON b.codigo = x.broker
