@@ -46,6 +46,13 @@ namespace Ejemplo
             Traer_FiltradoHandler traer = datos.TraerFiltrado;
             return new Dictionary<string, Func<string[], Form>>(StringComparer.OrdinalIgnoreCase)
             {
+                ["AcumuladaPorSucursalBroker"] = a =>
+                {
+                    var generador = new MdlPolizasReportes.Consultas.Produccion.Anual.AcumuladaPorSucursalBroker(traer);
+                    if (a.Length == 3) generador.Generar(int.Parse(a[0]), Fecha(a[1]), Fecha(a[2]));
+                    else generador.Generar(int.Parse(a[0]), Fecha(a[1]));
+                    return null;
+                },
             };
         }
 
