@@ -147,7 +147,7 @@ namespace DevExpress.XtraReports.UI
         public void ExportToPdf(string path)
         {
             if (Pages.Count == 0) CreateDocument();
-            Pdf.Escribir(Pages, path);
+            ExportadorPdf.Escribir(Pages, path);
         }
 
         private IEnumerable<string> Componer(IEnumerable<Band> bandas, string miembro)

@@ -45,7 +45,7 @@ namespace DevExpress.XtraPrinting
         public bool ContinuousPageNumbering { get; set; }
     }
 
-    internal static class Pdf
+    internal static class ExportadorPdf
     {
         public static void Escribir(IList<Page> paginas, string ruta)
         {
