@@ -12,7 +12,7 @@ namespace UserControls.Reportes.Rpt.Reaseguros
             lblsubtitulo = Etiqueta();
             lblUsuario = Etiqueta();
             lblDesde = Etiqueta();
-            Detalle("sucursal", "ramo", "poliza", "anexo", "cliente", "tipoSeguro", "vigenciaDesde:dd/MM/yyyy",
+            Detalle("sucursal", "ramo", "poliza", "anexo", "cliente", "tipoSeguroDescripcion", "vigenciaDesde:dd/MM/yyyy",
                 "vigenciaHasta:dd/MM/yyyy", "sumaAsegurada:n2", "primaNeta:n2");
         }
     }
