@@ -4,18 +4,10 @@ using System.Linq;
 using System.Data;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.SqlClient;
-using DevExpress;
 using System.Drawing;
-using System.Windows.Forms;
-using DevExpress.XtraPivotGrid;
-using DevExpress.XtraPivotGrid.ViewInfo;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Configuration.Assemblies;
 using System.Reflection;
 using Common;
-using UserControls;
 
 namespace MdlPolizasReportes.Consultas.Produccion.Anual
 {
