@@ -46,12 +46,25 @@ namespace Ejemplo
             Traer_FiltradoHandler traer = datos.TraerFiltrado;
             return new Dictionary<string, Func<string[], Form>>(StringComparer.OrdinalIgnoreCase)
             {
+                ["AcumuladaPorSucursalRamoBroker"] = a => { new MdlPolizasReportes.Consultas.Produccion.Anual.AcumuladaPorSucursalRamoBroker(traer).Generar(int.Parse(a[0]), Fecha(a[1]), Fecha(a[2])); return null; },
+                ["ComparativaPorSucursalRamo"] = a => { new MdlPolizasReportes.Consultas.Produccion.Anual.ComparativaPorSucursalRamo(traer).Generar(int.Parse(a[0]), Fecha(a[1])); return null; },
+                ["ComparativaPorSucursalBroker"] = a => { new MdlPolizasReportes.Consultas.Produccion.Anual.ComparativaPorSucursalBroker(traer).Generar(int.Parse(a[0]), Fecha(a[1])); return null; },
+                ["ComparativaPorSucursalRamoBroker"] = a => { new MdlPolizasReportes.Consultas.Produccion.Anual.ComparativaPorSucursalRamoBroker(traer).Generar(int.Parse(a[0]), Fecha(a[1])); return null; },
+                ["AcumuladaPorSucursalRamoBrokerSiniestro"] = a => { new MdlPolizasReportes.Consultas.Produccion.Anual.AcumuladaPorSucursalRamoBrokerSiniestro(traer).Generar(int.Parse(a[0]), Fecha(a[1])); return null; },
+                ["PorSucursalRamoOperador"] = a => { new MdlPolizasReportes.Consultas.EstadisticasEmision.PorSucursalRamoOperador(traer).Generar(Fecha(a[0]), Fecha(a[1]), Lista(a, 2), Lista(a, 3), Lista(a, 4)); return null; },
+                ["ListadoDeVehiculosPorAnexo"] = a => { new MdlPolizasReportes.Consultas.Produccion.ListadoDeVehiculosPorAnexo(traer).Generar(Fecha(a[0]), Fecha(a[1]), Lista(a, 2)); return null; },
             };
         }
 
         private static DateTime Fecha(string texto)
         {
             return DateTime.ParseExact(texto, "yyyy-MM-dd", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The optional argument i; missing or empty is null (all).</summary>
+        private static string Lista(string[] a, int i)
+        {
+            return a.Length > i && a[i].Length > 0 ? a[i] : null;
         }
     }
 }
