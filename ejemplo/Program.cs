@@ -52,6 +52,7 @@ namespace Ejemplo
                 ["ComparativaPorSucursalRamoBroker"] = a => { new MdlPolizasReportes.Consultas.Produccion.Anual.ComparativaPorSucursalRamoBroker(traer).Generar(int.Parse(a[0]), Fecha(a[1])); return null; },
                 ["AcumuladaPorSucursalRamoBrokerSiniestro"] = a => { new MdlPolizasReportes.Consultas.Produccion.Anual.AcumuladaPorSucursalRamoBrokerSiniestro(traer).Generar(int.Parse(a[0]), Fecha(a[1])); return null; },
                 ["PorSucursalRamoOperador"] = a => { new MdlPolizasReportes.Consultas.EstadisticasEmision.PorSucursalRamoOperador(traer).Generar(Fecha(a[0]), Fecha(a[1]), Lista(a, 2), Lista(a, 3), Lista(a, 4)); return null; },
+                ["FiltroEmitidaPagadaPorSucursalRamoBroker"] = a => new MdlPolizasReportes.Consultas.Produccion.Pagada.FiltroEmitidaPagadaPorSucursalRamoBroker(conexion),
                 ["ListadoDeVehiculosPorAnexo"] = a => { new MdlPolizasReportes.Consultas.Produccion.ListadoDeVehiculosPorAnexo(traer).Generar(Fecha(a[0]), Fecha(a[1]), Lista(a, 2)); return null; },
             };
         }
