@@ -4,16 +4,10 @@ using System.Linq;
 using System.Data;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.SqlClient;
-using DevExpress;
 using System.Drawing;
-using System.Windows.Forms;
-using DevExpress.XtraPivotGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraEditors;
 using System.Configuration.Assemblies;
 using System.Reflection;
 using Common;
-using UserControls;
 
 namespace MdlPolizasReportes.Consultas.Produccion.Anual
 {
