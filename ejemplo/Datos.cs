@@ -14,6 +14,9 @@ namespace Ejemplo
     {
         private readonly string _cadena;
 
+        /// <summary>The user's company, branch (Metodo) and user name from the same settings, for the screens that take an Acceso.</summary>
+        public Utilidad_Vo.Acceso Acceso { get; private set; }
+
         public Datos(string cadena)
         {
             _cadena = cadena;
@@ -30,6 +33,7 @@ namespace Ejemplo
             conexion.SeguroAcceso.CodigoSucursal = long.Parse(valores["Sucursal"].Value);
             conexion.SeguroAcceso.Usuario = valores["Usuario"].Value;
             conexion.SeguroAcceso.NombreSucursal = valores["NombreSucursal"].Value;
+            datos.Acceso = new Utilidad_Vo.Acceso { Empresa = int.Parse(valores["Empresa"].Value), Metodo = int.Parse(valores["Sucursal"].Value), Usuario = valores["Usuario"].Value, Nombresuc = valores["NombreSucursal"].Value };
             return datos;
         }
 
