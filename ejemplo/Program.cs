@@ -53,6 +53,10 @@ namespace Ejemplo
                     else generador.Generar(int.Parse(a[0]), Fecha(a[1]));
                     return null;
                 },
+                ["ListadoPolizasV2"] = a => new MdlPolizasReportes.Consultas.ListadoPolizasV2(conexion, a.Length > 0 ? a[0] : "emision"),
+                ["frmListadoPolizasClientes"] = a => new MdlPolizasReportes.Consultas.frmListadoPolizasClientes(conexion),
+                ["ListadoVencimientosPolizas"] = a => new MdlPolizasReportes.Consultas.ListadoVencimientosPolizas(conexion),
+                ["FrmListadoProduccion"] = a => new MdlPolizasReportes.Consultas.FrmListadoProduccion(datos.Acceso, conexion.TraerFiltrado, conexion.Transaction),
             };
         }
 
