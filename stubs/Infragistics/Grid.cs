@@ -19,6 +19,7 @@
 //                                            flips in the DataTable's row and CellChange(e.Cell) is raised, the row
 //                                            already holding the new value (UpdateData() is then harmless)
 //   grid.ActiveCell                          the current cell: Column.Key, Value (get/set, written to the row)
+//   grid.ActiveRow                           the current cell's row (null if none); ListObject is its DataRowView
 //   grid.Rows                                every row of the DataSource (also those the filter row hides), in order:
 //                                            row.Cells["col"].Value (get/set, written to the row), .Text
 //   DisplayLayout's other settings (appearances, borders, scroll, group-by box, caption) are plain holders;
@@ -309,9 +310,13 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>Una fila de la tabla mostrada.</summary>
     public class UltraGridRow
     {
-        internal UltraGridRow(UltraGrid grid, DataRow fila) { Cells = new CellsCollection(grid, fila); }
+        private readonly DataRow _fila;
+        internal UltraGridRow(UltraGrid grid, DataRow fila) { Cells = new CellsCollection(grid, fila); _fila = fila; }
 
         public CellsCollection Cells { get; }
+
+        /// <summary>La fila de la fuente de datos que se muestra (su DataRowView).</summary>
+        public object ListObject => _fila.Table.DefaultView.Cast<DataRowView>().FirstOrDefault(v => v.Row == _fila);
     }
 
     /// <summary>Todas las filas de la tabla, también las que oculta la fila de filtro.</summary>
@@ -435,6 +440,17 @@ namespace Infragistics.Win.UltraWinGrid
                 AplicarColumnas();
                 InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
                 ArmarFiltro();
+            }
+        }
+
+        /// <summary>La fila de la celda actual, null si no hay.</summary>
+        public UltraGridRow ActiveRow
+        {
+            get
+            {
+                var celda = CurrentCell;
+                var fila = celda == null || celda.RowIndex < 0 ? null : (base.Rows[celda.RowIndex].DataBoundItem as DataRowView)?.Row;
+                return fila == null ? null : new UltraGridRow(this, fila);
             }
         }
 
