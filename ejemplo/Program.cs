@@ -53,6 +53,10 @@ namespace Ejemplo
                     else generador.Generar(int.Parse(a[0]), Fecha(a[1]));
                     return null;
                 },
+                ["FrmListadoContragarantias"] = a => new MdlPolizasReportes.Consultas.FrmListadoContragarantias(datos.Acceso, datos.Transaction, traer),
+                ["FrmListadoLiberadas"] = a => new MdlPolizasReportes.Consultas.FrmListadoLiberadas(datos.Acceso, traer),
+                ["frmPrimasAnticipadas"] = a => new MdlPolizasReportes.Consultas.frmPrimasAnticipadas(traer),
+                ["frmPolizasConsultaGeneriaGrid"] = a => new MdlPolizasReportes.Consultas.frmPolizasConsultaGeneriaGrid(conexion, new System.Text.StringBuilder(a[1]), a[0]),
             };
         }
 

@@ -101,7 +101,6 @@ namespace Utilidad_Base
             // frm_Base_Fill_Panel
             // 
             this.frm_Base_Fill_Panel.Controls.Add(this.progressPanel1);
-            this.frm_Base_Fill_Panel.Controls.Add(this.progressBar);
             this.frm_Base_Fill_Panel.Controls.Add(this.gridControl1);
             this.frm_Base_Fill_Panel.Cursor = System.Windows.Forms.Cursors.Default;
             this.frm_Base_Fill_Panel.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -192,6 +191,7 @@ namespace Utilidad_Base
             this.Controls.Add(this._frm_Base_Toolbars_Dock_Area_Top);
             this.Controls.Add(this._frm_Base_Toolbars_Dock_Area_Bottom);
             this.Controls.Add(this.stb_mensages);
+            this.Controls.Add(this.progressBar);
             this.Name = "frm_Base";
             this.Text = "frm_Base";
             ((System.ComponentModel.ISupportInitialize)(this.utbm_menu)).EndInit();

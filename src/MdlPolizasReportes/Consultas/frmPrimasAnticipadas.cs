@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Web;
-using System.Web.UI;
-using System.Web.UI.WebControls;
 using System.Windows.Forms;
 using DevExpress.XtraPivotGrid;
 using Common;

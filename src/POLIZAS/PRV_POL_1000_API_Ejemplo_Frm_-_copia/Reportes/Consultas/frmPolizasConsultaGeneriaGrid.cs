@@ -51,7 +51,7 @@ namespace MdlPolizasReportes.Consultas
                 if (this.ParentForm != null)
                 {
                     this.ParentForm.FormClosed += this._ParentForm_FormClosed;
-                    this.MdiParent = this.ParentForm.MdiParent;
+                    this.MdiParent = this.ParentForm.MdiParent ?? this.MdiParent;
                 }
             }
             catch (Exception ex)
