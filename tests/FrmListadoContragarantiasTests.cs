@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Common;
 using Common_UI.Busqueda;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Ejemplo;
 using Infragistics.Win.UltraWinEditors;
@@ -39,6 +41,8 @@ namespace MdlPolizasReportes.Tests
                 Control<DevExpress.XtraEditors.SimpleButton>(pantalla, "btnConsultar").PerformClick();
                 var vista = Campo<GridView>(pantalla, "gvGarantias");
                 Assert.Equal(2, vista.RowCount);
+                Assert.All(((DataTable)Control<GridControl>(pantalla, "gcGarantias").DataSource).Rows.Cast<DataRow>(),
+                    fila => Assert.Equal("IMPORTADORA ANDINA S.A.", fila["Cliente"]));
 
                 var inicio = DateTime.Now;
                 Herramienta(pantalla, "Imprimir");
