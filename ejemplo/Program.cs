@@ -57,6 +57,10 @@ namespace Ejemplo
                 ["frmListadoPolizasClientes"] = a => new MdlPolizasReportes.Consultas.frmListadoPolizasClientes(conexion),
                 ["ListadoVencimientosPolizas"] = a => new MdlPolizasReportes.Consultas.ListadoVencimientosPolizas(conexion),
                 ["FrmListadoProduccion"] = a => new MdlPolizasReportes.Consultas.FrmListadoProduccion(datos.Acceso, conexion.TraerFiltrado, conexion.Transaction),
+                ["FrmListadoContragarantias"] = a => new MdlPolizasReportes.Consultas.FrmListadoContragarantias(datos.Acceso, datos.Transaction, traer),
+                ["FrmListadoLiberadas"] = a => new MdlPolizasReportes.Consultas.FrmListadoLiberadas(datos.Acceso, traer),
+                ["frmPrimasAnticipadas"] = a => new MdlPolizasReportes.Consultas.frmPrimasAnticipadas(traer),
+                ["frmPolizasConsultaGeneriaGrid"] = a => new MdlPolizasReportes.Consultas.frmPolizasConsultaGeneriaGrid(conexion, new System.Text.StringBuilder(a[1]), a[0]),
             };
         }
 
