@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -9,7 +8,6 @@ using DevExpress.XtraPrinting.Preview;
 using Ejemplo;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinToolbars;
 using MiniExcelLibs;
 using Utilidad_Base;
 using Xunit;
@@ -20,20 +18,19 @@ namespace MdlPolizasReportes.Tests
     /// abiertas como las abre el ejemplo y manejadas desde la barra de frm_Base.</summary>
     public class ListadosPolizasTests : IDisposable
     {
-        private readonly Form _host = new Form { IsMdiContainer = true };
+        private frm_Base _pantalla;
         private readonly List<object[]> _llamadas = new List<object[]>();
         private int _filas;
 
         public ListadosPolizasTests()
         {
             Environment.SetEnvironmentVariable("BROWSER", "true"); // xdg-open abre el .xlsx sin navegador de texto
-            _host.Show();
         }
 
         public void Dispose()
         {
             foreach (var vista in Application.OpenForms.OfType<PrintPreviewFormEx>().ToList()) vista.Close();
-            _host.Close();
+            PantallaDeEjemplo.Cerrar(_pantalla);
         }
 
         /// <summary>La pantalla del trabajo, con TraerFiltrado envuelto para ver lo que llega a los listados.</summary>
@@ -51,29 +48,21 @@ namespace MdlPolizasReportes.Tests
                 }
                 return ds;
             };
-            var pantalla = (frm_Base)Program.Trabajos(datos, conexion)[trabajo](args);
-            pantalla.MdiParent = _host;
-            pantalla.Show();
-            Application.DoEvents();
-            return pantalla;
+            return _pantalla = PantallaDeEjemplo.Mostrar((frm_Base)Program.Trabajos(datos, conexion)[trabajo](args));
         }
-
-        private static T Campo<T>(object pantalla, string nombre) =>
-            (T)pantalla.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pantalla);
 
         private static void Fechas(frm_Base pantalla, string desde, string hasta, DateTime inicio, DateTime fin)
         {
             foreach (var (nombre, fecha) in new[] { (desde, inicio), (hasta, fin) })
             {
-                var control = Campo<Control>(pantalla, nombre);
+                var control = PantallaDeEjemplo.Campo<Control>(pantalla, nombre);
                 if (control is UltraDateTimeEditor editor) editor.Value = fecha;
                 else ((DateTimePicker)control).Value = fecha;
             }
         }
 
-        private static List<string> Pulsar(frm_Base pantalla, string herramienta) => Dialogos.Capturar(() =>
-            pantalla.Controls.OfType<UltraToolbarsDockArea>().SelectMany(a => a.Controls.OfType<ToolStrip>())
-                .SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(b => b.Name == herramienta).PerformClick());
+        private static List<string> Pulsar(frm_Base pantalla, string herramienta) =>
+            Dialogos.Capturar(() => PantallaDeEjemplo.Herramienta(pantalla, herramienta));
 
         /// <summary>El clic del usuario: OnClick de la casilla, OnCellClick de la grilla.</summary>
         private static void Clic(Control control, EventArgs e) =>
@@ -139,7 +128,7 @@ namespace MdlPolizasReportes.Tests
         public void SinNadaMarcadoNoConsulta(string trabajo, string todos, string mensaje)
         {
             var pantalla = Abrir(trabajo);
-            Campo<CheckBox>(pantalla, todos).CheckState = CheckState.Unchecked;
+            PantallaDeEjemplo.Campo<CheckBox>(pantalla, todos).CheckState = CheckState.Unchecked;
             Assert.Equal(new[] { mensaje }, Pulsar(pantalla, "Imprimir"));
             Assert.Empty(_llamadas);
         }
@@ -163,7 +152,7 @@ namespace MdlPolizasReportes.Tests
         {
             var pantalla = Abrir(trabajo);
             foreach (var opcion in opciones.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(o => o.Split('=')))
-                Campo<UltraOptionSet>(pantalla, opcion[0]).CheckedIndex = int.Parse(opcion[1]);
+                PantallaDeEjemplo.Campo<UltraOptionSet>(pantalla, opcion[0]).CheckedIndex = int.Parse(opcion[1]);
             Assert.Empty(Pulsar(pantalla, "Imprimir"));
             var parametros = _llamadas.Single();
             foreach (var esperado in esperados.Split(';').Select(e => e.Split(new[] { '=' }, 2)))
@@ -185,8 +174,8 @@ namespace MdlPolizasReportes.Tests
             CheckState estado, int posicion, string esperado)
         {
             var pantalla = Abrir(trabajo);
-            var grid = Campo<UltraGrid>(pantalla, grilla);
-            var casilla = Campo<CheckBox>(pantalla, todos);
+            var grid = PantallaDeEjemplo.Campo<UltraGrid>(pantalla, grilla);
+            var casilla = PantallaDeEjemplo.Campo<CheckBox>(pantalla, todos);
             foreach (var accion in acciones.Split(';').Select(a => a.Split('=')))
             {
                 if (accion[0] == "todos")
