@@ -61,6 +61,14 @@ namespace Ejemplo
                 ["PorSucursalRamoOperador"] = a => { new MdlPolizasReportes.Consultas.EstadisticasEmision.PorSucursalRamoOperador(traer).Generar(Fecha(a[0]), Fecha(a[1]), Lista(a, 2), Lista(a, 3), Lista(a, 4)); return null; },
                 ["FiltroEmitidaPagadaPorSucursalRamoBroker"] = a => new MdlPolizasReportes.Consultas.Produccion.Pagada.FiltroEmitidaPagadaPorSucursalRamoBroker(conexion),
                 ["ListadoDeVehiculosPorAnexo"] = a => { new MdlPolizasReportes.Consultas.Produccion.ListadoDeVehiculosPorAnexo(traer).Generar(Fecha(a[0]), Fecha(a[1]), Lista(a, 2)); return null; },
+                ["ListadoPolizasV2"] = a => new MdlPolizasReportes.Consultas.ListadoPolizasV2(conexion, a.Length > 0 ? a[0] : "emision"),
+                ["frmListadoPolizasClientes"] = a => new MdlPolizasReportes.Consultas.frmListadoPolizasClientes(conexion),
+                ["ListadoVencimientosPolizas"] = a => new MdlPolizasReportes.Consultas.ListadoVencimientosPolizas(conexion),
+                ["FrmListadoProduccion"] = a => new MdlPolizasReportes.Consultas.FrmListadoProduccion(datos.Acceso, conexion.TraerFiltrado, conexion.Transaction),
+                ["FrmListadoContragarantias"] = a => new MdlPolizasReportes.Consultas.FrmListadoContragarantias(datos.Acceso, datos.Transaction, traer),
+                ["FrmListadoLiberadas"] = a => new MdlPolizasReportes.Consultas.FrmListadoLiberadas(datos.Acceso, traer),
+                ["frmPrimasAnticipadas"] = a => new MdlPolizasReportes.Consultas.frmPrimasAnticipadas(traer),
+                ["frmPolizasConsultaGeneriaGrid"] = a => new MdlPolizasReportes.Consultas.frmPolizasConsultaGeneriaGrid(conexion, new System.Text.StringBuilder(a[1]), a[0]),
             };
         }
 
