@@ -85,7 +85,7 @@ namespace MdlPolizasReportes.Tests
 
         [Theory]
         [InlineData("ListadoPolizasV2", "emision", "dfDesde", "dfHasta", "ListadoPolizas_", "GUAYAQUIL | ROBO | 9001 | 0 | IMPORTADORA ANDINA S.A. | 20/12/2025")]
-        [InlineData("ListadoPolizasV2", "reaseguros", "dfDesde", "dfHasta", "ListadoPolizas_", "QUITO | INCENDIO Y LÍNEAS ALIADAS | 1002 | 0 | TRANSPORTES QUITEÑOS S.A. | RA")]
+        [InlineData("ListadoPolizasV2", "reaseguros", "dfDesde", "dfHasta", "ListadoPolizas_", "QUITO | INCENDIO Y LÍNEAS ALIADAS | 1002 | 0 | TRANSPORTES QUITEÑOS S.A. | Reaseguros Aceptados")]
         [InlineData("frmListadoPolizasClientes", null, "udteDesde", "udteHasta", "LISTADOP", "TEXTILES SIERRA NORTE S.A. | QUITO | ACCIDENTES PERSONALES | 3001 | 0")]
         [InlineData("ListadoVencimientosPolizas", null, "udte_desde", "udte_hasta", "ListadoVcmtos_", "GUAYAQUIL | TRANSPORTE | 5001 | 0 | CONSTRUCTORA DEL PACÍFICO CIA. LTDA. | 12/11/2024 | 12/11/2025")]
         [InlineData("FrmListadoProduccion", null, "dfDesde", "dfHasta", "ProdMensual_", "QUITO | VEHÍCULOS | 2003 | 0 | PAREDES VERA JUAN CARLOS | 17/02/2026")]
