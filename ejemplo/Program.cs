@@ -23,8 +23,10 @@ namespace Ejemplo
                 Console.WriteLine("Uso: Ejemplo.exe <Nombre> [args]. Nombres: " + string.Join(", ", trabajos.Keys));
                 return 1;
             }
+            // The company's regional settings: the screens write and parse dates day first.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("es-EC");
             Application.EnableVisualStyles();
-            var host = new Form { IsMdiContainer = true, Text = "MdlPolizasReportes", WindowState = FormWindowState.Maximized };
+            var host = new Form { IsMdiContainer = true, Text = "MdlPolizasReportes", Size = new System.Drawing.Size(1280, 900), WindowState = FormWindowState.Maximized };
             host.Shown += (s, e) =>
             {
                 var pantalla = trabajos[args[0]](args.Skip(1).ToArray());
