@@ -47,7 +47,7 @@ namespace MdlPolizasReportes.Impresion.Clases
         #endregion
 
         #region Propiedades
-        public SeccionesDePoliza Seccion { get; set; }
+        public SeccionesDePoliza Seccion { get { var s = SeccionesDePoliza.Ninguna; SeccionesImpresion.ForEach(x => s |= x); return s; } set { SeccionesImpresion = new List<SeccionesDePoliza>(); foreach (SeccionesDePoliza s in Enum.GetValues(typeof(SeccionesDePoliza))) if (s != SeccionesDePoliza.Ninguna && (value & s) == s) SeccionesImpresion.Add(s); } }
         public CopiasDePoliza CopiasDePoliza { get; set; }
         public TipoRamos TipoRamos { get; set; }
         public List<SeccionesDePoliza> SeccionesImpresion;
