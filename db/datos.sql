@@ -147,3 +147,59 @@ INSERT INTO vehiculo (codigoPoliza, item, sumaAsegurada, primaNeta, tipoNegocio,
 (21, 1, 23000.00, 1350.00, 'RENOVACION', 'AUTOMÓVIL', 'SEDÁN', 'PARTICULAR', 'TOYOTA', 'COROLLA XEI', 2023, 'GSA-1234', '9BRBL3HE5P0123456', '2ZR1234567', 'METÁLICA', 'BLANCO', 'VIP', 'AV-2026-0001', 'LÓPEZ TORRES MARÍA FERNANDA', '0912345678', 'F', '1985-04-12', 5),
 (28, 1, 15000.00, 900.00, 'RENOVACION', 'CAMIONETA', 'DOBLE CABINA', 'PARTICULAR', 'CHEVROLET', 'D-MAX 3.0', 2022, 'PBA-5678', '8LBETF3N0N0234567', '4JJ1234567', 'METÁLICA', 'GRIS', 'BÁSICA', 'AV-2026-0002', 'PAREDES VERA JUAN CARLOS', '1712345678', 'M', '1979-09-30', 5),
 (28, 2, 12000.00, 600.00, 'RENOVACION', 'AUTOMÓVIL', 'HATCHBACK', 'PARTICULAR', 'KIA', 'PICANTO', 2021, 'PCD-9012', 'KNABX512AMT345678', 'G3LA345678', 'METÁLICA', 'ROJO', NULL, NULL, 'PAREDES SALAZAR ANA LUCÍA', '1723456789', 'F', '2001-02-14', 4);
+
+-- ===================================================================== impresion
+-- Datos de impresión de las pólizas de ejemplo:
+--   (1, 3, 2001, 0) vehículos: condiciones por omisión;  (1, 1, 1001, 0) incendio: póliza;  (1, 1, 1001, 1) su anexo;
+--   (1, 17, 6001, 0) fianza con garante y reaseguradores;  (1, 17, 6001, 1) su extensión de vigencia (endoso 11);
+--   (1, 1, -1, 0) temporal;  (2, 20, 4002, 0) garantía aduanera con su opción;  (1, 3, 9999, 0) no existe.
+INSERT INTO poliza_impresion (codigoPoliza, tipoEndoso, objeto) VALUES
+(1,  NULL, 'EDIFICIO, MAQUINARIA Y MERCADERÍAS DE LA BODEGA DE AV. JUAN TANCA MARENGO KM 2'),
+(2,  NULL, 'VEHÍCULO DE USO PARTICULAR'),
+(13, NULL, 'FIEL CUMPLIMIENTO DEL CONTRATO MTOP-2025-041 DE CONSTRUCCIÓN DEL PUENTE SOBRE EL RÍO DAULE'),
+(23, 11,   'EXTENSIÓN DE LA VIGENCIA DE LA GARANTÍA HASTA LA ENTREGA DE LA OBRA'),
+(32, NULL, 'GARANTÍA GENERAL DE LOS TRIBUTOS DE IMPORTACIÓN ANTE EL SENAE');
+
+INSERT INTO poliza_item (codigoPoliza, secuencia, descripcion, sumaAsegurada, prima) VALUES
+(1,  1, 'BODEGA PRINCIPAL AV. JUAN TANCA MARENGO KM 2', 350000.00, 700.00),
+(1,  2, 'MERCADERIAS EN BODEGA', 150000.00, 300.00),
+(5,  1, 'INCLUSION DE MAQUINARIA DE EMPAQUE', 100000.00, 150.00),
+(25, 1, 'PLANTA INDUSTRIAL KM 24 VIA A DAULE', 450000.00, 900.00),
+(13, 1, 'CONTRATO MTOP-2025-041 ANTICIPO Y CUMPLIMIENTO', 120000.00, 1800.00),
+(23, 1, 'PLAZO ADICIONAL DEL CONTRATO MTOP-2025-041', 20000.00, 300.00),
+(32, 1, 'TRIBUTOS DE IMPORTACION A CONSUMO', 40000.00, 400.00);
+
+INSERT INTO poliza_condicion (codigoPoliza, clase, secuencia, objetoId, descripcion, valor) VALUES
+(2,  'CoberturasPoliza', NULL, NULL, 'PERDIDA TOTAL POR ROBO O DANO', 25000.00),
+(2,  'CoberturasPoliza', NULL, NULL, 'DANOS PARCIALES POR CHOQUE', 25000.00),
+(2,  'CoberturasAdicionalesPoliza', NULL, NULL, 'RESPONSABILIDAD CIVIL A TERCEROS', 30000.00),
+(2,  'CoberturasItem', 1, NULL, 'AMPARO PATRIMONIAL', 25000.00),
+(2,  'DeduciblesPoliza', NULL, NULL, 'DANOS PARCIALES: 10% DEL SINIESTRO, MINIMO USD 250', NULL),
+(2,  'ExclusionesPoliza', NULL, NULL, 'CONDUCTOR EN ESTADO DE EMBRIAGUEZ', NULL),
+(2,  'ClausulasPoliza', NULL, NULL, 'CLAUSULA DE AUTO SUSTITUTO POR 10 DIAS', NULL),
+(2,  'TextosPoliza', NULL, NULL, 'EL VEHICULO DEBE PORTAR EL DISPOSITIVO DE RASTREO', NULL),
+(1,  'ItemObjetos', 1, 1, 'EDIFICIO', 300000.00),
+(1,  'ItemObjetos', 1, 2, 'MAQUINARIA Y EQUIPO', 50000.00),
+(1,  'ItemObjetos', 2, 1, 'MERCADERIAS', 150000.00),
+(1,  'ItemObjetosSubRubro', 1, 2, 'MONTACARGAS ELECTRICO', 20000.00),
+(1,  'CoberturasPoliza', NULL, NULL, 'INCENDIO Y/O RAYO', 500000.00),
+(1,  'CoberturasPoliza', NULL, NULL, 'TERREMOTO, TEMBLOR Y ERUPCION VOLCANICA', 500000.00),
+(1,  'CoberturasItem', 2, NULL, 'DANOS POR AGUA A MERCADERIAS', 50000.00),
+(1,  'DeduciblesPoliza', NULL, NULL, 'TERREMOTO: 2% DEL VALOR ASEGURADO', NULL),
+(1,  'DeduciblesItem', 2, NULL, 'MERCADERIAS: 10% DEL SINIESTRO', NULL),
+(1,  'ClausulasPoliza', NULL, NULL, 'CLAUSULA DE 72 HORAS', NULL),
+(1,  'Reaseguradores', NULL, NULL, 'HANNOVER RUCK SE', 70.00),
+(1,  'Reaseguradores', NULL, NULL, 'MAPFRE RE', 30.00),
+(5,  'CoberturasPoliza', NULL, NULL, 'INCENDIO Y/O RAYO DE LA MAQUINARIA INCLUIDA', 100000.00),
+(5,  'ClausulasPoliza', NULL, NULL, 'SE INCLUYE LA MAQUINARIA DE EMPAQUE DESDE EL 05/09/2024', NULL),
+(25, 'CoberturasPoliza', NULL, NULL, 'INCENDIO Y/O RAYO DE LA PLANTA', 450000.00),
+(13, 'ClausulasPoliza', NULL, NULL, 'GARANTIA INCONDICIONAL, IRREVOCABLE Y DE COBRO INMEDIATO', NULL),
+(13, 'Reaseguradores', NULL, NULL, 'SCOR REINSURANCE', 60.00),
+(13, 'Reaseguradores', NULL, NULL, 'MAPFRE RE', 40.00),
+(23, 'ClausulasPoliza', NULL, NULL, 'SE EXTIENDE EL PLAZO DEL CONTRATO HASTA EL 08/04/2026', NULL),
+(32, 'OpcionGa', NULL, NULL, 'REGIMEN 10 IMPORTACION A CONSUMO', 40000.00);
+
+INSERT INTO condicion_general (ramo, texto) VALUES
+(0, 'CONDICIONES GENERALES\nArtículo 1. Objeto del seguro: la compañía ampara los bienes descritos en las condiciones particulares.\nArtículo 2. Vigencia: la indicada en la carátula de la póliza.'),
+(1, 'CONDICIONES GENERALES DEL SEGURO DE INCENDIO\nArtículo 1. La compañía indemniza los daños materiales causados por incendio y/o rayo.\nArtículo 2. Los bienes asegurados son los descritos en las condiciones particulares.'),
+(17, 'CONDICIONES GENERALES DE LA GARANTÍA DE FIEL CUMPLIMIENTO\nArtículo 1. La compañía garantiza el fiel cumplimiento del contrato descrito.\nArtículo 2. La garantía se paga al primer requerimiento del beneficiario.');

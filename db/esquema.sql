@@ -179,3 +179,58 @@ CREATE TABLE vehiculo (
     PRIMARY KEY (codigoPoliza, item),
     FOREIGN KEY (codigoPoliza) REFERENCES poliza (codigo)
 );
+
+-- ===================================================================== impresion
+-- Datos de impresión de las pólizas (ImpresionPolizas).
+
+-- Tipo de endoso y objeto del seguro de un documento; sin fila, el endoso sale del tipo de documento
+-- (EMISION 1, RENOVACION 7, ANEXO 2); 11 es una extensión de vigencia.
+CREATE TABLE poliza_impresion (
+    codigoPoliza  INT          NOT NULL PRIMARY KEY,
+    tipoEndoso    INT          NULL,
+    objeto        VARCHAR(500) NULL,
+    FOREIGN KEY (codigoPoliza) REFERENCES poliza (codigo)
+);
+
+-- Ítems de un documento (los de vehículos están en vehiculo).
+CREATE TABLE poliza_item (
+    codigoPoliza   INT           NOT NULL,
+    secuencia      INT           NOT NULL,
+    descripcion    VARCHAR(200)  NOT NULL,
+    sumaAsegurada  DECIMAL(18,2) NOT NULL,
+    prima          DECIMAL(18,2) NOT NULL,
+    PRIMARY KEY (codigoPoliza, secuencia),
+    FOREIGN KEY (codigoPoliza) REFERENCES poliza (codigo)
+);
+
+-- Condiciones de un documento, por clase (el nombre de su tabla en la impresión sin "dt": CoberturasPoliza,
+-- CoberturasItem, DeduciblesPoliza, ClausulasPoliza, ItemObjetos, Reaseguradores, OpcionGa, Flotante, …);
+-- secuencia es el ítem (null: de la póliza), objetoId el objeto del ítem.
+CREATE TABLE poliza_condicion (
+    id            INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    codigoPoliza  INT           NOT NULL,
+    clase         VARCHAR(30)   NOT NULL,
+    secuencia     INT           NULL,
+    objetoId      INT           NULL,
+    descripcion   VARCHAR(500)  NOT NULL,
+    valor         DECIMAL(18,2) NULL,
+    FOREIGN KEY (codigoPoliza) REFERENCES poliza (codigo)
+);
+
+-- Texto de las condiciones generales de cada ramo; ramo 0: las condiciones por omisión.
+CREATE TABLE condicion_general (
+    ramo   INT  NOT NULL PRIMARY KEY,
+    texto  TEXT NOT NULL
+);
+
+-- Valores de la factura de cada documento: prima neta, contribución a la Superintendencia (3.5 %),
+-- derecho de póliza por tramos de prima, Seguro Social Campesino (0.5 %) e IVA (15 %).
+CREATE VIEW poliza_valores AS
+SELECT v.codigo, v.primaNeta, v.sb, v.derecho, v.ssc,
+       ROUND((v.primaNeta + v.sb + v.derecho + v.ssc) * 0.15, 2) AS iva,
+       v.primaNeta + v.sb + v.derecho + v.ssc + ROUND((v.primaNeta + v.sb + v.derecho + v.ssc) * 0.15, 2) AS total
+FROM (SELECT p.codigo, p.primaNeta, ROUND(p.primaNeta * 0.035, 2) AS sb,
+             CASE WHEN p.primaNeta <= 250 THEN 0.50 WHEN p.primaNeta <= 500 THEN 1.00 WHEN p.primaNeta <= 1000 THEN 3.00
+                  WHEN p.primaNeta <= 2000 THEN 5.00 WHEN p.primaNeta <= 4000 THEN 7.00 ELSE 9.00 END AS derecho,
+             ROUND(p.primaNeta * 0.005, 2) AS ssc
+      FROM poliza p) v;

@@ -247,3 +247,185 @@ BEGIN
 END //
 
 DELIMITER ;
+
+-- ===================================================================== impresion
+-- Impresión de pólizas (ImpresionPolizas) y su búsqueda. Argumentos (ciaId, sucursal, ramo, poliza, anexo);
+-- anexo llega como texto ('' es la póliza, anexo 0). codigo_poliza es el código del documento como texto en
+-- todas las tablas que la impresión relaciona (FacturaDetalle lo guarda como texto).
+DELIMITER //
+
+-- El código del documento; si no existe, el error "No existe el documento indicado".
+CREATE FUNCTION fn_codigo_poliza(p_ciaId VARCHAR(5), p_sucursal BIGINT, p_ramo INT, p_poliza INT, p_anexo VARCHAR(10))
+RETURNS INT READS SQL DATA
+BEGIN
+    DECLARE v_codigo INT DEFAULT NULL;
+    SELECT p.codigo INTO v_codigo FROM poliza p
+    WHERE p.ciaId = p_ciaId AND p.sucursal = p_sucursal AND p.ramo = p_ramo AND p.poliza = p_poliza
+      AND p.anexo = CAST(COALESCE(NULLIF(TRIM(p_anexo), ''), '0') AS SIGNED);
+    IF v_codigo IS NULL THEN
+        SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'No existe el documento indicado';
+    END IF;
+    RETURN v_codigo;
+END //
+
+-- Las condiciones de una clase de un documento (codigo_poliza, secuencia, objetoId, descripcion, valor).
+CREATE PROCEDURE prc_imp_condicion(IN p_codigo INT, IN p_clase VARCHAR(30))
+BEGIN
+    SELECT CAST(c.codigoPoliza AS CHAR) AS codigo_poliza, c.secuencia, c.objetoId, c.descripcion, c.valor
+    FROM poliza_condicion c
+    WHERE c.codigoPoliza = p_codigo AND c.clase = p_clase
+    ORDER BY c.secuencia, c.objetoId, c.id;
+END //
+
+CREATE PROCEDURE SOL_SEGURO_POLIZAS_IMP_FACTURA(IN p_ciaId VARCHAR(5), IN p_sucursal BIGINT, IN p_ramo INT, IN p_poliza INT, IN p_anexo VARCHAR(10))
+BEGIN
+    DECLARE v_codigo INT DEFAULT fn_codigo_poliza(p_ciaId, p_sucursal, p_ramo, p_poliza, p_anexo);
+    SELECT CAST(p.codigo AS CHAR) AS codigoPoliza,
+           COALESCE(i.tipoEndoso, CASE p.tipoDocumento WHEN 'EMISION' THEN 1 WHEN 'RENOVACION' THEN 7 ELSE 2 END) AS tipoEndoso,
+           p.factura AS numeroFactura, p.fechaFacturacion AS fechaFactura, c.razonSocial AS cliente, c.identificacion,
+           v.primaNeta AS `Valor Prima Neta`, v.sb AS `Tasa SuperIntendencia de Bancos y Seguros`,
+           v.derecho AS `Derecho de Póliza`, v.ssc AS `Seguro Social Campesino`, v.iva AS IVA, v.total
+    FROM poliza p JOIN cliente c ON c.ciaId = p.ciaId AND c.codigo = p.cliente
+    JOIN poliza_valores v ON v.codigo = p.codigo
+    LEFT JOIN poliza_impresion i ON i.codigoPoliza = p.codigo
+    WHERE p.codigo = v_codigo;
+    -- LETRAS_CUOTAS: los cobros del documento
+    SELECT CAST(b.codigoPoliza AS CHAR) AS codigoPoliza, ROW_NUMBER() OVER (ORDER BY b.fecha, b.id) AS cuota,
+           b.fecha AS vencimiento, b.valor
+    FROM cobro b WHERE b.codigoPoliza = v_codigo ORDER BY b.fecha, b.id;
+    -- IMAGEN: el logo de la compañía
+    SELECT e.logo AS imagen FROM empresa e WHERE e.ciaId = p_ciaId;
+    -- dtGarantes: las contragarantías ligadas al documento
+    SELECT CAST(g.codigoPoliza AS CHAR) AS codigo_poliza, CONCAT(g.descripcion, ' - ', g.entidad) AS descripcion, g.valor
+    FROM contragarantia g WHERE g.codigoPoliza = v_codigo ORDER BY g.id;
+    -- dtRiesgos: los ítems asegurados
+    SELECT CAST(i.codigoPoliza AS CHAR) AS codigo_poliza, i.secuencia, i.descripcion, i.sumaAsegurada AS valor
+    FROM poliza_item i WHERE i.codigoPoliza = v_codigo ORDER BY i.secuencia;
+    -- dtDeuda: la deuda pendiente del cliente
+    SELECT CAST(p.codigo AS CHAR) AS codigo_poliza, c.razonSocial AS descripcion, c.deuda AS valor
+    FROM poliza p JOIN cliente c ON c.ciaId = p.ciaId AND c.codigo = p.cliente
+    WHERE p.codigo = v_codigo AND c.deuda > 0;
+END //
+
+CREATE PROCEDURE SOL_SEGURO_POLIZAS_IMP_CARATULA(IN p_ciaId VARCHAR(5), IN p_sucursal BIGINT, IN p_ramo INT, IN p_poliza INT, IN p_anexo VARCHAR(10))
+BEGIN
+    DECLARE v_codigo INT DEFAULT fn_codigo_poliza(p_ciaId, p_sucursal, p_ramo, p_poliza, p_anexo);
+    SELECT CAST(p.codigo AS CHAR) AS codigoPoliza, s.descripcion AS sucursal, r.titulo AS ramo,
+           p.tipoDocumento AS documento, p.poliza, p.anexo, c.razonSocial AS cliente, c.identificacion, c.direccion,
+           p.vigenciaDesde, p.vigenciaHasta, p.sumaAsegurada, p.primaNeta,
+           COALESCE(b.razonSocial, 'NEGOCIO DIRECTO') AS broker
+    FROM poliza p JOIN sucursal s ON s.ciaId = p.ciaId AND s.codigo = p.sucursal
+    JOIN ramo r ON r.id = p.ramo
+    JOIN cliente c ON c.ciaId = p.ciaId AND c.codigo = p.cliente
+    LEFT JOIN broker b ON b.codigo = p.broker
+    WHERE p.codigo = v_codigo;
+END //
+
+-- 18 conjuntos; el 19.º (dtReaseguradores) y el 20.º (dtOpcionGa) cuando el documento los tiene.
+CREATE PROCEDURE SOL_SEGURO_POLIZAS_IMP_CONDICIONES_PARTICULARES(IN p_ciaId VARCHAR(5), IN p_sucursal BIGINT, IN p_ramo INT, IN p_poliza INT, IN p_anexo VARCHAR(10))
+BEGIN
+    DECLARE v_codigo INT DEFAULT fn_codigo_poliza(p_ciaId, p_sucursal, p_ramo, p_poliza, p_anexo);
+    SELECT CAST(p.codigo AS CHAR) AS codigo_poliza, r.titulo AS ramo, p.poliza, p.anexo, c.razonSocial AS cliente,
+           p.vigenciaDesde, p.vigenciaHasta, p.sumaAsegurada, p.primaNeta,
+           COALESCE(i.objeto, CONCAT('SEGURO DE ', r.titulo)) AS objeto
+    FROM poliza p JOIN ramo r ON r.id = p.ramo
+    JOIN cliente c ON c.ciaId = p.ciaId AND c.codigo = p.cliente
+    LEFT JOIN poliza_impresion i ON i.codigoPoliza = p.codigo
+    WHERE p.codigo = v_codigo;
+    SELECT CAST(i.codigoPoliza AS CHAR) AS codigo_poliza, i.secuencia, i.descripcion, i.sumaAsegurada, i.prima
+    FROM poliza_item i WHERE i.codigoPoliza = v_codigo
+    UNION ALL
+    SELECT CAST(v.codigoPoliza AS CHAR), v.item, CONCAT(v.marca, ' ', v.modelo, ' ', v.anio, ' PLACA ', v.placa), v.sumaAsegurada, v.primaNeta
+    FROM vehiculo v WHERE v.codigoPoliza = v_codigo
+    ORDER BY secuencia;
+    CALL prc_imp_condicion(v_codigo, 'ItemObjetos');
+    CALL prc_imp_condicion(v_codigo, 'ItemObjetosSubRubro');
+    CALL prc_imp_condicion(v_codigo, 'ItemTransporte');
+    CALL prc_imp_condicion(v_codigo, 'Asegurados');
+    CALL prc_imp_condicion(v_codigo, 'ItemFidelidad');
+    CALL prc_imp_condicion(v_codigo, 'CoberturasPoliza');
+    CALL prc_imp_condicion(v_codigo, 'CoberturasItem');
+    CALL prc_imp_condicion(v_codigo, 'CoberturasAdicionalesPoliza');
+    CALL prc_imp_condicion(v_codigo, 'CoberturasAdicionalesItem');
+    CALL prc_imp_condicion(v_codigo, 'DeduciblesPoliza');
+    CALL prc_imp_condicion(v_codigo, 'DeduciblesItem');
+    CALL prc_imp_condicion(v_codigo, 'ExclusionesPoliza');
+    CALL prc_imp_condicion(v_codigo, 'ClausulasPoliza');
+    CALL prc_imp_condicion(v_codigo, 'TextosPoliza');
+    CALL prc_imp_condicion(v_codigo, 'Coaseguradoras');
+    -- dtDesglosePoliza: la prima y sus recargos
+    SELECT CAST(v.codigo AS CHAR) AS codigo_poliza, 'Prima Neta' AS descripcion, v.primaNeta AS valor FROM poliza_valores v WHERE v.codigo = v_codigo
+    UNION ALL SELECT CAST(v.codigo AS CHAR), 'Superintendencia de Bancos y Seguros', v.sb FROM poliza_valores v WHERE v.codigo = v_codigo
+    UNION ALL SELECT CAST(v.codigo AS CHAR), 'Derecho de Póliza', v.derecho FROM poliza_valores v WHERE v.codigo = v_codigo
+    UNION ALL SELECT CAST(v.codigo AS CHAR), 'Seguro Social Campesino', v.ssc FROM poliza_valores v WHERE v.codigo = v_codigo
+    UNION ALL SELECT CAST(v.codigo AS CHAR), 'IVA', v.iva FROM poliza_valores v WHERE v.codigo = v_codigo
+    UNION ALL SELECT CAST(v.codigo AS CHAR), 'Total', v.total FROM poliza_valores v WHERE v.codigo = v_codigo;
+    IF EXISTS (SELECT 1 FROM poliza_condicion c WHERE c.codigoPoliza = v_codigo AND c.clase IN ('Reaseguradores', 'OpcionGa')) THEN
+        SELECT CAST(c.codigoPoliza AS CHAR) AS codigoPoliza, c.descripcion, c.valor
+        FROM poliza_condicion c WHERE c.codigoPoliza = v_codigo AND c.clase = 'Reaseguradores' ORDER BY c.id;
+    END IF;
+    IF EXISTS (SELECT 1 FROM poliza_condicion c WHERE c.codigoPoliza = v_codigo AND c.clase = 'OpcionGa') THEN
+        CALL prc_imp_condicion(v_codigo, 'OpcionGa');
+    END IF;
+END //
+
+-- El texto de las condiciones generales del ramo (o las de por omisión) como bytes UTF-8.
+CREATE PROCEDURE SOL_SEGURO_POLIZAS_IMP_CONDICIONES_GENERALES(IN p_ciaId VARCHAR(5), IN p_sucursal BIGINT, IN p_ramo INT, IN p_poliza INT, IN p_anexo VARCHAR(10))
+BEGIN
+    DECLARE v_codigo INT DEFAULT fn_codigo_poliza(p_ciaId, p_sucursal, p_ramo, p_poliza, p_anexo);
+    SELECT CAST(CONVERT(g.texto USING utf8mb4) AS BINARY) AS texto
+    FROM condicion_general g
+    WHERE g.ramo = COALESCE((SELECT x.ramo FROM condicion_general x WHERE x.ramo = p_ramo), 0);
+END //
+
+-- dtOtros: la firma técnica de la sucursal.
+CREATE PROCEDURE SOL_SEGURO_POLIZAS_IMP_OTROS(IN p_ciaId VARCHAR(5), IN p_sucursal BIGINT)
+BEGIN
+    SELECT s.firmaTecnica AS nombre, s.cargoFirma AS cargo
+    FROM sucursal s WHERE s.ciaId = p_ciaId AND s.codigo = p_sucursal;
+END //
+
+-- Aplicaciones de una póliza de transporte abierta: embarques, su detalle y sus deducibles.
+CREATE PROCEDURE SOL_SEGURO_POLIZAS_IMP_APLICACIONES(IN p_ciaId VARCHAR(5), IN p_sucursal BIGINT, IN p_ramo INT, IN p_poliza INT, IN p_anexo VARCHAR(10))
+BEGIN
+    DECLARE v_codigo INT DEFAULT fn_codigo_poliza(p_ciaId, p_sucursal, p_ramo, p_poliza, p_anexo);
+    CALL prc_imp_condicion(v_codigo, 'AplicacionTransporte');
+    CALL prc_imp_condicion(v_codigo, 'AplicacionTransporteDet');
+    CALL prc_imp_condicion(v_codigo, 'AplicacionTransporteDeducibles');
+END //
+
+-- Liquidación de una póliza flotante: 0 las declaraciones de sus documentos, 1 la cabecera de cada documento.
+CREATE PROCEDURE SOL_SEGURO_POLIZA_FLOTANTES_AME(IN p_ciaId VARCHAR(5), IN p_sucursal BIGINT, IN p_ramo INT, IN p_poliza INT,
+    IN p5 VARCHAR(20), IN p6 VARCHAR(20), IN p7 VARCHAR(20), IN p8 VARCHAR(20), IN p_tipo VARCHAR(1), IN p10 VARCHAR(20))
+BEGIN
+    SELECT p.ciaId, p.sucursal, p.ramo AS ramoId, p.poliza, p.anexo, c.secuencia, c.descripcion, c.valor
+    FROM poliza p JOIN poliza_condicion c ON c.codigoPoliza = p.codigo AND c.clase = 'Flotante'
+    WHERE p.ciaId = p_ciaId AND p.sucursal = p_sucursal AND p.ramo = p_ramo AND p.poliza = p_poliza
+    ORDER BY p.anexo, c.secuencia, c.id;
+    SELECT p.ciaId, p.sucursal, p.ramo AS ramoId, p.poliza, p.anexo,
+           CONCAT(DATE_FORMAT(p.vigenciaDesde, '%d/%m/%Y'), ' - ', DATE_FORMAT(p.vigenciaHasta, '%d/%m/%Y')) AS periodo,
+           CONCAT('LIQUIDACIÓN DE PÓLIZA FLOTANTE - ', r.titulo) AS titulo
+    FROM poliza p JOIN ramo r ON r.id = p.ramo
+    WHERE p.ciaId = p_ciaId AND p.sucursal = p_sucursal AND p.ramo = p_ramo AND p.poliza = p_poliza
+      AND EXISTS (SELECT 1 FROM poliza_condicion c WHERE c.codigoPoliza = p.codigo AND c.clase = 'Flotante')
+    ORDER BY p.anexo;
+END //
+
+-- Búsqueda de documentos de póliza (FrmImpresionPolizas): valor (null o '' = todos) busca en el nombre del
+-- solicitante o es el número de póliza; a lo más registros filas. Por si otra sección ya la creó, esta la reemplaza.
+DROP PROCEDURE IF EXISTS SOL_SEGURO_POLIZAS_CI //
+CREATE PROCEDURE SOL_SEGURO_POLIZAS_CI(IN p_campo VARCHAR(20), IN p_valor VARCHAR(120), IN p3 INT, IN p_registros INT)
+BEGIN
+    SELECT s.descripcion AS Sucursal, r.titulo AS Ramo, p.poliza, p.anexo, p.tipoDocumento AS documento,
+           p.fechaEmision AS `Fecha Emision`, p.vigenciaDesde AS `Vigencia Desde`, p.vigenciaHasta AS `Vigencia Hasta`,
+           c.razonSocial AS Solicitante, CASE p.estado WHEN 'L' THEN 'LIBERADA' ELSE 'VIGENTE' END AS status,
+           p.ramo AS ramoId, p.sucursal AS sucursalId
+    FROM poliza p JOIN sucursal s ON s.ciaId = p.ciaId AND s.codigo = p.sucursal
+    JOIN ramo r ON r.id = p.ramo
+    JOIN cliente c ON c.ciaId = p.ciaId AND c.codigo = p.solicitante
+    WHERE p_valor IS NULL OR p_valor = '' OR c.razonSocial LIKE CONCAT('%', p_valor, '%') OR CAST(p.poliza AS CHAR) = p_valor
+    ORDER BY p.fechaEmision DESC, p.codigo DESC
+    LIMIT p_registros;
+END //
+
+DELIMITER ;
