@@ -53,6 +53,14 @@ namespace Ejemplo
                     else generador.Generar(int.Parse(a[0]), Fecha(a[1]));
                     return null;
                 },
+                ["ImpresionPolizasExtra"] = a => new MdlPolizasReportes.Impresion.Dialogos.ImpresionPolizasExtra(conexion),
+                ["Impresion_Seccion_CopiaDe"] = a =>
+                {
+                    using (var dialogo = new MdlPolizasReportes.Impresion.Dialogos.Impresion_Seccion_CopiaDe())
+                        if (dialogo.ShowDialog() == DialogResult.OK)
+                            Console.WriteLine("Secciones: " + dialogo.SeccionesDePoliza + "; copias: " + dialogo.CopiasDePoliza);
+                    return null;
+                },
             };
         }
 

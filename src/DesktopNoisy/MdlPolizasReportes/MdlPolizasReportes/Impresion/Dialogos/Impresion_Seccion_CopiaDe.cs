@@ -1,13 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ModeloDeDatos;
-using ModeloDeDatos.Dal;
-using ModeloDeDatos.Reportes;
-using CrystalDecisions.Windows.Forms;
-using Common.UI;
-using ModeloDeDatos.Dal.ReportesCrystal;
-using Common.Exceptions;
-using CrystalDecisions.Shared;
 using MdlPolizasReportes.Impresion.Clases;
 
 namespace MdlPolizasReportes.Impresion.Dialogos
