@@ -53,6 +53,7 @@ namespace Ejemplo
                     else generador.Generar(int.Parse(a[0]), Fecha(a[1]));
                     return null;
                 },
+                ["FrmImpresionPolizas"] = a => new MdlPolizasReportes.Impresion.Dialogos.FrmImpresionPolizas(conexion),
                 ["ImpresionPolizasExtra"] = a => new MdlPolizasReportes.Impresion.Dialogos.ImpresionPolizasExtra(conexion),
                 ["Impresion_Seccion_CopiaDe"] = a =>
                 {

@@ -1,0 +1,224 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Windows.Forms;
+using Common;
+using Ejemplo;
+using MdlPolizasReportes.Impresion;
+using MdlPolizasReportes.Impresion.Clases;
+using MdlPolizasReportes.Impresion.Dialogos;
+using Xunit;
+
+namespace MdlPolizasReportes.Tests
+{
+    /// <summary>Impresión de pólizas: los diálogos, los PDF que escribe ImpresionPolizas y sus reglas.</summary>
+    public class ImpresionPolizasTests
+    {
+        private static readonly string[] NombresCopia = { "ORIGINAL", "COPIA", "Sírvase devolver firmado", "Duplicado" };
+
+        private static ConnectionInformation Conexion()
+        {
+            Datos.DesdeConfiguracion(out var conexion);
+            return conexion;
+        }
+
+        private static T Campo<T>(object objeto, string nombre)
+        {
+            return (T)objeto.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objeto);
+        }
+
+        [DllImport("libc")]
+        private static extern int chmod(string ruta, uint modo);
+
+        /// <summary>
+        /// Corre la acción y devuelve el texto de cada PDF nombrado que escribió (null si no lo escribió) y los mensajes.
+        /// Mono 6.8 de Debian no pasa a xdg-open el Process.Start de un archivo sin permiso de ejecución ("Access denied");
+        /// por eso cada PDF se deja antes vacío y ejecutable: ImpresionPolizas lo reescribe y Process.Start retorna.
+        /// </summary>
+        private static (string[] pdfs, string[] mensajes) Imprimir(Action accion, params string[] nombres)
+        {
+            var rutas = nombres.Select(n => Path.Combine(Path.GetTempPath(), n + ".pdf")).ToArray();
+            foreach (var ruta in rutas)
+            {
+                File.WriteAllBytes(ruta, new byte[0]);
+                chmod(ruta, Convert.ToUInt32("755", 8));
+            }
+            var mensajes = Dialogos.Capturar(accion).ToArray();
+            return (rutas.Select(r => new FileInfo(r).Length > 0 ? File.ReadAllText(r, Encoding.GetEncoding(28591)) : null).ToArray(), mensajes);
+        }
+
+        private static string[] Copias(int ramo, int poliza, string anexo)
+        {
+            return NombresCopia.Select(c => $"{c}_{Enum.GetName(typeof(SiglasRamo), ramo)}_{poliza}_{anexo}").ToArray();
+        }
+
+        /// <summary>ImpresionPolizasExtra como hija MDI, con la póliza, las secciones (Carátula y Cond. Particulares) y las copias dadas.</summary>
+        private static (string[] pdfs, string[] mensajes) VistaPreviaExtra(int ramo, int? poliza, bool secciones, bool original, bool copia)
+        {
+            using (var host = new Form { IsMdiContainer = true })
+            {
+                var pantalla = new ImpresionPolizasExtra(Conexion()) { MdiParent = host };
+                host.Show();
+                pantalla.Show();
+                Application.DoEvents();
+                Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(pantalla, "plRamo").Value = ramo;
+                Campo<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(pantalla, "plPoliza").Value = poliza;
+                Campo<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(pantalla, "plAnexo").Value = 0;
+                foreach (var nombre in new[] { "scCaratula", "scCondicionesParticulares", "scFacturaNotaCredito" })
+                    Campo<CheckBox>(pantalla, nombre).Checked = secciones && nombre != "scFacturaNotaCredito";
+                Campo<CheckBox>(pantalla, "cpOriginal").Checked = original;
+                Campo<CheckBox>(pantalla, "cpCopia").Checked = copia;
+                Campo<CheckBox>(pantalla, "cpDuplicado").Checked = false;
+                return Imprimir(Campo<Button>(pantalla, "ubtnVistaPrevia").PerformClick, Copias(ramo, poliza ?? 0, "0"));
+            }
+        }
+
+        /// <summary>ImpresionPolizas sobre una póliza de la sucursal 1 con estas secciones y copias.</summary>
+        private static (string[] pdfs, string[] mensajes) VistaPrevia(int ramo, int poliza, string anexo, SeccionesDePoliza secciones,
+            CopiasDePoliza copias = CopiasDePoliza.Original, TipoRamos tipo = default)
+        {
+            var conexion = Conexion();
+            var impresion = new ImpresionPolizas(conexion.TraerFiltrado, conexion.Transaction) { Seccion = secciones, CopiasDePoliza = copias, TipoRamos = tipo };
+            impresion.Polizas.Add(new CodigoPoliza("1", 1, ramo, poliza, anexo, 0));
+            return Imprimir(() => impresion.VistaPrevia(false), Copias(ramo, poliza, anexo));
+        }
+
+        [Fact]
+        public void FrmImpresionPolizas_VistaPrevia_DeLaPolizaBuscada()
+        {
+            var conexion = Conexion();
+            var encontradas = conexion.TraerFiltrado("SOL_SEGURO_POLIZAS_CI", "1", "2001", 1, 999).Tables[0];
+            var elegida = encontradas.Clone();
+            elegida.ImportRow(encontradas.Select("sucursalId = 1 AND ramoId = 3")[0]);
+            var busqueda = new System.Data.DataSet();
+            busqueda.Tables.Add(elegida);
+            using (var host = new Form { IsMdiContainer = true })
+            {
+                var pantalla = new FrmImpresionPolizas(conexion) { MdiParent = host };
+                host.Show();
+                pantalla.Show();
+                Application.DoEvents();
+                pantalla.GetType().GetMethod("SetPoliza", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pantalla, new object[] { busqueda });
+                foreach (var nombre in new[] { "scCaratula", "scCondicionesParticulares", "scOrdenOperacion", "cpOriginal", "cpCopia" })
+                    Campo<CheckBox>(pantalla, nombre).Checked = true;
+
+                var (pdfs, mensajes) = Imprimir(Campo<Button>(pantalla, "ubtnVistaPrevia").PerformClick, "ORIGINAL_VH_2001_0", "COPIA_VH_2001_0", "OP_VH_2001_0");
+
+                Assert.Empty(mensajes);
+                Assert.Equal("LÓPEZ TORRES MARÍA FERNANDA", Campo<TextBox>(pantalla, "txtCliente").Text);
+                for (int i = 0; i < 2; i++)
+                {
+                    Assert.Contains("(" + NombresCopia[i] + ")", pdfs[i]);
+                    Assert.Contains("(CARÁTULA DE LA PÓLIZA)", pdfs[i]);
+                    Assert.Contains("GUAYAQUIL | VEHÍCULOS | EMISION | 2001 | 0", pdfs[i]);
+                    Assert.Contains("(CONDICIONES PARTICULARES)", pdfs[i]);
+                    Assert.Contains("TOYOTA COROLLA XEI 2023 PLACA GSA-1234", pdfs[i]);
+                    Assert.Contains("DANOS PARCIALES POR CHOQUE", pdfs[i]);
+                    Assert.Contains("CLAUSULA DE AUTO SUSTITUTO POR 10 DIAS", pdfs[i]);
+                }
+                Assert.Contains("(ORDEN DE OPERACIÓN)", pdfs[2]);
+                Assert.Contains("001-001-000000102", pdfs[2]);
+            }
+        }
+
+        [Fact]
+        public void ImpresionPolizasExtra_VistaPrevia_EscribeUnPdfPorCopiaConCaratulaYCondiciones()
+        {
+            var (pdfs, mensajes) = VistaPreviaExtra(17, 6001, true, true, true);
+
+            Assert.Empty(mensajes);
+            foreach (var pdf in pdfs.Take(2))
+            {
+                Assert.Contains("CARÁTULA DE LA GARANTÍA", pdf);
+                Assert.Contains("CONSTRUCTORA DEL PAC", pdf);
+                Assert.Contains("CONTRATO MTOP-2025-041 ANTICIPO Y CUMPLIMIENTO", pdf);
+                Assert.Contains("GARANTIA INCONDICIONAL, IRREVOCABLE Y DE COBRO INMEDIATO", pdf);
+            }
+            Assert.Contains("(ORIGINAL)", pdfs[0]);
+            Assert.Contains("(COPIA)", pdfs[1]);
+            Assert.Null(pdfs[2]);
+        }
+
+        [Theory]
+        [InlineData(null, true, true, "Debe ingresar el código de la póliza.")]
+        [InlineData(9999, false, true, "Debe seleccionar almenos una sección de la póliza a imprimir.")]
+        [InlineData(9999, true, false, "Debe seleccionar almenos un formato de copia para la póliza a imprimir.")]
+        [InlineData(9999, true, true, "Ocurrio un error\nNo existe el documento indicado")]
+        public void ImpresionPolizasExtra_VistaPrevia_AvisaLoQueFalta(int? poliza, bool secciones, bool copias, string mensaje)
+        {
+            var (pdfs, mensajes) = VistaPreviaExtra(3, poliza, secciones, copias, false);
+
+            Assert.Equal(new[] { mensaje }, mensajes);
+            Assert.All(pdfs, Assert.Null);
+        }
+
+        [Theory]
+        [InlineData(true, true, SeccionesDePoliza.Carátula | SeccionesDePoliza.CondicionesParticulares | SeccionesDePoliza.FacturaONotaDeCrédito, null)]
+        [InlineData(false, true, SeccionesDePoliza.Ninguna, "Debe seleccionar almenos una sección de la póliza a imprimir.")]
+        [InlineData(true, false, SeccionesDePoliza.Carátula | SeccionesDePoliza.CondicionesParticulares | SeccionesDePoliza.FacturaONotaDeCrédito, "Debe seleccionar almenos un formato de copia para la póliza a imprimir.")]
+        public void Impresion_Seccion_CopiaDe_DevuelveLasSeccionesYCopiasElegidas(bool secciones, bool copias, SeccionesDePoliza esperadas, string mensaje)
+        {
+            using (var dialogo = new Impresion_Seccion_CopiaDe())
+            {
+                dialogo.Show();
+                Application.DoEvents();
+                foreach (var nombre in new[] { "scCaratula", "scCondicionesParticulares", "scFacturaNotaCredito" })
+                    Campo<CheckBox>(dialogo, nombre).Checked = secciones;
+                Campo<CheckBox>(dialogo, "cpCopia").Checked = copias;
+                Campo<CheckBox>(dialogo, "cpOriginal").Checked = false;
+                Campo<CheckBox>(dialogo, "cpDuplicado").Checked = copias;
+
+                var mensajes = Dialogos.Capturar(Campo<Button>(dialogo, "ubtnImprimir").PerformClick);
+
+                Assert.Equal(mensaje == null ? new string[0] : new[] { mensaje }, mensajes);
+                Assert.Equal(mensaje == null ? DialogResult.OK : DialogResult.None, dialogo.DialogResult);
+                Assert.Equal(esperadas, dialogo.SeccionesDePoliza);
+                if (mensaje == null)
+                    Assert.Equal(CopiasDePoliza.Copia | CopiasDePoliza.Duplicado, dialogo.CopiasDePoliza);
+            }
+        }
+
+        [Theory]
+        [InlineData(CopiasDePoliza.Todas, default(TipoRamos), 4)]
+        [InlineData(CopiasDePoliza.Copia | CopiasDePoliza.Duplicado, default(TipoRamos), 2)]
+        [InlineData(CopiasDePoliza.Todas, TipoRamos.TransporteAbierta, 1)]
+        public void VistaPrevia_EscribeUnPdfPorCadaCopiaElegida(CopiasDePoliza copias, TipoRamos tipo, int cuantas)
+        {
+            var (pdfs, mensajes) = VistaPrevia(3, 2001, "0", SeccionesDePoliza.Carátula, copias, tipo);
+
+            Assert.Empty(mensajes);
+            Assert.Equal(cuantas, pdfs.Count(p => p != null));
+            for (int i = 0; i < cuantas; i++)
+                Assert.Contains("(" + NombresCopia[i] + ")", pdfs[i]);
+        }
+
+        [Theory]
+        [InlineData(-1, true)]
+        [InlineData(1001, false)]
+        public void VistaPrevia_MarcaDeAguaSoloEnPolizaTemporal(int poliza, bool temporal)
+        {
+            var (pdfs, _) = VistaPrevia(1, poliza, "0", SeccionesDePoliza.Carátula | SeccionesDePoliza.CondicionesParticulares);
+
+            var paginas = pdfs[0].Split(new[] { "/Type /Page " }, StringSplitOptions.None).Skip(1).ToArray();
+            Assert.Equal(2, paginas.Length);
+            Assert.All(paginas, p => Assert.Equal(temporal, p.Contains("(TEMPORAL) Tj")));
+        }
+
+        [Theory]
+        [InlineData(1, 1001, "0", "(CONDICIONES PARTICULARES - PÓLIZA DE INCENDIO Y LÍNEAS ALIADAS)")]
+        [InlineData(1, 1001, "1", "(CONDICIONES PARTICULARES - ANEXO DE INCENDIO Y LÍNEAS ALIADAS)")]
+        [InlineData(5, 8001, "0", "(CONDICIONES PARTICULARES - PÓLIZA DE RESPONSABILIDAD CIVIL)")]
+        [InlineData(17, 6001, "1", "(ANEXO DE EXTENSIÓN DE VIGENCIA)")]
+        [InlineData(3, 2001, "0", "(CONDICIONES PARTICULARES)")]
+        public void VistaPrevia_CondicionesSegunRamoYTipoDeEndoso(int ramo, int poliza, string anexo, string titulo)
+        {
+            var (pdfs, mensajes) = VistaPrevia(ramo, poliza, anexo, SeccionesDePoliza.CondicionesParticulares);
+
+            Assert.Empty(mensajes);
+            Assert.Contains(titulo, pdfs[0]);
+        }
+    }
+}
