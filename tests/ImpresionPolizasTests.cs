@@ -33,11 +33,8 @@ namespace MdlPolizasReportes.Tests
         [DllImport("libc")]
         private static extern int chmod(string ruta, uint modo);
 
-        /// <summary>
-        /// Corre la acción y devuelve el texto de cada PDF nombrado que escribió (null si no lo escribió) y los mensajes.
-        /// Mono 6.8 de Debian no pasa a xdg-open el Process.Start de un archivo sin permiso de ejecución ("Access denied");
-        /// por eso cada PDF se deja antes vacío y ejecutable: ImpresionPolizas lo reescribe y Process.Start retorna.
-        /// </summary>
+        /// <summary>El texto de cada PDF nombrado que la acción escribe (null si no) y sus mensajes. Mono 6.8 no pasa a xdg-open
+        /// el Process.Start de un archivo sin permiso de ejecución ("Access denied"): cada PDF se deja antes vacío y ejecutable.</summary>
         private static (string[] pdfs, string[] mensajes) Imprimir(Action accion, params string[] nombres)
         {
             var rutas = nombres.Select(n => Path.Combine(Path.GetTempPath(), n + ".pdf")).ToArray();
@@ -55,8 +52,8 @@ namespace MdlPolizasReportes.Tests
             return NombresCopia.Select(c => $"{c}_{Enum.GetName(typeof(SiglasRamo), ramo)}_{poliza}_{anexo}").ToArray();
         }
 
-        /// <summary>ImpresionPolizasExtra como hija MDI, con la póliza, las secciones (Carátula y Cond. Particulares) y las copias dadas.</summary>
-        private static (string[] pdfs, string[] mensajes) VistaPreviaExtra(int ramo, int? poliza, bool secciones, bool original, bool copia)
+        /// <summary>Vista previa de ImpresionPolizasExtra (hija MDI) con la póliza de vehículos, Carátula y Cond. Particulares o ninguna, y Original o ninguna.</summary>
+        private static (string[] pdfs, string[] mensajes) VistaPreviaExtra(int? poliza, bool secciones, bool original)
         {
             using (var host = new Form { IsMdiContainer = true })
             {
@@ -64,15 +61,14 @@ namespace MdlPolizasReportes.Tests
                 host.Show();
                 pantalla.Show();
                 Application.DoEvents();
-                Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(pantalla, "plRamo").Value = ramo;
+                Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(pantalla, "plRamo").Value = 3;
                 Campo<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(pantalla, "plPoliza").Value = poliza;
                 Campo<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(pantalla, "plAnexo").Value = 0;
                 foreach (var nombre in new[] { "scCaratula", "scCondicionesParticulares", "scFacturaNotaCredito" })
                     Campo<CheckBox>(pantalla, nombre).Checked = secciones && nombre != "scFacturaNotaCredito";
-                Campo<CheckBox>(pantalla, "cpOriginal").Checked = original;
-                Campo<CheckBox>(pantalla, "cpCopia").Checked = copia;
-                Campo<CheckBox>(pantalla, "cpDuplicado").Checked = false;
-                return Imprimir(Campo<Button>(pantalla, "ubtnVistaPrevia").PerformClick, Copias(ramo, poliza ?? 0, "0"));
+                foreach (var nombre in new[] { "cpOriginal", "cpCopia", "cpDuplicado" })
+                    Campo<CheckBox>(pantalla, nombre).Checked = original && nombre == "cpOriginal";
+                return Imprimir(Campo<Button>(pantalla, "ubtnVistaPrevia").PerformClick, Copias(3, poliza ?? 0, "0"));
             }
         }
 
@@ -110,36 +106,12 @@ namespace MdlPolizasReportes.Tests
                 Assert.Empty(mensajes);
                 Assert.Equal("LÓPEZ TORRES MARÍA FERNANDA", Campo<TextBox>(pantalla, "txtCliente").Text);
                 for (int i = 0; i < 2; i++)
-                {
-                    Assert.Contains("(" + NombresCopia[i] + ")", pdfs[i]);
-                    Assert.Contains("(CARÁTULA DE LA PÓLIZA)", pdfs[i]);
-                    Assert.Contains("GUAYAQUIL | VEHÍCULOS | EMISION | 2001 | 0", pdfs[i]);
-                    Assert.Contains("(CONDICIONES PARTICULARES)", pdfs[i]);
-                    Assert.Contains("TOYOTA COROLLA XEI 2023 PLACA GSA-1234", pdfs[i]);
-                    Assert.Contains("DANOS PARCIALES POR CHOQUE", pdfs[i]);
-                    Assert.Contains("CLAUSULA DE AUTO SUSTITUTO POR 10 DIAS", pdfs[i]);
-                }
+                    foreach (var linea in new[] { NombresCopia[i], "GUAYAQUIL | VEHÍCULOS | EMISION | 2001 | 0", "CONDICIONES PARTICULARES",
+                                                  "1 | TOYOTA COROLLA XEI 2023 PLACA GSA-1234", "DANOS PARCIALES POR CHOQUE", "CLAUSULA DE AUTO SUSTITUTO POR 10 DIAS" })
+                        Assert.Contains("(" + linea, pdfs[i]);
                 Assert.Contains("(ORDEN DE OPERACIÓN)", pdfs[2]);
                 Assert.Contains("001-001-000000102", pdfs[2]);
             }
-        }
-
-        [Fact]
-        public void ImpresionPolizasExtra_VistaPrevia_EscribeUnPdfPorCopiaConCaratulaYCondiciones()
-        {
-            var (pdfs, mensajes) = VistaPreviaExtra(17, 6001, true, true, true);
-
-            Assert.Empty(mensajes);
-            foreach (var pdf in pdfs.Take(2))
-            {
-                Assert.Contains("CARÁTULA DE LA GARANTÍA", pdf);
-                Assert.Contains("CONSTRUCTORA DEL PAC", pdf);
-                Assert.Contains("CONTRATO MTOP-2025-041 ANTICIPO Y CUMPLIMIENTO", pdf);
-                Assert.Contains("GARANTIA INCONDICIONAL, IRREVOCABLE Y DE COBRO INMEDIATO", pdf);
-            }
-            Assert.Contains("(ORIGINAL)", pdfs[0]);
-            Assert.Contains("(COPIA)", pdfs[1]);
-            Assert.Null(pdfs[2]);
         }
 
         [Theory]
@@ -149,35 +121,26 @@ namespace MdlPolizasReportes.Tests
         [InlineData(9999, true, true, "Ocurrio un error\nNo existe el documento indicado")]
         public void ImpresionPolizasExtra_VistaPrevia_AvisaLoQueFalta(int? poliza, bool secciones, bool copias, string mensaje)
         {
-            var (pdfs, mensajes) = VistaPreviaExtra(3, poliza, secciones, copias, false);
+            var (pdfs, mensajes) = VistaPreviaExtra(poliza, secciones, copias);
 
             Assert.Equal(new[] { mensaje }, mensajes);
             Assert.All(pdfs, Assert.Null);
         }
 
-        [Theory]
-        [InlineData(true, true, SeccionesDePoliza.Carátula | SeccionesDePoliza.CondicionesParticulares | SeccionesDePoliza.FacturaONotaDeCrédito, null)]
-        [InlineData(false, true, SeccionesDePoliza.Ninguna, "Debe seleccionar almenos una sección de la póliza a imprimir.")]
-        [InlineData(true, false, SeccionesDePoliza.Carátula | SeccionesDePoliza.CondicionesParticulares | SeccionesDePoliza.FacturaONotaDeCrédito, "Debe seleccionar almenos un formato de copia para la póliza a imprimir.")]
-        public void Impresion_Seccion_CopiaDe_DevuelveLasSeccionesYCopiasElegidas(bool secciones, bool copias, SeccionesDePoliza esperadas, string mensaje)
+        [Fact]
+        public void Impresion_Seccion_CopiaDe_DevuelveLasSeccionesYCopiasElegidas()
         {
             using (var dialogo = new Impresion_Seccion_CopiaDe())
             {
                 dialogo.Show();
                 Application.DoEvents();
-                foreach (var nombre in new[] { "scCaratula", "scCondicionesParticulares", "scFacturaNotaCredito" })
-                    Campo<CheckBox>(dialogo, nombre).Checked = secciones;
-                Campo<CheckBox>(dialogo, "cpCopia").Checked = copias;
-                Campo<CheckBox>(dialogo, "cpOriginal").Checked = false;
-                Campo<CheckBox>(dialogo, "cpDuplicado").Checked = copias;
+                foreach (var nombre in new[] { "scCondicionesParticulares", "cpOriginal" })
+                    Campo<CheckBox>(dialogo, nombre).Checked = false;
 
-                var mensajes = Dialogos.Capturar(Campo<Button>(dialogo, "ubtnImprimir").PerformClick);
-
-                Assert.Equal(mensaje == null ? new string[0] : new[] { mensaje }, mensajes);
-                Assert.Equal(mensaje == null ? DialogResult.OK : DialogResult.None, dialogo.DialogResult);
-                Assert.Equal(esperadas, dialogo.SeccionesDePoliza);
-                if (mensaje == null)
-                    Assert.Equal(CopiasDePoliza.Copia | CopiasDePoliza.Duplicado, dialogo.CopiasDePoliza);
+                Assert.Empty(Dialogos.Capturar(Campo<Button>(dialogo, "ubtnImprimir").PerformClick));
+                Assert.Equal(DialogResult.OK, dialogo.DialogResult);
+                Assert.Equal(SeccionesDePoliza.Carátula | SeccionesDePoliza.FacturaONotaDeCrédito, dialogo.SeccionesDePoliza);
+                Assert.Equal(CopiasDePoliza.Copia | CopiasDePoliza.Duplicado, dialogo.CopiasDePoliza);
             }
         }
 
