@@ -40,6 +40,7 @@ namespace MdlPolizasReportes.Tests
             var rutas = nombres.Select(n => Path.Combine(Path.GetTempPath(), n + ".pdf")).ToArray();
             foreach (var ruta in rutas)
             {
+                File.Delete(ruta);
                 File.WriteAllBytes(ruta, new byte[0]);
                 chmod(ruta, Convert.ToUInt32("755", 8));
             }
