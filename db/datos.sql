@@ -177,15 +177,6 @@ INSERT INTO poliza_impresion (codigoPoliza, tipoEndoso, objeto) VALUES
 (23, 11,   'EXTENSIÓN DE LA VIGENCIA DE LA GARANTÍA HASTA LA ENTREGA DE LA OBRA'),
 (32, NULL, 'GARANTÍA GENERAL DE LOS TRIBUTOS DE IMPORTACIÓN ANTE EL SENAE');
 
-INSERT INTO poliza_item (codigoPoliza, secuencia, descripcion, sumaAsegurada, prima) VALUES
-(1,  1, 'BODEGA PRINCIPAL AV. JUAN TANCA MARENGO KM 2', 350000.00, 700.00),
-(1,  2, 'MERCADERIAS EN BODEGA', 150000.00, 300.00),
-(5,  1, 'INCLUSION DE MAQUINARIA DE EMPAQUE', 100000.00, 150.00),
-(25, 1, 'PLANTA INDUSTRIAL KM 24 VIA A DAULE', 450000.00, 900.00),
-(13, 1, 'CONTRATO MTOP-2025-041 ANTICIPO Y CUMPLIMIENTO', 120000.00, 1800.00),
-(23, 1, 'PLAZO ADICIONAL DEL CONTRATO MTOP-2025-041', 20000.00, 300.00),
-(32, 1, 'TRIBUTOS DE IMPORTACION A CONSUMO', 40000.00, 400.00);
-
 INSERT INTO poliza_condicion (codigoPoliza, clase, secuencia, objetoId, descripcion, valor) VALUES
 (2,  'CoberturasPoliza', NULL, NULL, 'PERDIDA TOTAL POR ROBO O DANO', 25000.00),
 (2,  'CoberturasPoliza', NULL, NULL, 'DANOS PARCIALES POR CHOQUE', 25000.00),
@@ -197,13 +188,13 @@ INSERT INTO poliza_condicion (codigoPoliza, clase, secuencia, objetoId, descripc
 (2,  'TextosPoliza', NULL, NULL, 'EL VEHICULO DEBE PORTAR EL DISPOSITIVO DE RASTREO', NULL),
 (1,  'ItemObjetos', 1, 1, 'EDIFICIO', 300000.00),
 (1,  'ItemObjetos', 1, 2, 'MAQUINARIA Y EQUIPO', 50000.00),
-(1,  'ItemObjetos', 2, 1, 'MERCADERIAS', 150000.00),
+(1,  'ItemObjetos', 1, 3, 'MERCADERIAS', 150000.00),
 (1,  'ItemObjetosSubRubro', 1, 2, 'MONTACARGAS ELECTRICO', 20000.00),
 (1,  'CoberturasPoliza', NULL, NULL, 'INCENDIO Y/O RAYO', 500000.00),
 (1,  'CoberturasPoliza', NULL, NULL, 'TERREMOTO, TEMBLOR Y ERUPCION VOLCANICA', 500000.00),
-(1,  'CoberturasItem', 2, NULL, 'DANOS POR AGUA A MERCADERIAS', 50000.00),
+(1,  'CoberturasItem', 1, NULL, 'DANOS POR AGUA A MERCADERIAS', 50000.00),
 (1,  'DeduciblesPoliza', NULL, NULL, 'TERREMOTO: 2% DEL VALOR ASEGURADO', NULL),
-(1,  'DeduciblesItem', 2, NULL, 'MERCADERIAS: 10% DEL SINIESTRO', NULL),
+(1,  'DeduciblesItem', 1, NULL, 'MERCADERIAS: 10% DEL SINIESTRO', NULL),
 (1,  'ClausulasPoliza', NULL, NULL, 'CLAUSULA DE 72 HORAS', NULL),
 (1,  'Reaseguradores', NULL, NULL, 'HANNOVER RUCK SE', 70.00),
 (1,  'Reaseguradores', NULL, NULL, 'MAPFRE RE', 30.00),

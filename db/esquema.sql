@@ -204,17 +204,6 @@ CREATE TABLE poliza_impresion (
     FOREIGN KEY (codigoPoliza) REFERENCES poliza (codigo)
 );
 
--- Ítems de un documento (los de vehículos están en vehiculo).
-CREATE TABLE poliza_item (
-    codigoPoliza   INT           NOT NULL,
-    secuencia      INT           NOT NULL,
-    descripcion    VARCHAR(200)  NOT NULL,
-    sumaAsegurada  DECIMAL(18,2) NOT NULL,
-    prima          DECIMAL(18,2) NOT NULL,
-    PRIMARY KEY (codigoPoliza, secuencia),
-    FOREIGN KEY (codigoPoliza) REFERENCES poliza (codigo)
-);
-
 -- Condiciones de un documento, por clase (el nombre de su tabla en la impresión sin "dt": CoberturasPoliza,
 -- CoberturasItem, DeduciblesPoliza, ClausulasPoliza, ItemObjetos, Reaseguradores, OpcionGa, Flotante, …);
 -- secuencia es el ítem (null: de la póliza), objetoId el objeto del ítem.

@@ -572,12 +572,8 @@ BEGIN
     JOIN cliente c ON c.ciaId = p.ciaId AND c.codigo = p.cliente
     LEFT JOIN poliza_impresion i ON i.codigoPoliza = p.codigo
     WHERE p.codigo = v_codigo;
-    SELECT CAST(i.codigoPoliza AS CHAR) AS codigo_poliza, i.secuencia, i.descripcion, i.sumaAsegurada, i.prima
-    FROM poliza_item i WHERE i.codigoPoliza = v_codigo
-    UNION ALL
-    SELECT CAST(v.codigoPoliza AS CHAR), v.item, CONCAT(v.marca, ' ', v.modelo, ' ', v.anio, ' PLACA ', v.placa), v.sumaAsegurada, v.primaNeta
-    FROM vehiculo v WHERE v.codigoPoliza = v_codigo
-    ORDER BY secuencia;
+    SELECT CAST(i.codigoPoliza AS CHAR) AS codigo_poliza, i.secuencia, i.descripcion, i.sumaAsegurada, i.primaNeta AS prima
+    FROM poliza_item i WHERE i.codigoPoliza = v_codigo ORDER BY i.secuencia;
     CALL prc_imp_condicion(v_codigo, 'ItemObjetos');
     CALL prc_imp_condicion(v_codigo, 'ItemObjetosSubRubro');
     CALL prc_imp_condicion(v_codigo, 'ItemTransporte');
@@ -649,23 +645,6 @@ BEGIN
     WHERE p.ciaId = p_ciaId AND p.sucursal = p_sucursal AND p.ramo = p_ramo AND p.poliza = p_poliza
       AND EXISTS (SELECT 1 FROM poliza_condicion c WHERE c.codigoPoliza = p.codigo AND c.clase = 'Flotante')
     ORDER BY p.anexo;
-END //
-
--- Búsqueda de documentos de póliza (FrmImpresionPolizas): valor (null o '' = todos) busca en el nombre del
--- solicitante o es el número de póliza; a lo más registros filas. Por si otra sección ya la creó, esta la reemplaza.
-DROP PROCEDURE IF EXISTS SOL_SEGURO_POLIZAS_CI //
-CREATE PROCEDURE SOL_SEGURO_POLIZAS_CI(IN p_campo VARCHAR(20), IN p_valor VARCHAR(120), IN p3 INT, IN p_registros INT)
-BEGIN
-    SELECT s.descripcion AS Sucursal, r.titulo AS Ramo, p.poliza, p.anexo, p.tipoDocumento AS documento,
-           p.fechaEmision AS `Fecha Emision`, p.vigenciaDesde AS `Vigencia Desde`, p.vigenciaHasta AS `Vigencia Hasta`,
-           c.razonSocial AS Solicitante, CASE p.estado WHEN 'L' THEN 'LIBERADA' ELSE 'VIGENTE' END AS status,
-           p.ramo AS ramoId, p.sucursal AS sucursalId
-    FROM poliza p JOIN sucursal s ON s.ciaId = p.ciaId AND s.codigo = p.sucursal
-    JOIN ramo r ON r.id = p.ramo
-    JOIN cliente c ON c.ciaId = p.ciaId AND c.codigo = p.solicitante
-    WHERE p_valor IS NULL OR p_valor = '' OR c.razonSocial LIKE CONCAT('%', p_valor, '%') OR CAST(p.poliza AS CHAR) = p_valor
-    ORDER BY p.fechaEmision DESC, p.codigo DESC
-    LIMIT p_registros;
 END //
 
 DELIMITER ;
