@@ -71,6 +71,15 @@ namespace Ejemplo
                 ["FrmListadoLiberadas"] = a => new MdlPolizasReportes.Consultas.FrmListadoLiberadas(datos.Acceso, traer),
                 ["frmPrimasAnticipadas"] = a => new MdlPolizasReportes.Consultas.frmPrimasAnticipadas(traer),
                 ["frmPolizasConsultaGeneriaGrid"] = a => new MdlPolizasReportes.Consultas.frmPolizasConsultaGeneriaGrid(conexion, new System.Text.StringBuilder(a[1]), a[0]),
+                ["FrmImpresionPolizas"] = a => new MdlPolizasReportes.Impresion.Dialogos.FrmImpresionPolizas(conexion),
+                ["ImpresionPolizasExtra"] = a => new MdlPolizasReportes.Impresion.Dialogos.ImpresionPolizasExtra(conexion),
+                ["Impresion_Seccion_CopiaDe"] = a =>
+                {
+                    using (var dialogo = new MdlPolizasReportes.Impresion.Dialogos.Impresion_Seccion_CopiaDe())
+                        if (dialogo.ShowDialog() == DialogResult.OK)
+                            Console.WriteLine("Secciones: " + dialogo.SeccionesDePoliza + "; copias: " + dialogo.CopiasDePoliza);
+                    return null;
+                },
             };
         }
 

@@ -47,7 +47,16 @@ namespace MdlPolizasReportes.Impresion.Clases
         #endregion
 
         #region Propiedades
-        public SeccionesDePoliza Seccion { get; set; }
+        public SeccionesDePoliza Seccion
+        {
+            get { var s = SeccionesDePoliza.Ninguna; SeccionesImpresion.ForEach(x => s |= x); return s; }
+            set
+            {
+                SeccionesImpresion = new List<SeccionesDePoliza>();
+                foreach (SeccionesDePoliza s in Enum.GetValues(typeof(SeccionesDePoliza)))
+                    if (s != SeccionesDePoliza.Ninguna && (value & s) == s) SeccionesImpresion.Add(s);
+            }
+        }
         public CopiasDePoliza CopiasDePoliza { get; set; }
         public TipoRamos TipoRamos { get; set; }
         public List<SeccionesDePoliza> SeccionesImpresion;
@@ -608,7 +617,7 @@ namespace MdlPolizasReportes.Impresion.Clases
                         var siglasRamo = Enum.GetName(typeof(SiglasRamo), cp.Ramo);
                         var rutaPdf = Path.Combine(path, string.Format("{0}_{1}_{2}_{3}.pdf", tipoCopia, siglasRamo, cp.Poliza, cp.Anexo));
                         xReport.ExportToPdf(rutaPdf);
-                        Process.Start(rutaPdf);
+                        Utilidad.Conversiones.MostrarArchivo("pdf", rutaPdf);
                     }
 
                     if (SeccionesImpresion.Contains(SeccionesDePoliza.OrdenOperacion))
@@ -622,7 +631,7 @@ namespace MdlPolizasReportes.Impresion.Clases
                         var siglasRamo = Enum.GetName(typeof(SiglasRamo), cp.Ramo);
                         var rutaPdf = Path.Combine(path, string.Format("OP_{0}_{1}_{2}.pdf", siglasRamo, cp.Poliza, cp.Anexo));
                         xReportOO.ExportToPdf(rutaPdf);
-                        Process.Start(rutaPdf);
+                        Utilidad.Conversiones.MostrarArchivo("pdf", rutaPdf);
                     }
 
                     if(SeccionesImpresion.Contains(SeccionesDePoliza.DocumentosAdicionales))
@@ -640,7 +649,7 @@ namespace MdlPolizasReportes.Impresion.Clases
                             var siglasRamo = Enum.GetName(typeof(SiglasRamo), cp.Ramo);
                             var rutaPdf = Path.Combine(path, string.Format("DIST_REASEGURO_{0}_{1}_{2}.pdf", siglasRamo, cp.Poliza, cp.Anexo));
                             xReportDR.ExportToPdf(rutaPdf);
-                            Process.Start(rutaPdf);
+                            Utilidad.Conversiones.MostrarArchivo("pdf", rutaPdf);
 
                         }
 
