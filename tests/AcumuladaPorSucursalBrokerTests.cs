@@ -20,7 +20,7 @@ namespace MdlPolizasReportes.Tests
             try
             {
                 Application.DoEvents();
-                var lineas = Assert.Single(vistas).Lineas;
+                var lineas = PantallaDeEjemplo.Lineas(Assert.Single(vistas));
                 Assert.Contains(titulo, lineas);
                 Assert.Contains(string.Format("ASESORES DE SEGUROS DEL LITORAL S.A. | GUAYAQUIL | 2025 | {0:n2}", (decimal)prima), lineas);
             }

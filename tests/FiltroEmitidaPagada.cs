@@ -32,8 +32,8 @@ namespace MdlPolizasReportes.Tests
                 filtro.Show();
                 Application.DoEvents();
                 elegir(filtro);
-                ((UltraDateTimeEditor)filtro.Controls.Find("udteDesde", true)[0]).DateTime = DateTime.Parse(desde);
-                ((UltraDateTimeEditor)filtro.Controls.Find("udteHasta", true)[0]).DateTime = DateTime.Parse(hasta);
+                ((UltraDateTimeEditor)filtro.Controls.Find("udteDesde", true)[0]).Value = DateTime.Parse(desde);
+                ((UltraDateTimeEditor)filtro.Controls.Find("udteHasta", true)[0]).Value = DateTime.Parse(hasta);
                 return Dialogos.Capturar(() => ((Button)filtro.Controls.Find("btn_procesar", true)[0]).PerformClick());
             }
         }

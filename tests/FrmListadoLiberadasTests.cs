@@ -28,10 +28,10 @@ namespace MdlPolizasReportes.Tests
                 var vista = Application.OpenForms.OfType<PrintPreviewFormEx>().Single();
                 try
                 {
-                    Assert.Contains("Localidad : GUAYAQUIL", vista.Lineas);
-                    Assert.Contains("Usuario : ADMIN", vista.Lineas);
-                    Assert.Contains("Desde : 2025-01-01", vista.Lineas);
-                    Assert.Equal(2, vista.Lineas.Count(l => l.Contains("GARANTÍAS ADUANERAS")));
+                    Assert.Contains("Localidad : GUAYAQUIL", Lineas(vista));
+                    Assert.Contains("Usuario : ADMIN", Lineas(vista));
+                    Assert.Contains("Desde : 2025-01-01", Lineas(vista));
+                    Assert.Equal(2, Lineas(vista).Count(l => l.Contains("GARANTÍAS ADUANERAS")));
                 }
                 finally
                 {

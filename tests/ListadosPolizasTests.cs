@@ -72,7 +72,7 @@ namespace MdlPolizasReportes.Tests
         private static List<string> Vista()
         {
             var vista = Application.OpenForms.OfType<PrintPreviewFormEx>().Single();
-            var lineas = vista.Lineas;
+            var lineas = PantallaDeEjemplo.Lineas(vista);
             vista.Close();
             return lineas;
         }

@@ -39,6 +39,9 @@ namespace MdlPolizasReportes.Tests
         public static void Herramienta(Control pantalla, string clave) =>
             Todos(pantalla).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripItem>()).First(i => i.Name == clave).PerformClick();
 
+        /// <summary>Las líneas que lista la ventana de vista previa (su ListBox), marcas de página incluidas.</summary>
+        public static List<string> Lineas(Form vista) => vista.Controls.OfType<ListBox>().Single().Items.Cast<string>().ToList();
+
         public static IEnumerable<Control> Todos(Control c) => c.Controls.Cast<Control>().SelectMany(h => new[] { h }.Concat(Todos(h)));
 
         /// <summary>Las filas del .xlsx más nuevo de la carpeta temporal con ese patrón (la de títulos incluida).</summary>

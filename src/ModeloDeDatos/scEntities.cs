@@ -5,11 +5,8 @@ namespace ModeloDeDatos
     /// </summary>
     public class scEntities
     {
-        private readonly string _nombreConexion;
-
         public scEntities(string nombreConexion)
         {
-            _nombreConexion = nombreConexion;
         }
     }
 

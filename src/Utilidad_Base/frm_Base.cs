@@ -100,17 +100,8 @@ namespace Utilidad_Base
                 case "Nuevo":
                     metNuevoFormaBase();
                     break;
-                case "Guardar":
-                    metGuardarFormaBase();
-                    break;
                 case "Limpiar":
                     metLimpiarFormaBase();
-                    break;
-                case "Modificar":
-                    metModificarFormaBase();
-                    break;
-                case "Eliminar":
-                    metEliminarFormaBase();
                     break;
                 case "Buscar":
                     metBuscarFormaBase();
@@ -120,9 +111,6 @@ namespace Utilidad_Base
                     break;
                 case "Exportar":
                     metExportarFormaBase();
-                    break;
-                case "Ayuda":
-                    metAyudaFormaBase();
                     break;
                 case "Salir":
                     Close();
@@ -138,19 +126,7 @@ namespace Utilidad_Base
         {
         }
 
-        public virtual void metGuardarFormaBase()
-        {
-        }
-
         public virtual void metLimpiarFormaBase()
-        {
-        }
-
-        public virtual void metModificarFormaBase()
-        {
-        }
-
-        public virtual void metEliminarFormaBase()
         {
         }
 
@@ -163,10 +139,6 @@ namespace Utilidad_Base
         }
 
         public virtual void metExportarFormaBase()
-        {
-        }
-
-        public virtual void metAyudaFormaBase()
         {
         }
 

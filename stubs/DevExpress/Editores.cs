@@ -10,9 +10,9 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors
 {
-    public enum ImageLocation { Default, MiddleRight }
+    public enum ImageLocation { MiddleRight = 1 }
 
-    public enum ImageAlignToText { None, LeftCenter }
+    public enum ImageAlignToText { LeftCenter = 1 }
 
     public enum LabelAutoSizeMode { Default, None }
 

@@ -8,7 +8,7 @@ namespace DevExpress.Utils
 {
     public enum FormatType { None, Numeric, DateTime }
 
-    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum HorzAlignment { Near = 1, Center, Far }
 
     /// <summary>Formato de presentación de un valor: "n2", "c2", "p4", "d" o "{0:n2}".</summary>
     public class FormatInfo

@@ -11,7 +11,7 @@ using MiniExcelLibs;
 
 namespace DevExpress.Export
 {
-    public enum ExportType { Default, WYSIWYG }
+    public enum ExportType { WYSIWYG = 1 }
 }
 
 namespace DevExpress.XtraPrinting

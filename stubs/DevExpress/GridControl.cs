@@ -2,7 +2,6 @@
 // MainView (a GridView drawn as a Windows Forms DataGridView) over its DataSource, the expanded master rows' detail
 // views in tabs below it, and exports what the view shows to an .xlsx file (ExportToXlsx, through MiniExcel).
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
@@ -24,9 +23,7 @@ namespace DevExpress.XtraGrid
     /// <summary>Las vistas del GridControl hechas en el diseñador.</summary>
     public class ViewRepositoryCollection
     {
-        private readonly List<BaseView> vistas = new List<BaseView>();
-
-        public void AddRange(BaseView[] views) { vistas.AddRange(views); }
+        public void AddRange(BaseView[] views) { }
     }
 
     public class GridControl : UserControl, ISupportInitialize

@@ -99,7 +99,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         private List<DataRow> filas = new List<DataRow>();
         private readonly Dictionary<Tuple<int, int>, GridView> detalles = new Dictionary<Tuple<int, int>, GridView>();
         private RejillaVista rejilla;
-        private List<GridColumn> mostradas = new List<GridColumn>();
 
         public GridView()
         {
@@ -166,8 +165,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         // ---- datos ----
-
-        internal DataTable Tabla => tabla;
 
         internal IList<DataRow> Filas => filas;
 

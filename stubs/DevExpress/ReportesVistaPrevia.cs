@@ -1,6 +1,5 @@
 // Stand-in for the DevExpress report preview (ReportPrintTool, the ShowPreview extension, PrintPreviewFormEx): a plain
 // renderer, not the real product. The preview is a modeless window that lists the lines of the report's pages.
-using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -14,7 +13,6 @@ namespace DevExpress.XtraPrinting.Preview
 
         public PrintPreviewFormEx(DevExpress.XtraReports.UI.XtraReport report)
         {
-            Report = report;
             Text = "Vista previa";
             Size = new Size(900, 700);
             for (var i = 0; i < report.Pages.Count; i++)
@@ -26,14 +24,6 @@ namespace DevExpress.XtraPrinting.Preview
                 lista.Items.AddRange(pagina.Lineas.Cast<object>().ToArray());
             }
             Controls.Add(lista);
-        }
-
-        public DevExpress.XtraReports.UI.XtraReport Report { get; }
-
-        /// <summary>The lines the window lists, page markers included.</summary>
-        public List<string> Lineas
-        {
-            get { return lista.Items.Cast<string>().ToList(); }
         }
     }
 }

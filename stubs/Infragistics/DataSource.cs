@@ -1,24 +1,17 @@
 // Stand-in for Infragistics.Win.UltraWinDataSource (Infragistics NetAdvantage, outside code): a designer-declared
-// list of columns (UltraDataSource.Band.Columns); no screen binds it, so it only keeps the columns.
-using System.Collections.Generic;
+// list of columns (UltraDataSource.Band.Columns); no screen binds it nor reads its columns, so it keeps nothing.
 using System.ComponentModel;
 
 namespace Infragistics.Win.UltraWinDataSource
 {
     public class UltraDataColumn
     {
-        public UltraDataColumn(string key) { Key = key; }
-        internal string Key { get; }
+        public UltraDataColumn(string key) { }
     }
 
     public class UltraDataColumnsCollection
     {
-        private readonly List<UltraDataColumn> _columnas = new List<UltraDataColumn>();
-
-        public void AddRange(object[] columns)
-        {
-            foreach (UltraDataColumn columna in columns) _columnas.Add(columna);
-        }
+        public void AddRange(object[] columns) { }
     }
 
     public class UltraDataBand

@@ -217,11 +217,7 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         /// <summary>La fecha mostrada (la última elegida si el editor está vacío).</summary>
-        public System.DateTime DateTime
-        {
-            get => base.Value;
-            set => Fijar(value);
-        }
+        public System.DateTime DateTime => base.Value;
 
         /// <summary>La fecha en formato corto, "" si está vacío; null o "" lo vacían.</summary>
         public override string Text
@@ -454,8 +450,6 @@ namespace Infragistics.Win.UltraWinEditors
 
     public class EditorButtonEventArgs : EventArgs
     {
-        public EditorButtonEventArgs(EditorButton button) { Button = button; }
-        public EditorButton Button { get; }
     }
 
     public delegate void EditorButtonEventHandler(object sender, EditorButtonEventArgs e);
@@ -465,7 +459,7 @@ namespace Infragistics.Win.UltraWinEditors
         private readonly UltraTextEditor _editor;
         internal EditorButtonsCollection(UltraTextEditor editor) { _editor = editor; }
 
-        public void Add(EditorButton button) => _editor.AgregarBoton(button);
+        public void Add(EditorButton button) => _editor.AgregarBoton();
     }
 
     /// <summary>Un TextBox con botones a la derecha (ButtonsRight); un clic en uno levanta EditorButtonClick.</summary>
@@ -491,16 +485,10 @@ namespace Infragistics.Win.UltraWinEditors
             set => _texto.Text = value;
         }
 
-        public bool ReadOnly
-        {
-            get => _texto.ReadOnly;
-            set => _texto.ReadOnly = value;
-        }
-
-        internal void AgregarBoton(EditorButton editorButton)
+        internal void AgregarBoton()
         {
             var boton = new Button { Text = "...", Dock = DockStyle.Right, Width = 24 };
-            boton.Click += (s, e) => EditorButtonClick?.Invoke(this, new EditorButtonEventArgs(editorButton));
+            boton.Click += (s, e) => EditorButtonClick?.Invoke(this, new EditorButtonEventArgs());
             Controls.Add(boton);
             Controls.SetChildIndex(_texto, 0);
         }

@@ -4,9 +4,9 @@
 //   grid.DataSource = tabla;                 shows the rows of the DataTable (or DataView) through a DataView of
 //                                            its own (the table's DefaultView is left alone), then raises
 //                                            InitializeLayout(e.Layout); setting it again rebuilds the columns
-//   e.Layout.Bands[0].Columns["col"]         Hidden, Width, MaxWidth, Header.Caption, CellActivation (NoEdit,
-//                                            ActivateOnly, Disabled: no editing), CellClickAction (CellSelect,
-//                                            RowSelect: no editing) take effect; Key is the DataTable column name
+//   e.Layout.Bands[0].Columns["col"]         Hidden, Width, MaxWidth, Header.Caption, CellActivation (NoEdit: no
+//                                            editing), CellClickAction (CellSelect, RowSelect: no editing) take
+//                                            effect; Key is the DataTable column name
 //   e.Layout.AutoFitStyle = ResizeAllColumns the columns fill the grid's width in proportion to their Width
 //   e.Layout.Override.FilterUIType = FilterUIType.FilterRow
 //                                            a filter row under the headers: a text box per column; typing raises
@@ -16,12 +16,12 @@
 //   bool column                              a check box: a click (or the space bar) on an editable one raises
 //                                            AfterEnterEditMode; if the handler did not leave edit mode
 //                                            (PerformAction(UltraGridAction.ExitEditMode, false, false)), the value
-//                                            flips in the DataTable's row and CellChange(e.Cell) is raised, the row
+//                                            flips in the DataTable's row and CellChange is raised, the row
 //                                            already holding the new value (UpdateData() is then harmless)
 //   grid.ActiveCell                          the current cell: Column.Key, Value (get/set, written to the row)
 //   grid.ActiveRow                           the current cell's row (null if none); ListObject is its DataRowView
 //   grid.Rows                                every row of the DataSource (also those the filter row hides), in order:
-//                                            row.Cells["col"].Value (get/set, written to the row), .Text
+//                                            row.Cells["col"].Value (get/set, written to the row)
 //   DisplayLayout's other settings (appearances, borders, scroll, group-by box, caption) are plain holders;
 //   Override.AllowAddNew/AllowDelete set whether the user may add or delete rows (neither by default).
 using System;
@@ -30,22 +30,21 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public enum AutoFitStyle { None, ResizeAllColumns, ExtendLastColumn }
-    public enum ScrollStyle { Deferred, Immediate }
+    public enum AutoFitStyle { ResizeAllColumns = 1 }
+    public enum ScrollStyle { Immediate = 1 }
     public enum ScrollBounds { ScrollToLastItem, ScrollToFill }
-    public enum HeaderClickAction { Default, Select, SortSingle, SortMulti }
-    public enum CellClickAction { Default, Edit, RowSelect, CellSelect, EditAndSelectText }
-    public enum Activation { AllowEdit, ActivateOnly, NoEdit, Disabled }
-    public enum UltraGridAction { ExitEditMode, EnterEditMode }
-    public enum SelectType { Default, None, Single, Extended }
-    public enum AllowAddNew { Default, Yes, No }
-    public enum FilterUIType { Default, HeaderIcons, FilterRow }
+    public enum HeaderClickAction { SortMulti = 3 }
+    public enum CellClickAction { Default, RowSelect = 2, CellSelect, EditAndSelectText }
+    public enum Activation { AllowEdit, NoEdit = 2 }
+    public enum UltraGridAction { ExitEditMode }
+    public enum SelectType { None = 1, Single }
+    public enum AllowAddNew { Yes = 1, No }
+    public enum FilterUIType { FilterRow = 2 }
 
     public class GroupByBox
     {
@@ -289,8 +288,6 @@ namespace Infragistics.Win.UltraWinGrid
             get => _fila[Column.Key];
             set => _fila[Column.Key] = value ?? DBNull.Value;
         }
-
-        public string Text => Convert.ToString(Value, CultureInfo.CurrentCulture);
     }
 
     public class CellsCollection
@@ -329,7 +326,6 @@ namespace Infragistics.Win.UltraWinGrid
             : _grid.Tabla.Rows.Cast<DataRow>().Where(f => f.RowState != DataRowState.Deleted && f.RowState != DataRowState.Detached);
 
         public int Count => Filas.Count();
-        public UltraGridRow this[int index] => new UltraGridRow(_grid, Filas.ElementAt(index));
 
         public IEnumerator<UltraGridRow> GetEnumerator() => Filas.Select(f => new UltraGridRow(_grid, f)).GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
@@ -345,8 +341,6 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class CellEventArgs : EventArgs
     {
-        internal CellEventArgs(UltraGridCell cell) { Cell = cell; }
-        public UltraGridCell Cell { get; }
     }
 
     public delegate void CellEventHandler(object sender, CellEventArgs e);
@@ -467,16 +461,11 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        /// <summary>ExitEditMode deja el modo de edición (guardando lo escrito); EnterEditMode entra en él.</summary>
+        /// <summary>ExitEditMode deja el modo de edición (guardando lo escrito).</summary>
         public bool PerformAction(UltraGridAction action, bool shift, bool control)
         {
-            if (action == UltraGridAction.ExitEditMode)
-            {
-                _enEdicion = false;
-                return !IsCurrentCellInEditMode || EndEdit();
-            }
-            _enEdicion = true;
-            return CurrentCell != null && (CurrentCell.ReadOnly || BeginEdit(true));
+            _enEdicion = false;
+            return !IsCurrentCellInEditMode || EndEdit();
         }
 
         /// <summary>Pasa a la tabla lo editado en la grilla.</summary>
@@ -540,7 +529,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (!_enEdicion) return true;
             var valor = celda.Value;
             celda.Value = !(valor != null && !(valor is DBNull) && Convert.ToBoolean(valor));
-            CellChange?.Invoke(this, new CellEventArgs(celda));
+            CellChange?.Invoke(this, new CellEventArgs());
             return true;
         }
 

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.Misc
 {
-    public enum GroupBoxBorderStyle { Default, Rectangular, RectangularSolid, Heading, HeaderDouble }
+    public enum GroupBoxBorderStyle { Heading = 3, HeaderDouble }
 
     public class UltraGroupBox : GroupBox, ISupportInitialize
     {

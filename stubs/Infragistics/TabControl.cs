@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinTabControl
 {
-    public enum UltraTabControlStyle { Default, Flat, Wizard }
+    public enum UltraTabControlStyle { Wizard = 2 }
 
     /// <summary>La página de una pestaña.</summary>
     public class UltraTabPageControl : TabPage

@@ -4,7 +4,7 @@
 //
 // How a designer-style form (frm_Base) uses it:
 //
-//   var utb_menu = new UltraToolbar("utb_menu");                 // a toolbar, by key
+//   var utb_menu = new UltraToolbar("utb_menu");                 // a toolbar (its key is not kept)
 //   var nuevo = new ButtonTool("Nuevo");                          // the tool as shown in that toolbar
 //   var nuevoRaiz = new ButtonTool("Nuevo");                      // the manager's tool with the same key
 //   this.utbm_menu = new UltraToolbarsManager(this.components);
@@ -12,7 +12,6 @@
 //   ((ISupportInitialize)(this.utbm_menu)).BeginInit();
 //   this.utbm_menu.DockWithinContainer = this;
 //   utb_menu.DockedPosition = DockedPosition.Top;                // Top (default), Bottom, Left or Right
-//   utb_menu.Text = "Menú";
 //   utb_menu.Tools.AddRange(new ToolBase[] { nuevo, … });
 //   this.utbm_menu.Toolbars.AddRange(new UltraToolbar[] { utb_menu });
 //   nuevoRaiz.SharedProps.Caption = "Nuevo";                     // Caption, Visible, Enabled: the button's text,
@@ -43,8 +42,8 @@ using System.Windows.Forms;
 namespace Infragistics.Win.UltraWinToolbars
 {
     public enum DockedPosition { Top, Bottom, Left, Right }
-    public enum ToolbarStyle { Default, Office2000, OfficeXP, Office2003, VisualStudio2005, Office2007 }
-    public enum MenuAnimationStyle { Default, None, Random, Unfold, Slide, Fade }
+    public enum ToolbarStyle { Office2003 = 3 }
+    public enum MenuAnimationStyle { Slide = 4 }
 
     public class MenuSettings
     {
@@ -153,22 +152,13 @@ namespace Infragistics.Win.UltraWinToolbars
     public class UltraToolbar
     {
         private DockedPosition _dockedPosition;
-        private string _text;
 
         public UltraToolbar(string key)
         {
-            Key = key;
             Tools = new ToolsCollection(t => t.Toolbar = this, () => Manager?.Refrescar(true));
         }
 
-        public string Key { get; }
         public ToolsCollection Tools { get; }
-
-        public string Text
-        {
-            get => _text;
-            set { _text = value; Manager?.Refrescar(false); }
-        }
 
         public DockedPosition DockedPosition
         {
@@ -367,7 +357,6 @@ namespace Infragistics.Win.UltraWinToolbars
                         Dock = Vertical ? DockStyle.Left : DockStyle.Top,
                         GripStyle = ToolStripGripStyle.Hidden,
                         LayoutStyle = Vertical ? ToolStripLayoutStyle.VerticalStackWithOverflow : ToolStripLayoutStyle.HorizontalStackWithOverflow,
-                        Tag = toolbar,
                     };
                     foreach (var tool in toolbar.Tools)
                     {
@@ -382,7 +371,6 @@ namespace Infragistics.Win.UltraWinToolbars
             }
             foreach (var barra in _barras)
             {
-                barra.Text = ((UltraToolbar)barra.Tag).Text;
                 foreach (ToolStripItem boton in barra.Items)
                 {
                     var props = ((ToolBase)boton.Tag).SharedProps;

@@ -47,12 +47,12 @@ namespace Infragistics.Win
         public override string ToString() => DisplayText ?? System.Convert.ToString(DataValue);
     }
 
-    public enum GradientStyle { Default, None, Vertical, Horizontal, Elliptical }
-    public enum UIElementBorderStyle { Default, None, Solid, Dotted, Etched, Rounded, Rounded1, Rounded1Etched }
-    public enum Alpha { Default, Opaque, Transparent }
-    public enum HeaderStyle { Default, Standard, WindowsXPCommand }
-    public enum DefaultableBoolean { Default, True, False }
-    public enum DropDownStyle { Default, DropDown, DropDownList }
-    public enum AutoCompleteMode { Default, None, Suggest, Append, SuggestAppend }
-    public enum HAlign { Default, Left, Center, Right }
+    public enum GradientStyle { Vertical = 2, Horizontal, Elliptical }
+    public enum UIElementBorderStyle { None = 1, Solid, Dotted, Etched, Rounded1 = 6, Rounded1Etched }
+    public enum Alpha { Opaque = 1, Transparent }
+    public enum HeaderStyle { WindowsXPCommand = 2 }
+    public enum DefaultableBoolean { True = 1, False }
+    public enum DropDownStyle { DropDown = 1, DropDownList }
+    public enum AutoCompleteMode { Suggest = 2, Append, SuggestAppend }
+    public enum HAlign { Center = 2 }
 }
