@@ -10,6 +10,7 @@ using MdlPolizasReportes.Impresion;
 using MdlPolizasReportes.Impresion.Clases;
 using MdlPolizasReportes.Impresion.Dialogos;
 using Xunit;
+using static MdlPolizasReportes.Tests.PantallaDeEjemplo;
 
 namespace MdlPolizasReportes.Tests
 {
@@ -22,11 +23,6 @@ namespace MdlPolizasReportes.Tests
         {
             Datos.DesdeConfiguracion(out var conexion);
             return conexion;
-        }
-
-        private static T Campo<T>(object objeto, string nombre)
-        {
-            return (T)objeto.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objeto);
         }
 
         /// <summary>El texto de cada PDF nombrado que la acción escribe (null si no) y sus mensajes.</summary>
