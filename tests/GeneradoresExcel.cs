@@ -94,7 +94,8 @@ namespace MdlPolizasReportes.Tests
             Assert.Equal("SUCURSAL - GUAYAQUIL", hoja[1][0]);
             var picanto = Fila(hoja, 15, "PCD-9012");
             Assert.Equal(new[] { "2001", "2", "2024-02-20", "PAREDES VERA JUAN CARLOS", "12000.00", "600.00" }, picanto.Take(6));
-            Assert.Equal("=SUMA(F21C5:F26C5)", Fila(hoja, 0, "TOTAL", "SUCURSAL - QUITO")[4]);
+            // The totals stand under Suma Asegurada and Prima Neta, not under Asegurado.
+            Assert.Equal(new[] { "", "=SUMA(F21C5:F26C5)", "=SUMA(F21C6:F26C6)" }, Fila(hoja, 0, "TOTAL", "SUCURSAL - QUITO").Skip(3).Take(3));
         }
 
         internal static string Operadores(string sucursal)

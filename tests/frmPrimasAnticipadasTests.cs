@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -27,8 +28,10 @@ namespace MdlPolizasReportes.Tests
                 Assert.Equal("9001", Convert.ToString(((DataTable)Control<GridControl>(pantalla, "gcAnticipadas").DataSource).Rows[0]["Poliza"]));
 
                 var inicio = DateTime.Now;
-                // El archivo se abre con EXCEL.EXE, que aquí no existe: la pantalla escribe el archivo y luego falla al abrirlo.
-                Record.Exception(() => Control<SimpleButton>(pantalla, "btnExport").PerformClick());
+                // El archivo se abre con EXCEL.EXE, hallado por PATH: el sustituto de stubs/Excel.
+                var excel = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Excel"));
+                Environment.SetEnvironmentVariable("PATH", excel + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+                Assert.Null(Record.Exception(() => Control<SimpleButton>(pantalla, "btnExport").PerformClick()));
                 Assert.Equal(2, FilasDelUltimoXlsx("*temp*.xlsx", inicio));
             }
             finally

@@ -140,8 +140,6 @@ namespace Infragistics.Win.UltraWinEditors
             foreach (var item in Items)
             {
                 var boton = new RadioButton { Text = item.DisplayText, Tag = item, BackColor = Color.Transparent };
-                var texto = TextRenderer.MeasureText(item.DisplayText ?? string.Empty, Font);
-                boton.Size = new Size(texto.Width + 24, Math.Max(17, texto.Height + 4));
                 boton.CheckedChanged += Boton_CheckedChanged;
                 _botones.Add(boton);
                 Controls.Add(boton);
@@ -152,23 +150,26 @@ namespace Infragistics.Win.UltraWinEditors
             ResumeLayout();
         }
 
-        /// <summary>De arriba abajo desde ItemOrigin; cuando no cabe otro, empieza otra columna.</summary>
+        /// <summary>De arriba abajo desde ItemOrigin; cuando no cabe otro, empieza otra columna.
+        /// Cada ítem es el glifo junto al texto, de una línea de alto; los de la última columna llegan al borde derecho.</summary>
         private void Ubicar()
         {
             int x = _itemOrigin.X, y = _itemOrigin.Y, ancho = 0;
             foreach (var boton in _botones)
             {
-                var tam = boton.Size;
+                var tam = TextRenderer.MeasureText(boton.Text, Font, Size.Empty, TextFormatFlags.NoPadding) + new Size(22, 1);
                 if (y > _itemOrigin.Y && y + tam.Height > ClientSize.Height)
                 {
-                    x += ancho + 10;
+                    x += ancho;
                     y = _itemOrigin.Y;
                     ancho = 0;
                 }
-                boton.Location = new Point(x, y);
+                boton.Bounds = new Rectangle(x, y, tam.Width, tam.Height);
                 y += tam.Height + _itemSpacingVertical;
                 ancho = Math.Max(ancho, tam.Width);
             }
+            foreach (var boton in _botones)
+                if (boton.Left == x) boton.Width = Math.Max(boton.Width, ClientSize.Width - x);
         }
 
         protected override void OnResize(EventArgs eventargs)

@@ -163,12 +163,12 @@ namespace MdlPolizasReportes.Consultas.Produccion
             Ws.Cells[rowInit, 1] = "TOTAL";
             if (dt.Rows.Count > 0)
             {
-                ((Microsoft.Office.Interop.Excel.Range)Ws.Cells[rowInit, 4]).Formula = "=SUMA(F" + rowStart + "C4:F" + (rowInit - 1) + "C4)";
                 ((Microsoft.Office.Interop.Excel.Range)Ws.Cells[rowInit, 5]).Formula = "=SUMA(F" + rowStart + "C5:F" + (rowInit - 1) + "C5)";
+                ((Microsoft.Office.Interop.Excel.Range)Ws.Cells[rowInit, 6]).Formula = "=SUMA(F" + rowStart + "C6:F" + (rowInit - 1) + "C6)";
             }
 
-            ((Microsoft.Office.Interop.Excel.Range)Ws.Cells[rowInit, 4]).HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignRight;
             ((Microsoft.Office.Interop.Excel.Range)Ws.Cells[rowInit, 5]).HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignRight;
+            ((Microsoft.Office.Interop.Excel.Range)Ws.Cells[rowInit, 6]).HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignRight;
 
             range = Ws.get_Range(
                             Ws.Cells[rowInit, 1],
