@@ -33,7 +33,10 @@ namespace MdlPolizasReportes.Tests
             Assert.Equal("INTERMEDIARIOS DE  SEGUROS - GUAYAQUIL", hoja[1][0]);
             Assert.Equal(new[] { "VEHÍCULOS", "1250.00", "1300.00" }, Fila(hoja, 0, "VEHÍCULOS").Take(3));
             Assert.Equal(new[] { "VEHÍCULOS", "1500.00", "1450.00" }, Fila(hoja, 0, "VEHÍCULOS", "INTERMEDIARIOS DE  SEGUROS - QUITO").Take(3));
-            Assert.Equal("=SUMA(F9C2:F29C2)", Fila(hoja, 0, "Total Producción RAMOS")[1]);
+            var total = Fila(hoja, 0, "Total Producción RAMOS");
+            Assert.Equal("=SUMA(F9C2:F29C2)", total[1]);
+            // Formulas in the user's language (SUMA, SI, ";") go through the local formula properties.
+            Assert.Equal("=SI($B$30=0;0;$G$30/$B$30)", total[8]);
         }
 
         [Fact]
@@ -42,7 +45,9 @@ namespace MdlPolizasReportes.Tests
             var hoja = Generar("Prod. Gen. 2024 - 2025", "ComparativaPorSucursalBroker", "2024", "2025-06-30");
             Assert.Equal("INTERMEDIARIOS DE  SEGUROS - GUAYAQUIL", hoja[1][0]);
             Assert.Equal(new[] { "1000.00", "3000.00" }, Fila(hoja, 0, "ASESORES DE SEGUROS DEL LITORAL S.A.").Skip(1).Take(2));
+            Assert.Equal("=SI(F12C2=0;0;F9C2/F12C2)", Fila(hoja, 0, "ASESORES DE SEGUROS DEL LITORAL S.A.")[3]);
             Assert.Equal("=SUMA(F9C2:F11C2)", Fila(hoja, 0, "Total Producción Broker")[1]);
+            Assert.Equal("=SI($B$12=0;0;ABS($G$12/$B$12))", Fila(hoja, 0, "Total Producción Broker")[8]);
         }
 
         [Fact]
@@ -53,7 +58,9 @@ namespace MdlPolizasReportes.Tests
             Assert.Equal(new[] { "1250.00", "1300.00" }, vehiculos.Skip(2).Take(2));
             Assert.Equal(new[] { "3200.00", "2500.00" }, vehiculos.Skip(7).Take(2));
             Assert.Equal("=SUMA(F15C3:F15C3)", Fila(hoja, 1, "SubTotal", "CORREDORES UNIDOS CIA. LTDA.")[2]);
+            Assert.Equal("=SI(F22C3=0;0;F15C3/F22C3)", vehiculos[4]);
             Assert.Equal("=F12C3+F16C3+F20C3", Fila(hoja, 0, "Total Producción Broker")[2]);
+            Assert.Equal("=SI($C$22=0;0;ABS($H$22/$C$22))", Fila(hoja, 0, "Total Producción Broker")[9]);
         }
 
         [Fact]
@@ -64,6 +71,7 @@ namespace MdlPolizasReportes.Tests
             Assert.Equal(new[] { "900.00", "0.00" }, accidentes.Skip(2).Take(2));
             Assert.Equal("3000.00", accidentes[8]);
             Assert.Equal("=SUMA(F25C3:F26C3)", Fila(hoja, 1, "SubTotal", "TECNISEGUROS S.A.")[2]);
+            Assert.Equal("=SI($C$27=0;0;ABS($H$27/$C$27))", Fila(hoja, 1, "SubTotal", "TECNISEGUROS S.A.")[9]);
         }
 
         [Fact]
@@ -75,6 +83,11 @@ namespace MdlPolizasReportes.Tests
             Assert.Equal("3000.00", Fila(hoja, 1, "SubTotal")[2]);
             Assert.Equal(new[] { "5000.00", "0", "", "2500.00" }, Fila(hoja, 0, "Total Producción Broker").Skip(2).Take(4));
             Assert.Equal("1450.00", Fila(hoja, 0, "Total Producción Broker", "INTERMEDIARIOS DE  SEGUROS - QUITO")[2]);
+
+            // From an earlier year each year has its subtotals and totals under its own columns.
+            hoja = Generar("Prod. Gen. 2024", "AcumuladaPorSucursalRamoBroker", "2024", "2025-01-01", "2025-06-30");
+            Assert.Equal(new[] { "1000.00", "3000.00", "0", "0", "", "0.00", "0.00", "0", "0" }, Fila(hoja, 1, "SubTotal").Skip(2));
+            Assert.Equal(new[] { "2250.00", "5000.00", "0", "0", "", "3200.00", "2500.00", "0", "0" }, Fila(hoja, 0, "Total Producción Broker").Skip(2));
         }
 
         [Fact]
@@ -90,8 +103,9 @@ namespace MdlPolizasReportes.Tests
         [Fact]
         public void ListadoDeVehiculosPorAnexo()
         {
-            var hoja = Generar("Prod. 2024", "ListadoDeVehiculosPorAnexo", "2024-01-01", "2026-12-31");
-            Assert.Equal("SUCURSAL - GUAYAQUIL", hoja[1][0]);
+            // The sheet and its cut-off line take the end of the range.
+            var hoja = Generar("Prod. 2026", "ListadoDeVehiculosPorAnexo", "2024-01-01", "2026-12-31");
+            Assert.Equal(new[] { "SUCURSAL - GUAYAQUIL", "CORTE " + new DateTime(2026, 12, 31).ToShortDateString() }, hoja.Skip(1).Take(2).Select(f => f[0]));
             var picanto = Fila(hoja, 15, "PCD-9012");
             Assert.Equal(new[] { "2001", "2", "2024-02-20", "PAREDES VERA JUAN CARLOS", "12000.00", "600.00" }, picanto.Take(6));
             // The totals stand under Suma Asegurada and Prima Neta, not under Asegurado.
@@ -116,21 +130,18 @@ namespace MdlPolizasReportes.Tests
             Assert.Equal(1250m, decimal.Parse(valores[anio2023 + 1]));
         }
 
-        // A branch with no rows: the vehicle list heads it "SIN DATOS"; the production sheets stop before it
-        // (the error is kept from the user) and still hand over what was written; the statistics raise it.
-        [Fact]
-        public void UnaSucursalSinFilas()
+        // A branch with no rows (Quito in January 2024; Quito for JPEREZ) is headed "SIN DATOS" and the export goes on past it.
+        [Theory]
+        [InlineData("ListadoDeVehiculosPorAnexo", "Prod. 2024", "SUCURSAL - SIN DATOS", "2024-03-01", "2024-12-31")]
+        [InlineData("ComparativaPorSucursalRamo", "Prod. 2024 - 2024", "INTERMEDIARIOS DE  SEGUROS - SIN DATOS", "2024", "2024-01-31")]
+        [InlineData("ComparativaPorSucursalBroker", "Prod. Vida. 2024 - 2024", "INTERMEDIARIOS DE  SEGUROS - SIN DATOS", "2024", "2024-01-31")]
+        [InlineData("ComparativaPorSucursalRamoBroker", "Prod. Vida. 2024 - 2024", "INTERMEDIARIOS DE  SEGUROS - SIN DATOS", "2024", "2024-01-31")]
+        [InlineData("AcumuladaPorSucursalRamoBrokerSiniestro", "Prod. Vida. 2024 - 2024", "INTERMEDIARIOS DE  SEGUROS - SIN DATOS", "2024", "2024-01-31")]
+        [InlineData("AcumuladaPorSucursalRamoBroker", "Prod. Vida. 2024", "INTERMEDIARIOS DE  SEGUROS - SIN DATOS", "2024", "2024-01-01", "2024-01-31")]
+        [InlineData("PorSucursalRamoOperador", "UIO", "SUCURSAL SIN DATOS", "2025-01-01", "2025-06-30", "", "", "JPEREZ")]
+        public void UnaSucursalSinFilas(string trabajo, string hoja, string titulo, params string[] argumentos)
         {
-            var vehiculos = Generar("Prod. 2024", "ListadoDeVehiculosPorAnexo", "2024-03-01", "2024-12-31");
-            Assert.Equal(new[] { "SUCURSAL - GUAYAQUIL", "SUCURSAL - SIN DATOS" }, vehiculos.Where(f => f[0].StartsWith("SUCURSAL")).Select(f => f[0]));
-
-            var brokers = Generar("Prod. Gen. 2024 - 2024", "ComparativaPorSucursalBroker", "2024", "2024-01-31");
-            Assert.Equal("1000.00", Fila(brokers, 0, "ASESORES DE SEGUROS DEL LITORAL S.A.")[1]);
-            Assert.DoesNotContain(brokers, f => f[0] == "INTERMEDIARIOS DE  SEGUROS - QUITO");
-
-            var error = Assert.Throws<Exception>(() => Generar(Operadores("UIO"), "PorSucursalRamoOperador", "2025-01-01", "2025-06-30", "", "", "JPEREZ"));
-            Assert.StartsWith("Error: ", error.Message);
-            Assert.True(File.Exists(Path.Combine(Path.GetTempPath(), Operadores("GYE") + ".tsv")));
+            Assert.Contains(Generar(hoja == "UIO" ? Operadores(hoja) : hoja, trabajo, argumentos), f => f[0] == titulo);
         }
 
         // The lists of PorSucursalRamoOperador (ramos, tipos de documento, operadores) narrow the rows and columns.

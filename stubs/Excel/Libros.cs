@@ -11,12 +11,11 @@ namespace Microsoft.Office.Interop.Excel
     {
         internal readonly List<Workbook> Libros = new List<Workbook>();
 
-        /// <summary>A new workbook of three sheets (Hoja1, Hoja2, Hoja3).</summary>
+        /// <summary>A new workbook of one sheet (Hoja1), as current Excel makes it by default.</summary>
         public Workbook Add(object Template = null)
         {
             var libro = new Workbook(this);
-            for (int i = 1; i <= 3; i++)
-                libro.Worksheets.Hojas.Add(new Worksheet("Hoja" + i));
+            libro.Worksheets.Hojas.Add(new Worksheet("Hoja1"));
             Libros.Add(libro);
             return libro;
         }
@@ -81,6 +80,19 @@ namespace Microsoft.Office.Interop.Excel
     public class Sheets
     {
         internal readonly List<Worksheet> Hojas = new List<Worksheet>();
+
+        public int Count
+        {
+            get { return Hojas.Count; }
+        }
+
+        /// <summary>A new sheet (Hoja n) after the sheet given.</summary>
+        public object Add(object After)
+        {
+            var hoja = new Worksheet("Hoja" + (Hojas.Count + 1));
+            Hojas.Insert(Hojas.IndexOf((Worksheet)After) + 1, hoja);
+            return hoja;
+        }
 
         /// <summary>The sheet by its 1-based position.</summary>
         public object get_Item(object Index)

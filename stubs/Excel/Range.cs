@@ -2,6 +2,7 @@
 // A rectangle of a sheet: values and formulas go to the sheet's cells, formats to the sheet's format list.
 using System;
 using System.Reflection;
+using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.Excel
 {
@@ -41,6 +42,8 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>
         /// The top left cell's value. Setting a single value fills every cell (a merged block takes it in its
         /// top left cell); an object[] fills each row, an object[,] the block; cells past the array get #N/A.
+        /// A text that begins with "=" is a formula in Excel's own syntax, whose arguments are separated by ",":
+        /// one with the local separator ";" is refused, as Excel refuses it.
         /// </summary>
         public object Value2
         {
@@ -51,32 +54,53 @@ namespace Microsoft.Office.Interop.Excel
             }
             set
             {
-                for (int f = Fila1; f <= Fila2; f++)
-                    for (int c = Columna1; c <= Columna2; c++)
-                    {
-                        object valor = value;
-                        if (value is object[] fila)
-                            valor = c - Columna1 < fila.Length ? fila[c - Columna1] : "#N/A";
-                        else if (value is object[,] bloque)
-                        {
-                            int i = f - Fila1 + bloque.GetLowerBound(0), j = c - Columna1 + bloque.GetLowerBound(1);
-                            valor = i <= bloque.GetUpperBound(0) && j <= bloque.GetUpperBound(1) ? bloque[i, j] : "#N/A";
-                        }
-                        else if (Hoja.Combinadas.Exists(m => m.Contiene(f, c) && (m.Fila1 != f || m.Columna1 != c)))
-                            continue;
-                        if (valor == null || valor is DBNull)
-                            Hoja.Celdas.Remove((f, c));
-                        else
-                            Hoja.Celdas[(f, c)] = valor;
-                    }
+                if (value is string texto && texto.StartsWith("=") && texto.Contains(";"))
+                    throw new COMException("Exception from HRESULT: 0x800A03EC", unchecked((int)0x800A03EC));
+                Escribir(value);
             }
         }
 
-        /// <summary>Formulas are kept as written.</summary>
+        private void Escribir(object value)
+        {
+            for (int f = Fila1; f <= Fila2; f++)
+                for (int c = Columna1; c <= Columna2; c++)
+                {
+                    object valor = value;
+                    if (value is object[] fila)
+                        valor = c - Columna1 < fila.Length ? fila[c - Columna1] : "#N/A";
+                    else if (value is object[,] bloque)
+                    {
+                        int i = f - Fila1 + bloque.GetLowerBound(0), j = c - Columna1 + bloque.GetLowerBound(1);
+                        valor = i <= bloque.GetUpperBound(0) && j <= bloque.GetUpperBound(1) ? bloque[i, j] : "#N/A";
+                    }
+                    else if (Hoja.Combinadas.Exists(m => m.Contiene(f, c) && (m.Fila1 != f || m.Columna1 != c)))
+                        continue;
+                    if (valor == null || valor is DBNull)
+                        Hoja.Celdas.Remove((f, c));
+                    else
+                        Hoja.Celdas[(f, c)] = valor;
+                }
+        }
+
+        /// <summary>A formula in Excel's own syntax (English, A1 references), as Value2 takes it; kept as written.</summary>
         public object Formula
         {
             get { return Value2; }
             set { Value2 = value; }
+        }
+
+        /// <summary>A formula in the user's language (SUMA, SI, ";") with A1 references; kept as written.</summary>
+        public object FormulaLocal
+        {
+            get { return Value2; }
+            set { Escribir(value); }
+        }
+
+        /// <summary>A formula in the user's language with row-column references (F1C1); kept as written.</summary>
+        public object FormulaR1C1Local
+        {
+            get { return Value2; }
+            set { Escribir(value); }
         }
 
         /// <summary>Merges the range into one block: only the top left cell keeps its content.</summary>
@@ -128,6 +152,13 @@ namespace Microsoft.Office.Interop.Excel
         {
             get { return Leer("NumberFormat"); }
             set { Poner("NumberFormat", value); }
+        }
+
+        /// <summary>The number format in the user's language ("#.##0,00").</summary>
+        public object NumberFormatLocal
+        {
+            get { return Leer("NumberFormatLocal"); }
+            set { Poner("NumberFormatLocal", value); }
         }
 
         public object HorizontalAlignment

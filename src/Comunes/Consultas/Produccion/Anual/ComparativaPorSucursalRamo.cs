@@ -65,9 +65,9 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
 
             int fila = initialRow;
 
-            int sucursalmax = Convert.ToInt32(dt.Compute("max(sucursal)", ""));
+            int sucursalmax = Convert.ToInt32(Common.Common.DBNullToNull(dt.Compute("max(sucursal)", "")));
 
-            string sSuc = (sucursalmax == 1) ? "GUAYAQUIL" : "QUITO";
+            string sSuc = (sucursalmax == 0) ? "SIN DATOS" : (sucursalmax == 1) ? "GUAYAQUIL" : "QUITO";
 
             rangoexcel = Ws.get_Range(Ws.Cells[fila, 1],
                                       Ws.Cells[fila + 3, 4 * 
@@ -217,25 +217,25 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                 Ws.Cells[fila + dtRamos.Rows.Count, años + 1]);
             rangoexcel.Borders[XlBordersIndex.xlInsideVertical].Weight =
                 XlBorderWeight.xlThin;
-            rangoexcel.NumberFormat = "#.##0,00_);-#.##0,00;\"-\"";
+            rangoexcel.NumberFormatLocal = "#.##0,00_);-#.##0,00;\"-\"";
 
             rangoexcel = Ws.get_Range(Ws.Cells[fila, años + 2],
                 Ws.Cells[fila + dtRamos.Rows.Count, 2 * años + 1]);
             rangoexcel.Borders[XlBordersIndex.xlInsideVertical].Weight =
                 XlBorderWeight.xlThin;
-            rangoexcel.NumberFormat = "#.##0,00%_);-#.##0,00%;\"-\"";
+            rangoexcel.NumberFormatLocal = "#.##0,00%_);-#.##0,00%;\"-\"";
 
             rangoexcel = Ws.get_Range(Ws.Cells[fila, 2 * años + 3],
                 Ws.Cells[fila + dtRamos.Rows.Count, 3 * años + 2]);
             rangoexcel.Borders[XlBordersIndex.xlInsideVertical].Weight =
                 XlBorderWeight.xlThin;
-            rangoexcel.NumberFormat = "#.##0,00_);-#.##0,00;\"-\"";
+            rangoexcel.NumberFormatLocal = "#.##0,00_);-#.##0,00;\"-\"";
 
             rangoexcel = Ws.get_Range(Ws.Cells[fila, 3 * años + 3],
                 Ws.Cells[fila + dtRamos.Rows.Count, 4 * años + 2]);
             rangoexcel.Borders[XlBordersIndex.xlInsideVertical].Weight =
                 XlBorderWeight.xlThin;
-            rangoexcel.NumberFormat = "#.##0,00%_);-#.##0,00%;\"-\"";
+            rangoexcel.NumberFormatLocal = "#.##0,00%_);-#.##0,00%;\"-\"";
 
             for (int i = 0; i < años; i++)
             {
@@ -254,28 +254,28 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                     get_Address(Type.Missing, Type.Missing,
                     XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
 
-                ((Excel.Range)Ws.Cells[fila + dtRamos.Rows.Count, 2 + i]).Formula =
+                ((Excel.Range)Ws.Cells[fila + dtRamos.Rows.Count, 2 + i]).FormulaR1C1Local =
                     "=SUMA(F" +
                     fila.ToString() + "C" + (2 + i).ToString() + ":F" +
                     (fila + dtRamos.Rows.Count - 1).ToString() +
                     "C" + (2 + i).ToString() +
                     ")";
 
-                ((Excel.Range)Ws.Cells[fila + dtRamos.Rows.Count, 2 + años + i]).Formula =
+                ((Excel.Range)Ws.Cells[fila + dtRamos.Rows.Count, 2 + años + i]).FormulaR1C1Local =
                     "=SUMA(F" +
                     fila.ToString() + "C" + (2 + años + i).ToString() + ":F" +
                     (fila + dtRamos.Rows.Count - 1).ToString() +
                     "C" + (2 + años + i).ToString() +
                     ")";
 
-                ((Excel.Range)Ws.Cells[fila + dtRamos.Rows.Count, 3 + 2 * años + i]).Formula =
+                ((Excel.Range)Ws.Cells[fila + dtRamos.Rows.Count, 3 + 2 * años + i]).FormulaR1C1Local =
                     "=SUMA(F" +
                     fila.ToString() + "C" + (3 + 2 * años + i).ToString() + ":F" +
                     (fila + dtRamos.Rows.Count - 1).ToString() +
                     "C" + (3 + 2 * años + i).ToString() +
                     ")";
 
-                ((Excel.Range)Ws.Cells[fila + dtRamos.Rows.Count, 3 + 3 * años + i]).Formula =
+                ((Excel.Range)Ws.Cells[fila + dtRamos.Rows.Count, 3 + 3 * años + i]).FormulaLocal =
                     "=SI(" + s1 + "=0;0;" + s3 + "/" + s1 + ")";
             }
 
@@ -370,7 +370,7 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                 strMensaje += ex.Message;
                 strMensaje += " Line: ";
                 strMensaje += ex.Source;
-
+                throw new Exception(strMensaje, ex);
             }
         }
 

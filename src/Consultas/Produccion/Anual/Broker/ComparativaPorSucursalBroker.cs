@@ -55,7 +55,7 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
 
 
                 ////VIDA
-                Ws = (ex.Worksheet)sheets.get_Item(2);
+                Ws = (ex.Worksheet)(sheets.Count < 2 ? sheets.Add(After: Ws) : sheets.get_Item(2));
 
                 objApp.Visible = true;
                 Ws.Name = "Prod. Vida. " + desde.ToString() + " - " + hasta.ToString();
@@ -77,6 +77,7 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                 strE += " Line: ";
                 strE += Ex.Source;
                 Console.Write(strE);
+                throw new Exception(strE, Ex);
             }
             finally
             {
@@ -98,9 +99,9 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
             int nYears = finalYear - iniYear + 1;
             int initCurrRow = initialRow;
 
-            int idSuc = Convert.ToInt32(dt.Compute("max(sucursal)", ""));
+            int idSuc = Convert.ToInt32(Common.Common.DBNullToNull(dt.Compute("max(sucursal)", "")));
 
-            string sucursalDescription = idSuc == 1 ? "GUAYAQUIL" : "QUITO";
+            string sucursalDescription = idSuc == 0 ? "SIN DATOS" : idSuc == 1 ? "GUAYAQUIL" : "QUITO";
 
             ((ex.Range)Ws.Cells[initCurrRow, 1]).ColumnWidth = 54.85;
             ((ex.Range)Ws.Cells[initCurrRow, 2 + 2 * nYears]).ColumnWidth = 1.14;
@@ -247,9 +248,9 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                 int cell2 = 3 + 2 * nYears + anio;
 
                 Ws.Cells[initCurrRow, cell] = Convert.ToDecimal(Common.Common.DBNullToNull(row["prima_neta"]));
-                Ws.Cells[initCurrRow, 2 + nYears + anio] = "=SI(F" + (totalBrokers + filaAuxInicio).ToString() + "C" + cell + "=0;0;F" + initCurrRow + "C" + cell + "/F" + (totalBrokers + filaAuxInicio).ToString() + "C" + cell + ")";
+                ((ex.Range)Ws.Cells[initCurrRow, 2 + nYears + anio]).FormulaR1C1Local = "=SI(F" + (totalBrokers + filaAuxInicio).ToString() + "C" + cell + "=0;0;F" + initCurrRow + "C" + cell + "/F" + (totalBrokers + filaAuxInicio).ToString() + "C" + cell + ")";
                 Ws.Cells[initCurrRow, cell2] = Convert.ToDecimal(Common.Common.DBNullToNull(row["Siniestros Pagados"]));
-                Ws.Cells[initCurrRow, 3 + 3 * nYears + anio] = "=SI(F" + initCurrRow + "C" + cell + "=0;0;ABS(F" + initCurrRow + "C" + cell2 + "/F" + initCurrRow + "C" + cell + "))";
+                ((ex.Range)Ws.Cells[initCurrRow, 3 + 3 * nYears + anio]).FormulaR1C1Local = "=SI(F" + initCurrRow + "C" + cell + "=0;0;ABS(F" + initCurrRow + "C" + cell2 + "/F" + initCurrRow + "C" + cell + "))";
             }
 
             initCurrRow++;
@@ -262,10 +263,10 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                 string col3 = Ws.get_Range(Ws.Cells[initCurrRow, 3 + 3 * nYears + i], Ws.Cells[initCurrRow, 3 + 3 * nYears + i]).get_Address(Type.Missing, Type.Missing, ex.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
 
 
-                ((ex.Range)Ws.Cells[initCurrRow, 2 + i]).Formula = "=SUMA(F" + filaAuxInicio + "C" + (2 + i) + ":F" + (initCurrRow - 1) + "C" + (2 + i) + ")";
-                ((ex.Range)Ws.Cells[initCurrRow, 2 + nYears + i]).Formula = "=SUMA(F" + filaAuxInicio + "C" + (2 + nYears + i) + ":F" + (initCurrRow - 1) + "C" + (2 + nYears + i) + ")";
-                ((ex.Range)Ws.Cells[initCurrRow, 3 + 2 * nYears + i]).Formula = "=SUMA(F" + filaAuxInicio + "C" + (3 + 2 * nYears + i) + ":F" + (initCurrRow - 1) + "C" + (3 + 2 * nYears + i) + ")";
-                ((ex.Range)Ws.Cells[initCurrRow, 3 + 3 * nYears + i]).Formula = "=SI(" + col0 + "=0;0;ABS(" + col2 + "/" + col0 + "))";
+                ((ex.Range)Ws.Cells[initCurrRow, 2 + i]).FormulaR1C1Local = "=SUMA(F" + filaAuxInicio + "C" + (2 + i) + ":F" + (initCurrRow - 1) + "C" + (2 + i) + ")";
+                ((ex.Range)Ws.Cells[initCurrRow, 2 + nYears + i]).FormulaR1C1Local = "=SUMA(F" + filaAuxInicio + "C" + (2 + nYears + i) + ":F" + (initCurrRow - 1) + "C" + (2 + nYears + i) + ")";
+                ((ex.Range)Ws.Cells[initCurrRow, 3 + 2 * nYears + i]).FormulaR1C1Local = "=SUMA(F" + filaAuxInicio + "C" + (3 + 2 * nYears + i) + ":F" + (initCurrRow - 1) + "C" + (3 + 2 * nYears + i) + ")";
+                ((ex.Range)Ws.Cells[initCurrRow, 3 + 3 * nYears + i]).FormulaLocal = "=SI(" + col0 + "=0;0;ABS(" + col2 + "/" + col0 + "))";
             }
 
             FormatoDeCeldas(Ws, filaAuxInicio, initCurrRow, nYears);
@@ -297,25 +298,25 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
             vRange.Borders[ex.XlBordersIndex.xlEdgeLeft].Weight = ex.XlBorderWeight.xlMedium;
             vRange.Borders[ex.XlBordersIndex.xlInsideVertical].Weight = ex.XlBorderWeight.xlThin;
             vRange.Borders[ex.XlBordersIndex.xlEdgeRight].Weight = ex.XlBorderWeight.xlMedium;
-            vRange.NumberFormat = "#.##0,00_);-#.##0,00;\"-\"";
+            vRange.NumberFormatLocal = "#.##0,00_);-#.##0,00;\"-\"";
 
             vRange = Ws.get_Range(Ws.Cells[filaInicio, tColumnas + 2], Ws.Cells[filaFinal, 2 * tColumnas + 1]);
             vRange.Borders[ex.XlBordersIndex.xlEdgeLeft].Weight = ex.XlBorderWeight.xlMedium;
             vRange.Borders[ex.XlBordersIndex.xlInsideVertical].Weight = ex.XlBorderWeight.xlThin;
             vRange.Borders[ex.XlBordersIndex.xlEdgeRight].Weight = ex.XlBorderWeight.xlMedium;
-            vRange.NumberFormat = "#.##0,00%_);-#.##0,00%;\"-\"";
+            vRange.NumberFormatLocal = "#.##0,00%_);-#.##0,00%;\"-\"";
 
             vRange = Ws.get_Range(Ws.Cells[filaInicio, 2 * tColumnas + 3], Ws.Cells[filaFinal, 3 * tColumnas + 2]);
             vRange.Borders[ex.XlBordersIndex.xlEdgeLeft].Weight = ex.XlBorderWeight.xlMedium;
             vRange.Borders[ex.XlBordersIndex.xlInsideVertical].Weight = ex.XlBorderWeight.xlThin;
             vRange.Borders[ex.XlBordersIndex.xlEdgeRight].Weight = ex.XlBorderWeight.xlMedium;
-            vRange.NumberFormat = "#.##0,00_);-#.##0,00;\"-\"";
+            vRange.NumberFormatLocal = "#.##0,00_);-#.##0,00;\"-\"";
 
             vRange = Ws.get_Range(Ws.Cells[filaInicio, 3 * tColumnas + 3], Ws.Cells[filaFinal, 4 * tColumnas + 2]);
             vRange.Borders[ex.XlBordersIndex.xlEdgeLeft].Weight = ex.XlBorderWeight.xlMedium;
             vRange.Borders[ex.XlBordersIndex.xlInsideVertical].Weight = ex.XlBorderWeight.xlThin;
             vRange.Borders[ex.XlBordersIndex.xlEdgeRight].Weight = ex.XlBorderWeight.xlMedium;
-            vRange.NumberFormat = "#.##0,00%_);-#.##0,00%;\"-\"";
+            vRange.NumberFormatLocal = "#.##0,00%_);-#.##0,00%;\"-\"";
         }
     }
 }

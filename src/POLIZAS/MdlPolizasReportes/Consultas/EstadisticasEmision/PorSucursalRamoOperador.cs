@@ -39,7 +39,7 @@ namespace MdlPolizasReportes.Consultas.EstadisticasEmision
                 objSheet.Rows.Font.Name = "Arial";
                 dt.DefaultView.RowFilter = "sucursal=1";
                 ExportarSOL_SEG_ESTADISTICAS_OPERADORES_EMISION(objSheet, 1, desde, hasta, dt.DefaultView.ToTable());
-                objSheet = (Excel.Worksheet)objSheets[2];
+                objSheet = (Excel.Worksheet)(objSheets.Count < 2 ? objSheets.Add(After: objSheet) : objSheets[2]);
                 objApp.Visible = true;
                 objSheet.Name = "Est.Emi.UIO." + desde.ToString("yyyy-MMM") + "." + hasta.ToString("yyyy-MMM");
                 objSheet.Rows.Font.Size = 10;
@@ -58,8 +58,11 @@ namespace MdlPolizasReportes.Consultas.EstadisticasEmision
             }
             finally
             {
-                objApp.Visible = true;
-                objApp.UserControl = true;
+                if (objApp != null)
+                {
+                    objApp.Visible = true;
+                    objApp.UserControl = true;
+                }
             }
         }
 
@@ -89,8 +92,8 @@ namespace MdlPolizasReportes.Consultas.EstadisticasEmision
             const int tColumnasMetricas = 2;
             int fila = initialRow;
 
-            var sucursal = Convert.ToInt32(dt.Compute("max(sucursal)", ""));
-            string sucursalString = sucursal == 1 ? "GUAYAQUIL" : "QUITO";
+            var sucursal = Convert.ToInt32(dt.Compute("max(sucursal)", "").DBNullToNull());
+            string sucursalString = sucursal == 0 ? "SIN DATOS" : sucursal == 1 ? "GUAYAQUIL" : "QUITO";
 
             ((Excel.Range)Ws.Cells[fila, 1]).ColumnWidth = 2;
             ((Excel.Range)Ws.Cells[fila, 2]).ColumnWidth = 54.85;
@@ -246,22 +249,22 @@ namespace MdlPolizasReportes.Consultas.EstadisticasEmision
             oRng.Borders[Excel.XlBordersIndex.xlEdgeLeft].Weight = Excel.XlBorderWeight.xlMedium;
             oRng.Borders[Excel.XlBordersIndex.xlInsideVertical].Weight = Excel.XlBorderWeight.xlThin;
             oRng.Borders[Excel.XlBordersIndex.xlEdgeRight].Weight = Excel.XlBorderWeight.xlMedium;
-            oRng.NumberFormat = "#.##0,00_);-#.##0,00;\"-\"";
+            oRng.NumberFormatLocal = "#.##0,00_);-#.##0,00;\"-\"";
             oRng = Ws.get_Range(Ws.Cells[filaInicio, 3 + tColumnas], Ws.Cells[filaFinal, 2 + 2 * tColumnas]);
             oRng.Borders[Excel.XlBordersIndex.xlEdgeLeft].Weight = Excel.XlBorderWeight.xlMedium;
             oRng.Borders[Excel.XlBordersIndex.xlInsideVertical].Weight = Excel.XlBorderWeight.xlThin;
             oRng.Borders[Excel.XlBordersIndex.xlEdgeRight].Weight = Excel.XlBorderWeight.xlMedium;
-            oRng.NumberFormat = "#.##0,00%_);-#.##0,00%;\"-\"";
+            oRng.NumberFormatLocal = "#.##0,00%_);-#.##0,00%;\"-\"";
             oRng = Ws.get_Range(Ws.Cells[filaInicio, 4 + 2 * tColumnas], Ws.Cells[filaFinal, 3 + 3 * tColumnas]);
             oRng.Borders[Excel.XlBordersIndex.xlEdgeLeft].Weight = Excel.XlBorderWeight.xlMedium;
             oRng.Borders[Excel.XlBordersIndex.xlInsideVertical].Weight = Excel.XlBorderWeight.xlThin;
             oRng.Borders[Excel.XlBordersIndex.xlEdgeRight].Weight = Excel.XlBorderWeight.xlMedium;
-            oRng.NumberFormat = "#.##0,00_);-#.##0,00;\"-\"";
+            oRng.NumberFormatLocal = "#.##0,00_);-#.##0,00;\"-\"";
             oRng = Ws.get_Range(Ws.Cells[filaInicio, 4 + 3 * tColumnas], Ws.Cells[filaFinal, 3 + 4 * tColumnas]);
             oRng.Borders[Excel.XlBordersIndex.xlEdgeLeft].Weight = Excel.XlBorderWeight.xlMedium;
             oRng.Borders[Excel.XlBordersIndex.xlInsideVertical].Weight = Excel.XlBorderWeight.xlThin;
             oRng.Borders[Excel.XlBordersIndex.xlEdgeRight].Weight = Excel.XlBorderWeight.xlMedium;
-            oRng.NumberFormat = "#.##0,00%_);-#.##0,00%;\"-\"";
+            oRng.NumberFormatLocal = "#.##0,00%_);-#.##0,00%;\"-\"";
         }
     }
 }

@@ -23,7 +23,7 @@ namespace MdlPolizasReportes.Consultas.Produccion
 
             ds.Tables.Remove(dt);
 
-            ExportarSOL_SEG_PROD_ACU_ANUAL_X_SUC_RAMO(desde, dt);
+            ExportarSOL_SEG_PROD_ACU_ANUAL_X_SUC_RAMO(hasta, dt);
         }
 
         private int ExportarSOL_SEG_PROD_ACU_ANUAL_X_SUC_RAMO(Microsoft.Office.Interop.Excel.Worksheet Ws, int initialRow, DateTime corte, DataTable dt)
@@ -163,8 +163,8 @@ namespace MdlPolizasReportes.Consultas.Produccion
             Ws.Cells[rowInit, 1] = "TOTAL";
             if (dt.Rows.Count > 0)
             {
-                ((Microsoft.Office.Interop.Excel.Range)Ws.Cells[rowInit, 5]).Formula = "=SUMA(F" + rowStart + "C5:F" + (rowInit - 1) + "C5)";
-                ((Microsoft.Office.Interop.Excel.Range)Ws.Cells[rowInit, 6]).Formula = "=SUMA(F" + rowStart + "C6:F" + (rowInit - 1) + "C6)";
+                ((Microsoft.Office.Interop.Excel.Range)Ws.Cells[rowInit, 5]).FormulaR1C1Local = "=SUMA(F" + rowStart + "C5:F" + (rowInit - 1) + "C5)";
+                ((Microsoft.Office.Interop.Excel.Range)Ws.Cells[rowInit, 6]).FormulaR1C1Local = "=SUMA(F" + rowStart + "C6:F" + (rowInit - 1) + "C6)";
             }
 
             ((Microsoft.Office.Interop.Excel.Range)Ws.Cells[rowInit, 5]).HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignRight;
@@ -203,7 +203,7 @@ namespace MdlPolizasReportes.Consultas.Produccion
                             Ws.Cells[rowInit, 6]
                             );
 
-            range.NumberFormat = "#.##0,00_);-#.##0,00;\"-\"";
+            range.NumberFormatLocal = "#.##0,00_);-#.##0,00;\"-\"";
 
             range = Ws.get_Range(
                             Ws.Cells[rowStart, 8],
@@ -260,11 +260,15 @@ namespace MdlPolizasReportes.Consultas.Produccion
                 msg += ex.Message;
                 msg += " Line: ";
                 msg += ex.Source;
+                throw new Exception(msg, ex);
             }
             finally
             {
-                objApp.Visible = true;
-                objApp.UserControl = true;
+                if (objApp != null)
+                {
+                    objApp.Visible = true;
+                    objApp.UserControl = true;
+                }
             }
         }
 

@@ -53,7 +53,7 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                 dt.DefaultView.RowFilter = "grupo='GENERALES' AND sucursal=2";
                 rowsUsed = ExportarSOL_SEG_PROD_CMP_ANUAL_X_SUC_RAMO_BROKER(ws, rowsUsed, desde, corte, dt.DefaultView.ToTable());
 
-                ws = (Excel.Worksheet)objSheets.get_Item(2);
+                ws = (Excel.Worksheet)(objSheets.Count < 2 ? objSheets.Add(After: ws) : objSheets.get_Item(2));
                 objApp.Visible = true;
                 ws.Name = "Prod. Vida. " + desde.ToString() + " - " + corte.Year.ToString();
                 ws.Rows.Font.Size = 10;
@@ -70,12 +70,16 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                 errorMessage = String.Concat(errorMessage, e.Message);
                 errorMessage = String.Concat(errorMessage, " Line: ");
                 errorMessage = String.Concat(errorMessage, e.Source);
+                throw new Exception(errorMessage, e);
             }
             finally
             {
                 #region Excel
-                objApp.Visible = true;
-                objApp.UserControl = true;
+                if (objApp != null)
+                {
+                    objApp.Visible = true;
+                    objApp.UserControl = true;
+                }
                 #endregion Excel
             }
 
@@ -89,8 +93,8 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
             int l = h - d + 1;
             int r = initialRow;
 
-            int sucursalMax = Convert.ToInt32(dt.Compute("max(sucursal)", ""));
-            string sucursal = sucursalMax == 1 ? "GUAYAQUIL" : "QUITO";
+            int sucursalMax = Convert.ToInt32(Common.Common.DBNullToNull(dt.Compute("max(sucursal)", "")));
+            string sucursal = sucursalMax == 0 ? "SIN DATOS" : sucursalMax == 1 ? "GUAYAQUIL" : "QUITO";
 
             Ws.Cells[r, 1].ColumnWidth = 2;
             Ws.Cells[r, 2].ColumnWidth = 54.85;
@@ -235,10 +239,10 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                             string CeldaSP = Ws.Cells[r, 4 + 2 * l + i].get_Address();
                             string CeldaSR = Ws.Cells[r, 4 + 3 * l + i].get_Address();
 
-                            Ws.Cells[r, 3 + i].Formula = "=SUMA(F" + r2.ToString() + "C" + (3 + i).ToString() + ":F" + (r - 1).ToString() + "C" + (3 + i).ToString() + ")";
-                            Ws.Cells[r, 3 + l + i].Formula = "=SUMA(F" + r2.ToString() + "C" + (3 + l + i).ToString() + ":F" + (r - 1).ToString() + "C" + (3 + l + i).ToString() + ")";
-                            Ws.Cells[r, 4 + 2 * l + i].Formula = "=SUMA(F" + r2.ToString() + "C" + (4 + 2 * l + i).ToString() + ":F" + (r - 1).ToString() + "C" + (4 + 2 * l + i).ToString() + ")";
-                            Ws.Cells[r, 4 + 3 * l + i].Formula = "=SI(" + CeldaPrima + "=0;0;ABS(" + CeldaSP + "/" + CeldaPrima + "))";
+                            Ws.Cells[r, 3 + i].FormulaR1C1Local = "=SUMA(F" + r2.ToString() + "C" + (3 + i).ToString() + ":F" + (r - 1).ToString() + "C" + (3 + i).ToString() + ")";
+                            Ws.Cells[r, 3 + l + i].FormulaR1C1Local = "=SUMA(F" + r2.ToString() + "C" + (3 + l + i).ToString() + ":F" + (r - 1).ToString() + "C" + (3 + l + i).ToString() + ")";
+                            Ws.Cells[r, 4 + 2 * l + i].FormulaR1C1Local = "=SUMA(F" + r2.ToString() + "C" + (4 + 2 * l + i).ToString() + ":F" + (r - 1).ToString() + "C" + (4 + 2 * l + i).ToString() + ")";
+                            Ws.Cells[r, 4 + 3 * l + i].FormulaLocal = "=SI(" + CeldaPrima + "=0;0;ABS(" + CeldaSP + "/" + CeldaPrima + "))";
                         }
                         resumenRows.Add(r.ToString());
                         r++;
@@ -273,9 +277,9 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                 int a = Convert.ToInt32(row["año"]) - d;
                 int x = 3 + a, y = 4 + 2 * l + a;
                 Ws.Cells[r, x] = Convert.ToDecimal(Common.Common.DBNullToNull(row["prima_neta"]));
-                Ws.Cells[r, 3 + l + a] = "=SI(F" + (totalRows + rInicial) + "C" + x + "=0;0;F" + r + "C" + x + "/F" + (totalRows + rInicial) + "C" + x + ")";
+                Ws.Cells[r, 3 + l + a].FormulaR1C1Local = "=SI(F" + (totalRows + rInicial) + "C" + x + "=0;0;F" + r + "C" + x + "/F" + (totalRows + rInicial) + "C" + x + ")";
                 Ws.Cells[r, y] = Convert.ToDecimal(Common.Common.DBNullToNull(row["Siniestros Pagados"]));
-                Ws.Cells[r, 4 + 3 * l + a] = "=SI(F" + r + "C" + x + "=0;0;ABS(F" + r + "C" + y + "/F" + r + "C" + x + "))";
+                Ws.Cells[r, 4 + 3 * l + a].FormulaR1C1Local = "=SI(F" + r + "C" + x + "=0;0;ABS(F" + r + "C" + y + "/F" + r + "C" + x + "))";
 
             }
             if (last != string.Empty)
@@ -292,10 +296,10 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                             string CeldaSP = Ws.Cells[r, 4 + 2 * l + i].get_Address();
                             string CeldaSR = Ws.Cells[r, 4 + 3 * l + i].get_Address();
 
-                            Ws.Cells[r, 3 + i].Formula = "=SUMA(F" + r2.ToString() + "C" + (3 + i).ToString() + ":F" + (r - 1).ToString() + "C" + (3 + i).ToString() + ")";
-                            Ws.Cells[r, 3 + l + i].Formula = "=SUMA(F" + r2.ToString() + "C" + (3 + l + i).ToString() + ":F" + (r - 1).ToString() + "C" + (3 + l + i).ToString() + ")";
-                            Ws.Cells[r, 4 + 2 * l + i].Formula = "=SUMA(F" + r2.ToString() + "C" + (4 + 2 * l + i).ToString() + ":F" + (r - 1).ToString() + "C" + (4 + 2 * l + i).ToString() + ")";
-                            Ws.Cells[r, 4 + 3 * l + i].Formula = "=SI(" + CeldaPrima + "=0;0;ABS(" + CeldaSP + "/" + CeldaPrima + "))";
+                            Ws.Cells[r, 3 + i].FormulaR1C1Local = "=SUMA(F" + r2.ToString() + "C" + (3 + i).ToString() + ":F" + (r - 1).ToString() + "C" + (3 + i).ToString() + ")";
+                            Ws.Cells[r, 3 + l + i].FormulaR1C1Local = "=SUMA(F" + r2.ToString() + "C" + (3 + l + i).ToString() + ":F" + (r - 1).ToString() + "C" + (3 + l + i).ToString() + ")";
+                            Ws.Cells[r, 4 + 2 * l + i].FormulaR1C1Local = "=SUMA(F" + r2.ToString() + "C" + (4 + 2 * l + i).ToString() + ":F" + (r - 1).ToString() + "C" + (4 + 2 * l + i).ToString() + ")";
+                            Ws.Cells[r, 4 + 3 * l + i].FormulaLocal = "=SI(" + CeldaPrima + "=0;0;ABS(" + CeldaSP + "/" + CeldaPrima + "))";
                 }
                 resumenRows.Add(r.ToString());
             }
@@ -311,10 +315,10 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                 string CeldaSP = Ws.Cells[r, 4 + 2 * l + i].get_Address();
                 string CeldaSR = Ws.Cells[r, 4 + 3 * l + i].get_Address();
 
-                Ws.Cells[r, 3 + i].Formula = "=F" + string.Join("C" + (3 + i).ToString() + "+F", arrAux) + "C" + (3 + i).ToString();
-                Ws.Cells[r, 3 + l + i].Formula = "=F" + string.Join("C" + (3 + l + i).ToString() + "+F", arrAux) + "C" + (3 + l + i).ToString();
-                Ws.Cells[r, 4 + 2 * l + i].Formula = "=F" + string.Join("C" + (4 + 2 * l + i).ToString() + "+F", arrAux) + "C" + (4 + 2 * l + i).ToString();
-                Ws.Cells[r, 4 + 3 * l + i].Formula = "=SI(" + CeldaPrima + "=0;0;ABS(" + CeldaSP + "/" + CeldaPrima + "))";
+                Ws.Cells[r, 3 + i].FormulaR1C1Local = "=F" + string.Join("C" + (3 + i).ToString() + "+F", arrAux) + "C" + (3 + i).ToString();
+                Ws.Cells[r, 3 + l + i].FormulaR1C1Local = "=F" + string.Join("C" + (3 + l + i).ToString() + "+F", arrAux) + "C" + (3 + l + i).ToString();
+                Ws.Cells[r, 4 + 2 * l + i].FormulaR1C1Local = "=F" + string.Join("C" + (4 + 2 * l + i).ToString() + "+F", arrAux) + "C" + (4 + 2 * l + i).ToString();
+                Ws.Cells[r, 4 + 3 * l + i].FormulaLocal = "=SI(" + CeldaPrima + "=0;0;ABS(" + CeldaSP + "/" + CeldaPrima + "))";
             }
 
             FormatoDeCeldas(Ws, rInicial, r, l);
@@ -350,25 +354,25 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
             rng.Borders[Excel.XlBordersIndex.xlEdgeLeft].Weight = Excel.XlBorderWeight.xlMedium;
             rng.Borders[Excel.XlBordersIndex.xlInsideVertical].Weight = Excel.XlBorderWeight.xlThin;
             rng.Borders[Excel.XlBordersIndex.xlInsideHorizontal].Weight = Excel.XlBorderWeight.xlMedium;
-            rng.NumberFormat = "#.##0,00_);-#.##0,00;\"-\"";
+            rng.NumberFormatLocal = "#.##0,00_);-#.##0,00;\"-\"";
 
             rng = Ws.get_Range(Ws.Cells[filaInicio, tColumnas + 3], Ws.Cells[filaFinal, 2 * tColumnas + 2]);
             rng.Borders[Excel.XlBordersIndex.xlEdgeLeft].Weight = Excel.XlBorderWeight.xlMedium;
             rng.Borders[Excel.XlBordersIndex.xlInsideVertical].Weight = Excel.XlBorderWeight.xlThin;
             rng.Borders[Excel.XlBordersIndex.xlInsideHorizontal].Weight = Excel.XlBorderWeight.xlMedium;
-            rng.NumberFormat = "#.##0,00%_);-#.##0,00%;\"-\"";
+            rng.NumberFormatLocal = "#.##0,00%_);-#.##0,00%;\"-\"";
 
             rng = Ws.get_Range(Ws.Cells[filaInicio, 2 * tColumnas + 4], Ws.Cells[filaFinal, 3 * tColumnas + 3]);
             rng.Borders[Excel.XlBordersIndex.xlEdgeLeft].Weight = Excel.XlBorderWeight.xlMedium;
             rng.Borders[Excel.XlBordersIndex.xlInsideVertical].Weight = Excel.XlBorderWeight.xlThin;
             rng.Borders[Excel.XlBordersIndex.xlInsideHorizontal].Weight = Excel.XlBorderWeight.xlMedium;
-            rng.NumberFormat = "#.##0,00_);-#.##0,00;\"-\"";
+            rng.NumberFormatLocal = "#.##0,00_);-#.##0,00;\"-\"";
 
             rng = Ws.get_Range(Ws.Cells[filaInicio, 3 * tColumnas + 4], Ws.Cells[filaFinal, 4 * tColumnas + 3]);
             rng.Borders[Excel.XlBordersIndex.xlEdgeLeft].Weight = Excel.XlBorderWeight.xlMedium;
             rng.Borders[Excel.XlBordersIndex.xlInsideVertical].Weight = Excel.XlBorderWeight.xlThin;
             rng.Borders[Excel.XlBordersIndex.xlInsideHorizontal].Weight = Excel.XlBorderWeight.xlMedium;
-            rng.NumberFormat = "#.##0,00%_);-#.##0,00%;\"-\"";
+            rng.NumberFormatLocal = "#.##0,00%_);-#.##0,00%;\"-\"";
         }
     }
 }

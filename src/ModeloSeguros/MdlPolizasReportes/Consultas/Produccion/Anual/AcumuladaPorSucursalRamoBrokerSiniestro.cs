@@ -52,7 +52,7 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                 ExportarSOL_SEG_PROD_ACU_ANUAL_X_SUC_RAMO_BROKER_SIN_EJE(ws1, rowFinal, desde, corte, dt.DefaultView.ToTable());
                 #endregion
                 #region Hoja 2 - Vida
-                Worksheet ws2 = (Worksheet)sheets.get_Item(2);
+                Worksheet ws2 = (Worksheet)(sheets.Count < 2 ? sheets.Add(After: ws1) : sheets.get_Item(2));
                 objApp.Visible = true;
                 ws2.Name = "Prod. Vida. " + desde.ToString() + " - " + corte.Year.ToString();
                 ws2.Rows.Font.Size = 10;
@@ -70,11 +70,15 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                 sError += ex.Message;
                 sError += " Line: ";
                 sError += ex.Source;
+                throw new Exception(sError, ex);
             }
             finally
             {
-                objApp.Visible = true;
-                objApp.UserControl = true;
+                if (objApp != null)
+                {
+                    objApp.Visible = true;
+                    objApp.UserControl = true;
+                }
             }
         }
 
@@ -86,8 +90,8 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
             int finY = corte.Year;
             int tY = finY - iniY + 1;
             int iniR = initialRow;
-            int sucursal = Convert.ToInt32(dt.Compute("max(sucursal)", ""));
-            string ciudad = sucursal == 1 ? "GUAYAQUIL" : "QUITO";
+            int sucursal = Convert.ToInt32(Common.Common.DBNullToNull(dt.Compute("max(sucursal)", "")));
+            string ciudad = sucursal == 0 ? "SIN DATOS" : sucursal == 1 ? "GUAYAQUIL" : "QUITO";
             #endregion
             #region Establecer tamaño columnas
             ((Range)Ws.Cells[iniR, 1]).ColumnWidth = 2;
@@ -210,10 +214,10 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                         {
                             string cellR = ((Range)Ws.Cells[ri, 3 + i]).get_Address(Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
                             string cellR3 = ((Range)Ws.Cells[ri, 4 + + 2 * tY + i]).get_Address(Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
-                            ((Range)Ws.Cells[ri, 3 + i]).Formula = "=SUMA(F" + ri_aux.ToString() + "C" + (3 + i).ToString() + ":F" + (ri - 1).ToString() + "C" + (3 + i).ToString() + ")";
-                            ((Range)Ws.Cells[ri, 3 + tY + i]).Formula = "=SUMA(F" + ri_aux.ToString() + "C" + (3 + tY + i).ToString() + ":F" + (ri - 1).ToString() + "C" + (3 + tY + i).ToString() + ")";
-                            ((Range)Ws.Cells[ri, 4 + + 2 * tY + i]).Formula = "=SUMA(F" + ri_aux.ToString() + "C" + (4 + 2 * tY + i).ToString() + ":F" + (ri - 1).ToString() + "C" + (4 + 2 * tY + i).ToString() + ")";
-                            ((Range)Ws.Cells[ri, 4 + 3 * tY + i]).Formula = "=SI(" + cellR + "=0;0;ABS(" + cellR3 + "/" + cellR + "))";
+                            ((Range)Ws.Cells[ri, 3 + i]).FormulaR1C1Local = "=SUMA(F" + ri_aux.ToString() + "C" + (3 + i).ToString() + ":F" + (ri - 1).ToString() + "C" + (3 + i).ToString() + ")";
+                            ((Range)Ws.Cells[ri, 3 + tY + i]).FormulaR1C1Local = "=SUMA(F" + ri_aux.ToString() + "C" + (3 + tY + i).ToString() + ":F" + (ri - 1).ToString() + "C" + (3 + tY + i).ToString() + ")";
+                            ((Range)Ws.Cells[ri, 4 + + 2 * tY + i]).FormulaR1C1Local = "=SUMA(F" + ri_aux.ToString() + "C" + (4 + 2 * tY + i).ToString() + ":F" + (ri - 1).ToString() + "C" + (4 + 2 * tY + i).ToString() + ")";
+                            ((Range)Ws.Cells[ri, 4 + 3 * tY + i]).FormulaLocal = "=SI(" + cellR + "=0;0;ABS(" + cellR3 + "/" + cellR + "))";
                         }
                         tots.Add(ri.ToString());
                         ri++;
@@ -246,9 +250,9 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                 int celC = 3 + iC;
                 int celCSin = 4 + 2 * tY + iC;
                 ((Range)Ws.Cells[ri, celC]).Value2 = Convert.ToDecimal(Common.Common.DBNullToNull(row["prima_neta"]));
-                ((Range)Ws.Cells[ri, 3 + tY + iC]).Value2 = "=SI(F" + (ctRowBody + iniR).ToString() + "C" + celC.ToString() + "=0;0;F" + ri.ToString() + "C" + celC.ToString() + "/F" + (ctRowBody + iniR).ToString() + "C" + celC.ToString() + ")";
+                ((Range)Ws.Cells[ri, 3 + tY + iC]).FormulaR1C1Local = "=SI(F" + (ctRowBody + iniR).ToString() + "C" + celC.ToString() + "=0;0;F" + ri.ToString() + "C" + celC.ToString() + "/F" + (ctRowBody + iniR).ToString() + "C" + celC.ToString() + ")";
                 ((Range)Ws.Cells[ri, celCSin]).Value2 = Convert.ToDecimal(Common.Common.DBNullToNull(row["Siniestros Pagados"]));
-                ((Range)Ws.Cells[ri, 4 + 3 * tY + iC]).Value2 = "=SI(F" + ri.ToString() + "C" + celC.ToString() + "=0;0;ABS(F" + ri.ToString() + "C" + celCSin.ToString() + "/F" + ri.ToString() + "C" + celC.ToString() + "))";
+                ((Range)Ws.Cells[ri, 4 + 3 * tY + iC]).FormulaR1C1Local = "=SI(F" + ri.ToString() + "C" + celC.ToString() + "=0;0;ABS(F" + ri.ToString() + "C" + celCSin.ToString() + "/F" + ri.ToString() + "C" + celC.ToString() + "))";
 	        }
             if (rs_aux != string.Empty)
             {
@@ -261,10 +265,10 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                 {
                     string cellR = ((Range)Ws.Cells[ri, 3 + i]).get_Address(Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
                     string cellR3 = ((Range)Ws.Cells[ri, 4 + + 2 * tY + i]).get_Address(Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
-                    ((Range)Ws.Cells[ri, 3 + i]).Formula = "=SUMA(F" + ri_aux.ToString() + "C" + (3 + i).ToString() + ":F" + (ri - 1).ToString() + "C" + (3 + i).ToString() + ")";
-                    ((Range)Ws.Cells[ri, 3 + tY + i]).Formula = "=SUMA(F" + ri_aux.ToString() + "C" + (3 + tY + i).ToString() + ":F" + (ri - 1).ToString() + "C" + (3 + tY + i).ToString() + ")";
-                    ((Range)Ws.Cells[ri, 4 + + 2 * tY + i]).Formula = "=SUMA(F" + ri_aux.ToString() + "C" + (4 + 2 * tY + i).ToString() + ":F" + (ri - 1).ToString() + "C" + (4 + 2 * tY + i).ToString() + ")";
-                    ((Range)Ws.Cells[ri, 4 + 3 * tY + i]).Formula = "=SI(" + cellR + "=0;0;ABS(" + cellR3 + "/" + cellR + "))";
+                    ((Range)Ws.Cells[ri, 3 + i]).FormulaR1C1Local = "=SUMA(F" + ri_aux.ToString() + "C" + (3 + i).ToString() + ":F" + (ri - 1).ToString() + "C" + (3 + i).ToString() + ")";
+                    ((Range)Ws.Cells[ri, 3 + tY + i]).FormulaR1C1Local = "=SUMA(F" + ri_aux.ToString() + "C" + (3 + tY + i).ToString() + ":F" + (ri - 1).ToString() + "C" + (3 + tY + i).ToString() + ")";
+                    ((Range)Ws.Cells[ri, 4 + + 2 * tY + i]).FormulaR1C1Local = "=SUMA(F" + ri_aux.ToString() + "C" + (4 + 2 * tY + i).ToString() + ":F" + (ri - 1).ToString() + "C" + (4 + 2 * tY + i).ToString() + ")";
+                    ((Range)Ws.Cells[ri, 4 + 3 * tY + i]).FormulaLocal = "=SI(" + cellR + "=0;0;ABS(" + cellR3 + "/" + cellR + "))";
                 }
                 tots.Add(ri.ToString());
             }
@@ -274,10 +278,10 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
             {
                 string cellR = ((Range)Ws.Cells[ri, 3 + i]).get_Address(Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
                 string cellR3 = ((Range)Ws.Cells[ri, 4 + + 2 * tY + i]).get_Address(Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
-                ((Range)Ws.Cells[ri, 3 + i]).Formula = "=F" + string.Join("C" + (3 + i).ToString() + "+F", totsSub) + "C" + (3 + i).ToString();
-                ((Range)Ws.Cells[ri, 3 + tY + i]).Formula = "=F" + string.Join("C" + (3 + tY + i).ToString() + "+F", totsSub) + "C" + (3 + tY + i).ToString();
-                ((Range)Ws.Cells[ri, 4 + + 2 * tY + i]).Formula = "=F" + string.Join("C" + (4 + + 2 * tY + i).ToString() + "+F", totsSub) + "C" + (4 + + 2 * tY + i).ToString();
-                ((Range)Ws.Cells[ri, 4 + 3 * tY + i]).Formula = "=SI(" + cellR + "=0;0;ABS(" + cellR3 + "/" + cellR + "))";
+                ((Range)Ws.Cells[ri, 3 + i]).FormulaR1C1Local = "=F" + string.Join("C" + (3 + i).ToString() + "+F", totsSub) + "C" + (3 + i).ToString();
+                ((Range)Ws.Cells[ri, 3 + tY + i]).FormulaR1C1Local = "=F" + string.Join("C" + (3 + tY + i).ToString() + "+F", totsSub) + "C" + (3 + tY + i).ToString();
+                ((Range)Ws.Cells[ri, 4 + + 2 * tY + i]).FormulaR1C1Local = "=F" + string.Join("C" + (4 + + 2 * tY + i).ToString() + "+F", totsSub) + "C" + (4 + + 2 * tY + i).ToString();
+                ((Range)Ws.Cells[ri, 4 + 3 * tY + i]).FormulaLocal = "=SI(" + cellR + "=0;0;ABS(" + cellR3 + "/" + cellR + "))";
             }
 	        FormatoDeCeldas(Ws, iniR, ri, tY);
             rng = Ws.get_Range(Ws.Cells[ri, 1], Ws.Cells[ri, 4 * tY + 3]);
@@ -310,22 +314,22 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
             rng.Borders[XlBordersIndex.xlEdgeLeft].Weight = XlBorderWeight.xlMedium;
             rng.Borders[XlBordersIndex.xlInsideVertical].Weight = XlBorderWeight.xlThin;
             rng.Borders[XlBordersIndex.xlEdgeRight].Weight = XlBorderWeight.xlMedium;
-            rng.NumberFormat = "#.##0,00_);-#.##0,00;\"-\"";
+            rng.NumberFormatLocal = "#.##0,00_);-#.##0,00;\"-\"";
             rng = Ws.get_Range(Ws.Cells[filaInicio, tColumnas + 3], Ws.Cells[filaFinal, 2 * tColumnas + 2]);
             rng.Borders[XlBordersIndex.xlEdgeLeft].Weight = XlBorderWeight.xlMedium;
             rng.Borders[XlBordersIndex.xlInsideVertical].Weight = XlBorderWeight.xlThin;
             rng.Borders[XlBordersIndex.xlEdgeRight].Weight = XlBorderWeight.xlMedium;
-            rng.NumberFormat = "#.##0,00%_);-#.##0,00%;\"-\"";
+            rng.NumberFormatLocal = "#.##0,00%_);-#.##0,00%;\"-\"";
             rng = Ws.get_Range(Ws.Cells[filaInicio, 2 * tColumnas + 4], Ws.Cells[filaFinal, 3 * tColumnas + 3]);
             rng.Borders[XlBordersIndex.xlEdgeLeft].Weight = XlBorderWeight.xlMedium;
             rng.Borders[XlBordersIndex.xlInsideVertical].Weight = XlBorderWeight.xlThin;
             rng.Borders[XlBordersIndex.xlEdgeRight].Weight = XlBorderWeight.xlMedium;
-            rng.NumberFormat = "#.##0,00_);-#.##0,00;\"-\"";
+            rng.NumberFormatLocal = "#.##0,00_);-#.##0,00;\"-\"";
             rng = Ws.get_Range(Ws.Cells[filaInicio, 3 * tColumnas + 4], Ws.Cells[filaFinal, 4 * tColumnas + 3]);
             rng.Borders[XlBordersIndex.xlEdgeLeft].Weight = XlBorderWeight.xlMedium;
             rng.Borders[XlBordersIndex.xlInsideVertical].Weight = XlBorderWeight.xlThin;
             rng.Borders[XlBordersIndex.xlEdgeRight].Weight = XlBorderWeight.xlMedium;
-            rng.NumberFormat = "#.##0,00%_);-#.##0,00%;\"-\"";
+            rng.NumberFormatLocal = "#.##0,00%_);-#.##0,00%;\"-\"";
 
         }
     }

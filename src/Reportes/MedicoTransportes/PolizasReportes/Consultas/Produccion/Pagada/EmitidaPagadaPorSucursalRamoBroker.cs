@@ -48,7 +48,8 @@ namespace MdlPolizasReportes.Consultas.Produccion.Pagada
                 foreach (DataRow suc in dtSucursales.Rows)
                 {
                     int sucursal = Convert.ToInt32(suc["sucursal"]);
-                    Excel.Worksheet Ws = (Excel.Worksheet)objSheets.get_Item(hoja++);
+                    Excel.Worksheet Ws = (Excel.Worksheet)(hoja <= objSheets.Count ? objSheets.get_Item(hoja) : objSheets.Add(After: objSheets.get_Item(hoja - 1)));
+                    hoja++;
                     Ws.Name = "Emi. Pag. " + (sucursal == 1 ? "GUAYAQUIL" : "QUITO");
                     Ws.Rows.Font.Size = 10;
                     Ws.Rows.Font.Name = "Arial";
@@ -178,7 +179,7 @@ namespace MdlPolizasReportes.Consultas.Produccion.Pagada
             r.Borders[Excel.XlBordersIndex.xlEdgeBottom].Weight = Excel.XlBorderWeight.xlMedium;
 
             r = Ws.get_Range(Ws.Cells[filaInicio, 3], Ws.Cells[row, 4]);
-            r.NumberFormat = "#.##0,00_);-#.##0,00;\"-\"";
+            r.NumberFormatLocal = "#.##0,00_);-#.##0,00;\"-\"";
             r.Borders[Excel.XlBordersIndex.xlInsideVertical].Weight = Excel.XlBorderWeight.xlThin;
             r.Borders[Excel.XlBordersIndex.xlEdgeLeft].Weight = Excel.XlBorderWeight.xlMedium;
             r.Borders[Excel.XlBordersIndex.xlEdgeRight].Weight = Excel.XlBorderWeight.xlMedium;

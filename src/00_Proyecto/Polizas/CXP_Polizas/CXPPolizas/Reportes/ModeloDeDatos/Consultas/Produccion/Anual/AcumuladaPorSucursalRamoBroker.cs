@@ -58,7 +58,7 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                 dt.DefaultView.RowFilter = "grupo='GENERALES' AND sucursal=2";
                 ExportarSOL_SEG_PROD_ACU_ANUAL_X_SUC_RAMO_BROKER(oSheet, rg+3, anio, desde, corte, dt.DefaultView.ToTable());
 
-                oSheet = (Excel.Worksheet)oSheets.get_Item(2);
+                oSheet = (Excel.Worksheet)(oSheets.Count < 2 ? oSheets.Add(After: oSheet) : oSheets.get_Item(2));
                 objApp.Visible = true;
                 oSheet.Name = "Prod. Vida. " + anio.ToString();
                 oSheet.Rows.Font.Size = 10;
@@ -77,11 +77,15 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                 errorMessage = String.Concat(errorMessage, ex.Message);
                 errorMessage = String.Concat(errorMessage, " Line: ");
                 errorMessage = String.Concat(errorMessage, ex.Source);
+                throw new Exception(errorMessage, ex);
             }
             finally
             {
-                objApp.Visible = true;
-                objApp.UserControl = true;
+                if (objApp != null)
+                {
+                    objApp.Visible = true;
+                    objApp.UserControl = true;
+                }
             }
         }
 
@@ -94,8 +98,8 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
 
             int row = initialRow;
 
-            int sucursal = Convert.ToInt32(dt.Compute("max(sucursal)", ""));
-            string sufijo_sucursal = sucursal == 1 ? "GUAYAQUIL" : "QUITO";
+            int sucursal = Convert.ToInt32(Common.Common.DBNullToNull(dt.Compute("max(sucursal)", "")));
+            string sufijo_sucursal = sucursal == 0 ? "SIN DATOS" : sucursal == 1 ? "GUAYAQUIL" : "QUITO";
 
             Ws.Cells[row, 1].ColumnWidth = 2;
             Ws.Cells[row, 2].ColumnWidth = 54.85;
@@ -215,14 +219,14 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
             DataTable t_ramos = dv.ToTable(true, new string[] { "razonSocial", "ramo" });
             int columnasOp = (3 * t_broker.Rows.Count) + t_ramos.Rows.Count;
 
-            decimal subPrimaNetaA = 0;
+            decimal[] subPrimaNetaA = new decimal[totalColumnas];
             decimal subPrimaNetaB = 0;
-            decimal subSiniestroPagadoA = 0;
+            decimal[] subSiniestroPagadoA = new decimal[totalColumnas];
             decimal subSiniestroPagadoB = 0;
 
-            decimal gtPrimaNetaA = 0;
+            decimal[] gtPrimaNetaA = new decimal[totalColumnas];
             decimal gtPrimaNetaB = 0;
-            decimal gtSiniestroPagadoA = 0;
+            decimal[] gtSiniestroPagadoA = new decimal[totalColumnas];
             decimal gtSiniestroPagadoB = 0;
 
             foreach (DataRow rw in dt.Rows)
@@ -236,16 +240,27 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                         r = Ws.get_Range(Ws.Cells[row, 2], Ws.Cells[row, 4 * totalColumnas + 3]);
                         r.Interior.Color = OColor(242, 242, 242);
                         r.Font.Bold = true;
-                        object[] objDataRow = { "", "SubTotal", Math.Round(subPrimaNetaA, 2, MidpointRounding.AwayFromZero), Math.Round(subPrimaNetaB, 2, MidpointRounding.AwayFromZero), "", Math.Round(subSiniestroPagadoA, 2, MidpointRounding.AwayFromZero), Math.Round(subSiniestroPagadoB, 2, MidpointRounding.AwayFromZero) };
+                        object[] objDataRow = new object[4 * totalColumnas + 3];
+                        objDataRow[1] = "SubTotal";
+                        for (int i = 0; i < totalColumnas; i++)
+                        {
+                            objDataRow[2 + i] = Math.Round(subPrimaNetaA[i], 2, MidpointRounding.AwayFromZero);
+                            objDataRow[2 + totalColumnas + i] = Math.Round(subPrimaNetaB, 2, MidpointRounding.AwayFromZero);
+                            objDataRow[3 + 2 * totalColumnas + i] = Math.Round(subSiniestroPagadoA[i], 2, MidpointRounding.AwayFromZero);
+                            objDataRow[3 + 3 * totalColumnas + i] = Math.Round(subSiniestroPagadoB, 2, MidpointRounding.AwayFromZero);
+                        }
                         r = Ws.get_Range(Ws.Cells[row, 1], Ws.Cells[row, 4 * totalColumnas + 3]);
                         r.Value2 = objDataRow;
                         r.Font.Bold = true;
 
-                        gtPrimaNetaA += subPrimaNetaA;
-                        gtSiniestroPagadoA += subSiniestroPagadoA;
-                        subPrimaNetaA = 0;
+                        for (int i = 0; i < totalColumnas; i++)
+                        {
+                            gtPrimaNetaA[i] += subPrimaNetaA[i];
+                            gtSiniestroPagadoA[i] += subSiniestroPagadoA[i];
+                        }
+                        subPrimaNetaA = new decimal[totalColumnas];
                         subPrimaNetaB = 0;
-                        subSiniestroPagadoA = 0;
+                        subSiniestroPagadoA = new decimal[totalColumnas];
                         subSiniestroPagadoB = 0;
 
                         row++;
@@ -280,11 +295,11 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                 int colSinXPag = 4 + 2 * totalColumnas + offsetNeta;
 
                 Ws.Cells[row, colNeta] = Math.Round(Convert.ToDecimal(Common.Common.DBNullToNull(rw["prima_neta"])), 2, MidpointRounding.AwayFromZero);
-                subPrimaNetaA += Convert.ToDecimal(Common.Common.DBNullToNull(rw["prima_neta"]));
+                subPrimaNetaA[offsetNeta] += Convert.ToDecimal(Common.Common.DBNullToNull(rw["prima_neta"]));
                 Ws.Cells[row, (3 + totalColumnas) + offsetNeta] = 0;
 
                 Ws.Cells[row, colSinXPag] = Math.Round(Convert.ToDecimal(Common.Common.DBNullToNull(rw["Siniestros Pagados"])), 2, MidpointRounding.AwayFromZero);
-                subSiniestroPagadoA += Convert.ToDecimal(Common.Common.DBNullToNull(rw["Siniestros Pagados"]));
+                subSiniestroPagadoA[offsetNeta] += Convert.ToDecimal(Common.Common.DBNullToNull(rw["Siniestros Pagados"]));
                 Ws.Cells[row, (4 + 3 * totalColumnas) + offsetNeta] = 0;
 
             }
@@ -294,17 +309,31 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                 r = Ws.get_Range(Ws.Cells[row, 2], Ws.Cells[row, 4 * totalColumnas + 3]);
                 r.Interior.Color = OColor(242, 242, 242);
                 r.Font.Bold = true;
-                object[] objDataRow = { "", "SubTotal", Math.Round(subPrimaNetaA, 2, MidpointRounding.AwayFromZero), Math.Round(subPrimaNetaB, 2, MidpointRounding.AwayFromZero), "", Math.Round(subSiniestroPagadoA, 2, MidpointRounding.AwayFromZero), Math.Round(subSiniestroPagadoB, 2, MidpointRounding.AwayFromZero) };
+                object[] objDataRow = new object[4 * totalColumnas + 3];
+                objDataRow[1] = "SubTotal";
+                for (int i = 0; i < totalColumnas; i++)
+                {
+                    objDataRow[2 + i] = Math.Round(subPrimaNetaA[i], 2, MidpointRounding.AwayFromZero);
+                    objDataRow[2 + totalColumnas + i] = Math.Round(subPrimaNetaB, 2, MidpointRounding.AwayFromZero);
+                    objDataRow[3 + 2 * totalColumnas + i] = Math.Round(subSiniestroPagadoA[i], 2, MidpointRounding.AwayFromZero);
+                    objDataRow[3 + 3 * totalColumnas + i] = Math.Round(subSiniestroPagadoB, 2, MidpointRounding.AwayFromZero);
+                }
                 r = Ws.get_Range(Ws.Cells[row, 1], Ws.Cells[row, 4 * totalColumnas + 3]);
                 r.Value2 = objDataRow;
                 r.Font.Bold = true;
             }
             row += 2;
 
-            gtPrimaNetaA += subPrimaNetaA;
-            gtSiniestroPagadoA += subSiniestroPagadoA;
-
-            object[] objDataRow1 = { "", "", Math.Round(gtPrimaNetaA, 2, MidpointRounding.AwayFromZero), Math.Round(gtPrimaNetaB, 2, MidpointRounding.AwayFromZero), "", Math.Round(gtSiniestroPagadoA, 2, MidpointRounding.AwayFromZero), Math.Round(gtSiniestroPagadoB, 2, MidpointRounding.AwayFromZero) };
+            object[] objDataRow1 = new object[4 * totalColumnas + 3];
+            for (int i = 0; i < totalColumnas; i++)
+            {
+                gtPrimaNetaA[i] += subPrimaNetaA[i];
+                gtSiniestroPagadoA[i] += subSiniestroPagadoA[i];
+                objDataRow1[2 + i] = Math.Round(gtPrimaNetaA[i], 2, MidpointRounding.AwayFromZero);
+                objDataRow1[2 + totalColumnas + i] = Math.Round(gtPrimaNetaB, 2, MidpointRounding.AwayFromZero);
+                objDataRow1[3 + 2 * totalColumnas + i] = Math.Round(gtSiniestroPagadoA[i], 2, MidpointRounding.AwayFromZero);
+                objDataRow1[3 + 3 * totalColumnas + i] = Math.Round(gtSiniestroPagadoB, 2, MidpointRounding.AwayFromZero);
+            }
             r = Ws.get_Range(Ws.Cells[row, 1], Ws.Cells[row, 4 * totalColumnas + 3]);
             r.Value2 = objDataRow1;
             r.Font.Bold = true;
@@ -345,25 +374,25 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
             r.Borders[Excel.XlBordersIndex.xlInsideHorizontal].Weight = Excel.XlBorderWeight.xlMedium;
             r.Borders[Excel.XlBordersIndex.xlInsideVertical].Weight = Excel.XlBorderWeight.xlThin;
             r.Borders[Excel.XlBordersIndex.xlEdgeBottom].Weight = Excel.XlBorderWeight.xlMedium;
-            r.NumberFormat = @"#.##0,00_);-#.##0,00;""-""";
+            r.NumberFormatLocal = @"#.##0,00_);-#.##0,00;""-""";
 
             r = Ws.get_Range(Ws.Cells[filaInicio, tColumnas + 3], Ws.Cells[filaFinal, 2 * tColumnas + 2]);
             r.Borders[Excel.XlBordersIndex.xlInsideHorizontal].Weight = Excel.XlBorderWeight.xlMedium;
             r.Borders[Excel.XlBordersIndex.xlInsideVertical].Weight = Excel.XlBorderWeight.xlThin;
             r.Borders[Excel.XlBordersIndex.xlEdgeBottom].Weight = Excel.XlBorderWeight.xlMedium;
-            r.NumberFormat = @"#.##0,00%_);-#.##0,00%;""-""";
+            r.NumberFormatLocal = @"#.##0,00%_);-#.##0,00%;""-""";
 
             r = Ws.get_Range(Ws.Cells[filaInicio, 2 * tColumnas + 4], Ws.Cells[filaFinal, 3 * tColumnas + 3]);
             r.Borders[Excel.XlBordersIndex.xlInsideHorizontal].Weight = Excel.XlBorderWeight.xlMedium;
             r.Borders[Excel.XlBordersIndex.xlInsideVertical].Weight = Excel.XlBorderWeight.xlThin;
             r.Borders[Excel.XlBordersIndex.xlEdgeBottom].Weight = Excel.XlBorderWeight.xlMedium;
-            r.NumberFormat = @"#.##0,00_);-#.##0,00;""-""";
+            r.NumberFormatLocal = @"#.##0,00_);-#.##0,00;""-""";
 
             r = Ws.get_Range(Ws.Cells[filaInicio, 3 * tColumnas + 4], Ws.Cells[filaFinal, 4 * tColumnas + 3]);
             r.Borders[Excel.XlBordersIndex.xlInsideHorizontal].Weight = Excel.XlBorderWeight.xlMedium;
             r.Borders[Excel.XlBordersIndex.xlInsideVertical].Weight = Excel.XlBorderWeight.xlThin;
             r.Borders[Excel.XlBordersIndex.xlEdgeBottom].Weight = Excel.XlBorderWeight.xlMedium;
-            r.NumberFormat = @"#.##0,00%_);-#.##0,00%;""-""";
+            r.NumberFormatLocal = @"#.##0,00%_);-#.##0,00%;""-""";
         }
 
     }
