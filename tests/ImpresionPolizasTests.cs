@@ -125,26 +125,40 @@ namespace MdlPolizasReportes.Tests
                 Application.DoEvents();
                 foreach (var nombre in new[] { "scCondicionesParticulares", "cpOriginal" })
                     Campo<CheckBox>(dialogo, nombre).Checked = false;
+                Campo<CheckBox>(dialogo, "scGuiaDeCobranza").Checked = true;
 
                 Assert.Empty(Dialogos.Capturar(Campo<Button>(dialogo, "ubtnImprimir").PerformClick));
                 Assert.Equal(DialogResult.OK, dialogo.DialogResult);
-                Assert.Equal(SeccionesDePoliza.Carátula | SeccionesDePoliza.FacturaONotaDeCrédito, dialogo.SeccionesDePoliza);
+                Assert.Equal(SeccionesDePoliza.Carátula | SeccionesDePoliza.FacturaONotaDeCrédito | SeccionesDePoliza.Resumen
+                    | SeccionesDePoliza.LetrasCuotas | SeccionesDePoliza.GuiaDeCobranza, dialogo.SeccionesDePoliza);
                 Assert.Equal(CopiasDePoliza.Copia | CopiasDePoliza.Duplicado, dialogo.CopiasDePoliza);
             }
         }
 
         [Theory]
-        [InlineData(CopiasDePoliza.Todas, default(TipoRamos), 4)]
-        [InlineData(CopiasDePoliza.Copia | CopiasDePoliza.Duplicado, default(TipoRamos), 2)]
-        [InlineData(CopiasDePoliza.Todas, TipoRamos.TransporteAbierta, 1)]
-        public void VistaPrevia_EscribeUnPdfPorCadaCopiaElegida(CopiasDePoliza copias, TipoRamos tipo, int cuantas)
+        [InlineData(CopiasDePoliza.Todas, default(TipoRamos), new[] { 0, 1, 2, 3 })]
+        [InlineData(CopiasDePoliza.Copia | CopiasDePoliza.Duplicado, default(TipoRamos), new[] { 1, 3 })]
+        [InlineData(CopiasDePoliza.Todas, TipoRamos.TransporteAbierta, new[] { 0 })]
+        public void VistaPrevia_EscribeUnPdfPorCadaCopiaElegida(CopiasDePoliza copias, TipoRamos tipo, int[] cuales)
         {
             var (pdfs, mensajes) = VistaPrevia(3, 2001, "0", SeccionesDePoliza.Carátula, copias, tipo);
 
             Assert.Empty(mensajes);
-            Assert.Equal(cuantas, pdfs.Count(p => p != null));
-            for (int i = 0; i < cuantas; i++)
+            Assert.Equal(cuales, Enumerable.Range(0, 4).Where(i => pdfs[i] != null));
+            foreach (var i in cuales)
                 Assert.Contains("(" + NombresCopia[i] + ")", pdfs[i]);
+        }
+
+        [Fact]
+        public void VistaPrevia_ParaLaWebDevuelveLasPaginasDeCadaCopia()
+        {
+            var conexion = Conexion();
+            var impresion = new ImpresionPolizas(conexion.TraerFiltrado, conexion.Transaction) { Seccion = SeccionesDePoliza.Carátula, CopiasDePoliza = CopiasDePoliza.Original | CopiasDePoliza.Copia };
+            impresion.Polizas.Add(new CodigoPoliza("1", 1, 3, 2001, "0", 0));
+
+            var reporte = impresion.VistaPrevia(true);
+
+            Assert.Equal(2, reporte.Pages.Count(p => p.Lineas.Contains("CARÁTULA DE LA PÓLIZA")));
         }
 
         [Theory]

@@ -188,6 +188,7 @@ namespace MdlPolizasReportes.Impresion.Dialogos
 
                 plRamo.BeginUpdate();
                 plRamo.Clear();
+                plRamo.Items.Clear();
 
                 foreach (DataRow RAMO in ds.Tables[0].Rows)
                     plRamo.Items.Add(RAMO["id"], Convert.ToString(RAMO["titulo"]));
@@ -246,7 +247,7 @@ namespace MdlPolizasReportes.Impresion.Dialogos
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                ubtnVistaPrevia.Enabled = false;
+                ubtnImprimir.Enabled = false;
 
                 if (plPoliza.Value == null)
                 {
@@ -305,7 +306,7 @@ namespace MdlPolizasReportes.Impresion.Dialogos
             }
             finally
             {
-                ubtnVistaPrevia.Enabled = true;
+                ubtnImprimir.Enabled = true;
                 Cursor.Current = Cursors.Default;
             }
         }
@@ -318,6 +319,7 @@ namespace MdlPolizasReportes.Impresion.Dialogos
             scGuiaDeCobranza.Checked = scTodas.Checked;
             scLetrasCuotas.Checked = scTodas.Checked;
             scCoaseguro.Checked = scTodas.Checked;
+            scOrdenOperacion.Checked = scTodas.Checked;
         }
 
         private void cpTodos_CheckedChanged(object sender, EventArgs e)

@@ -154,6 +154,7 @@ namespace MdlPolizasReportes.Impresion.Dialogos
                 {
                     plRamo.BeginUpdate();
                     plRamo.Clear();
+                    plRamo.Items.Clear();
                     foreach (DataRow drRow in lDatos.Tables[0].Rows)
                         plRamo.Items.Add(drRow["id"], Convert.ToString(drRow["titulo"]));
                 }
@@ -191,7 +192,7 @@ namespace MdlPolizasReportes.Impresion.Dialogos
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                ubtnVistaPrevia.Enabled = false;
+                ubtnImprimir.Enabled = false;
 
                 if (plSucursal.Value == null || plRamo.Value == null || plPoliza.Value == null || plAnexo.Value == null)
                 {
@@ -248,7 +249,7 @@ namespace MdlPolizasReportes.Impresion.Dialogos
             }
             finally
             {
-                ubtnVistaPrevia.Enabled = true;
+                ubtnImprimir.Enabled = true;
                 Cursor.Current = Cursors.Default;
             }
         }

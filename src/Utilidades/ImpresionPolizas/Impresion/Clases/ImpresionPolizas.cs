@@ -79,6 +79,7 @@ namespace MdlPolizasReportes.Impresion.Clases
             {
                 if (ex.Message.Contains("No existe el documento indicado"))
                     throw new Exception("No existe el documento indicado", ex);
+                throw;
             }
 
             if (empresa.Tables.Count <= 0) return null;
@@ -103,6 +104,7 @@ namespace MdlPolizasReportes.Impresion.Clases
             {
                 if (ex.Message.Contains("No existe el documento indicado"))
                     throw new Exception("No existe el documento indicado", ex);
+                throw;
             }
 
             if (factura.Tables.Count <= 0) return factura;
@@ -219,6 +221,7 @@ namespace MdlPolizasReportes.Impresion.Clases
             {
                 if (ex.Message.Contains("No existe el documento indicado"))
                     throw new Exception("No existe el documento indicado", ex);
+                throw;
             }
 
             aplicacion.Tables[0].TableName = "aplicacionTransporte";
@@ -276,7 +279,7 @@ namespace MdlPolizasReportes.Impresion.Clases
                 return datosParticulares;
             }
 
-            return null;
+            return datosParticulares;
         }
         private string DatosCondicionesGenerales(CodigoPoliza cp)
         {
@@ -319,7 +322,7 @@ namespace MdlPolizasReportes.Impresion.Clases
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Administrador", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                return ex.Message;
+                return string.Empty;
             }
         }
         public DataSet DatosPoliza(CodigoPoliza cp)
@@ -335,7 +338,7 @@ namespace MdlPolizasReportes.Impresion.Clases
 
             //-- Factura
             var factura = DatosFactura(cp);
-            if (factura != null)
+            if (factura.Tables.Count > 0)
             {
                 foreach (DataTable table in factura.Tables)
                     datosReporte.Tables.Add(table.Copy());
@@ -581,26 +584,31 @@ namespace MdlPolizasReportes.Impresion.Clases
                         }
                     }
 
-                    for (int i = 1; i <= copias; i++)
+                    for (int i = 1; i <= 4 && copias > 0; i++)
                     {
+                        var copia = CopiasDePoliza.Ninguna;
                         switch (i)
                         {
                             case 1:
                                 tipoCopia = "ORIGINAL";
+                                copia = CopiasDePoliza.Original;
                                 break;
                             case 2:
                                 tipoCopia = "COPIA";
-
+                                copia = CopiasDePoliza.Copia;
                                 break;  
                             case 3:
                                 tipoCopia = "Sírvase devolver firmado";
-
+                                copia = CopiasDePoliza.SirvaseDevolverFirmado;
                                 break; 
                             case 4:
                                 tipoCopia = "Duplicado";
-
+                                copia = CopiasDePoliza.Duplicado;
                                 break; 
                         }
+                        //transporte abierta: un solo original
+                        if (this.TipoRamos != Impresion.Clases.TipoRamos.TransporteAbierta && (this.CopiasDePoliza & copia) != copia) continue;
+                        copias--;
                         var xReport = GenerarReporte(dtEmpresa, datosReporte, cp, tipoCopia, reporteWeb, imprimiDetalle, formatoGA);
 
                         int anexo;
@@ -618,6 +626,8 @@ namespace MdlPolizasReportes.Impresion.Clases
                         var rutaPdf = Path.Combine(path, string.Format("{0}_{1}_{2}_{3}.pdf", tipoCopia, siglasRamo, cp.Poliza, cp.Anexo));
                         xReport.ExportToPdf(rutaPdf);
                         Utilidad.Conversiones.MostrarArchivo("pdf", rutaPdf);
+                        if (reporteWeb)
+                            xReportTotal.Pages.AddRange(xReport.Pages);
                     }
 
                     if (SeccionesImpresion.Contains(SeccionesDePoliza.OrdenOperacion))
@@ -794,18 +804,19 @@ namespace MdlPolizasReportes.Impresion.Clases
             if (SeccionesImpresion.Contains(SeccionesDePoliza.TransporteAbierta))
             {
                 var dsAplicaciones = DatosAplicacion(cp);
-                if (dsAplicaciones.Tables.Count.Equals(0)) return xReportTotal;
-                if (dsAplicaciones.Tables[0].Rows.Count.Equals(0)) return xReportTotal;
-                dsAplicaciones.Tables.Add(dtEmpresa.Copy());
-                var rptAplicaciones = new UserControls.Reportes.Rpt.Emision.Transporte.rptAplicaciones(dsAplicaciones) { DataSource = dsAplicaciones };
-                rptAplicaciones.CreateDocument();
-                xReportTotal.Pages.AddRange(rptAplicaciones.Pages);
+                if (dsAplicaciones.Tables.Count > 0 && dsAplicaciones.Tables[0].Rows.Count > 0)
+                {
+                    dsAplicaciones.Tables.Add(dtEmpresa.Copy());
+                    var rptAplicaciones = new UserControls.Reportes.Rpt.Emision.Transporte.rptAplicaciones(dsAplicaciones) { DataSource = dsAplicaciones };
+                    rptAplicaciones.CreateDocument();
+                    xReportTotal.Pages.AddRange(rptAplicaciones.Pages);
+                }
             }
 
             if (SeccionesImpresion.Contains(SeccionesDePoliza.LiquidacionFlotante))
             {
                 var datosFlotante = DatosFlotante(cp);
-                if (datosFlotante.Tables.Count > 0)
+                if (datosFlotante.Tables.Count > 1 && datosFlotante.Tables[1].Rows.Count > 0)
                 {
                     var periodo = datosFlotante.Tables[1].Rows[0]["periodo"].ToString();
                     var titulo = datosFlotante.Tables[1].Rows[0]["titulo"].ToString();

@@ -17,6 +17,9 @@ namespace MdlPolizasReportes.Impresion.Clases
         DocumentosAdicionales = 32,
         Renovacion = 64,
         TransporteAbierta = 128,
-        LiquidacionFlotante = 256
+        LiquidacionFlotante = 256,
+        Resumen = 512,
+        LetrasCuotas = 1024,
+        GuiaDeCobranza = 2048
     }
 }

@@ -64,6 +64,12 @@ namespace MdlPolizasReportes.Impresion.Dialogos
                     this.SeccionesDePoliza = this.SeccionesDePoliza | SeccionesDePoliza.CondicionesParticulares;
                 if (scFacturaNotaCredito.Checked)
                     this.SeccionesDePoliza = this.SeccionesDePoliza | SeccionesDePoliza.FacturaONotaDeCrédito;
+                if (scResumen.Checked)
+                    this.SeccionesDePoliza = this.SeccionesDePoliza | SeccionesDePoliza.Resumen;
+                if (scLetrasCuotas.Checked)
+                    this.SeccionesDePoliza = this.SeccionesDePoliza | SeccionesDePoliza.LetrasCuotas;
+                if (scGuiaDeCobranza.Checked)
+                    this.SeccionesDePoliza = this.SeccionesDePoliza | SeccionesDePoliza.GuiaDeCobranza;
                 if (this.SeccionesDePoliza == SeccionesDePoliza.Ninguna)
                 {
                     MessageBox.Show("Debe seleccionar almenos una sección de la póliza a imprimir.");
