@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Reflection;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -28,9 +29,7 @@ namespace MdlPolizasReportes.Tests
                 Assert.Equal("9001", Convert.ToString(((DataTable)Control<GridControl>(pantalla, "gcAnticipadas").DataSource).Rows[0]["Poliza"]));
 
                 var inicio = DateTime.Now;
-                // El archivo se abre con EXCEL.EXE, hallado por PATH: el sustituto de stubs/Excel.
-                var excel = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Excel"));
-                Environment.SetEnvironmentVariable("PATH", excel + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+                ExcelEnElPath();
                 Assert.Null(Record.Exception(() => Control<SimpleButton>(pantalla, "btnExport").PerformClick()));
                 Assert.Equal(2, FilasDelUltimoXlsx("*temp*.xlsx", inicio));
             }
@@ -38,6 +37,29 @@ namespace MdlPolizasReportes.Tests
             {
                 Cerrar(pantalla);
             }
+        }
+
+        // La carpeta temporal del usuario suele llevar espacios (el nombre de su perfil): Excel recibe la ruta entera.
+        [Fact]
+        public void Exportar_AbreElLibroConEspaciosEnLaRuta()
+        {
+            var libro = Path.Combine(Path.GetTempPath(), "con espacio", "temp.xlsx");
+            Directory.CreateDirectory(Path.GetDirectoryName(libro));
+            File.WriteAllText(libro, "");
+            var recientes = Path.Combine(Path.GetTempPath(), "EXCEL.EXE.recientes");
+            File.Delete(recientes);
+            ExcelEnElPath();
+            using (var pantalla = new frmPrimasAnticipadas())
+                typeof(frmPrimasAnticipadas).GetMethod("AbrirArchivos", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pantalla, new object[] { libro, "xlsx" });
+            for (var i = 0; i < 50 && !File.Exists(recientes); i++) System.Threading.Thread.Sleep(100);
+            Assert.Equal(libro, File.ReadAllText(recientes).Trim());
+        }
+
+        // El archivo se abre con EXCEL.EXE, hallado por PATH: el sustituto de stubs/Excel.
+        private static void ExcelEnElPath()
+        {
+            var excel = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Excel"));
+            Environment.SetEnvironmentVariable("PATH", excel + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
         }
 
         [Theory]

@@ -92,7 +92,7 @@ namespace MdlPolizasReportes.Consultas
                 {
                     case "xlsx":
                         excelPath.FileName = "EXCEL.EXE";
-                        excelPath.Arguments = fileName;
+                        excelPath.Arguments = "\"" + fileName + "\"";
                         Process.Start(excelPath);
                         break;
                     case "pdf":
