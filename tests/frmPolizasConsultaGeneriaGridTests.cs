@@ -1,7 +1,9 @@
 using System.Data;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
+using Common;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using MdlPolizasReportes.Consultas;
@@ -37,6 +39,37 @@ namespace MdlPolizasReportes.Tests
                 Assert.Equal(1, detalle.RowCount);
                 Assert.False(detalle.Columns["codigoPoliza"].Visible);
                 Assert.Equal("c2", detalle.Columns["primaNeta"].DisplayFormat.FormatString);
+            }
+            finally
+            {
+                Cerrar(pantalla);
+            }
+        }
+
+        // Un procedimiento de tres niveles (dos relaciones) con una llave de nombre corto.
+        [Fact]
+        public void Abrir_DosRelacionesYNombreCorto()
+        {
+            var ds = new DataSet();
+            var relaciones = ds.Tables.Add("Table");
+            relaciones.Columns.Add("tabla1", typeof(int));
+            relaciones.Columns.Add("tabla2", typeof(int));
+            relaciones.Columns.Add("pk");
+            relaciones.Columns.Add("fk");
+            relaciones.Rows.Add(0, 1, "id", "id");
+            relaciones.Rows.Add(1, 2, "item", "item");
+            ds.Tables.Add("Table1").Columns.Add("id", typeof(int)).Table.Rows.Add(1);
+            var items = ds.Tables.Add("Table2");
+            items.Columns.Add("id", typeof(int));
+            items.Columns.Add("item", typeof(int));
+            items.Rows.Add(1, 1);
+            ds.Tables.Add("Table3").Columns.Add("item", typeof(int)).Table.Rows.Add(1);
+            var pantalla = new frmPolizasConsultaGeneriaGrid(new ConnectionInformation { TraerFiltrado = (p, a) => ds }, new StringBuilder(), "X");
+            try
+            {
+                Assert.Empty(Dialogos.Capturar(() => Mostrar(pantalla)));
+                Assert.Equal(1, Campo<GridView>(pantalla, "gvDocumentos").RowCount);
+                Assert.Equal(2, ((DataTable)Control<GridControl>(pantalla, "gcDocumentos").DataSource).DataSet.Relations.Count);
             }
             finally
             {

@@ -50,7 +50,9 @@ namespace MdlPolizasReportes.Consultas
                 
                 if (this.ParentForm != null)
                 {
-                    this.ParentForm.FormClosed += this._ParentForm_FormClosed;
+                    var padre = this.ParentForm;
+                    padre.FormClosed += this._ParentForm_FormClosed;
+                    this.FormClosed += (s, a) => padre.FormClosed -= this._ParentForm_FormClosed;
                     this.MdiParent = this.ParentForm.MdiParent ?? this.MdiParent;
                 }
             }
@@ -99,7 +101,7 @@ namespace MdlPolizasReportes.Consultas
                         count++;
                     }
                     var dataRelation = new DataRelation(
-                        "Detalle",
+                        _data.Relations.Count == 0 ? "Detalle" : "Detalle" + _data.Relations.Count,
                         dataColumn,
                         dataColumn2);
                     _data.Relations.Add(dataRelation);
@@ -122,7 +124,7 @@ namespace MdlPolizasReportes.Consultas
                             col.Visible = false;
                             break;
                         }
-                        switch (col.FieldName.Substring(0, 3))
+                        switch (col.FieldName.PadRight(3).Substring(0, 3))
                         {
                             case "tas":
                                 col.Caption = col.FieldName.Replace(col.FieldName.Substring(0, 3), "");
@@ -155,7 +157,7 @@ namespace MdlPolizasReportes.Consultas
                             col.Visible = false;
                             break;
                         }
-                        switch (col.FieldName.Substring(0, 3))
+                        switch (col.FieldName.PadRight(3).Substring(0, 3))
                         {
                             case "tas":
                                 col.Caption = col.FieldName.Replace(col.FieldName.Substring(0, 3), "");
@@ -174,7 +176,7 @@ namespace MdlPolizasReportes.Consultas
         {
             try
             {
-                if (e.Value != null)
+                if (e.Value != null && e.Value != DBNull.Value)
                 {
                     if (e.Column.FieldName.Contains("tasa"))
                     {
@@ -182,7 +184,7 @@ namespace MdlPolizasReportes.Consultas
                     }
                     if (e.Column.ColumnType == typeof(double))
                     {
-                        e.DisplayText = string.Format(ciUSA, (e.Column.FieldName.Substring(0, 3) == "tas" ? "{0:p}" : "{0:c}"), e.Value);
+                        e.DisplayText = string.Format(ciUSA, (e.Column.FieldName.StartsWith("tas") ? "{0:p}" : "{0:c}"), e.Value);
                     }
                     else if (e.Column.ColumnType == typeof(DateTime))
                     {
@@ -214,7 +216,7 @@ namespace MdlPolizasReportes.Consultas
                     if (col.ColumnType == typeof(double))
                     {
                         col.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-                        col.DisplayFormat.FormatString = (col.FieldName.Substring(0, 3) == "tas" ? "p4" : "c2");
+                        col.DisplayFormat.FormatString = (col.FieldName.StartsWith("tas") ? "p4" : "c2");
                     }
                     else if (col.ColumnType == typeof(DateTime))
                     {
