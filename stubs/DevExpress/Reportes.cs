@@ -1,7 +1,8 @@
 // Stand-in for the DevExpress XtraReports report engine (DevExpress.XtraReports.UI, DevExpress.XtraReports.Parameters):
 // a plain renderer, not the real product. A report holds bands of XRLabels; CreateDocument lays it out as pages of
-// text lines: the labels of its header bands, one line a label, then one line per row of its data member (the detail
-// band's labels in order, bound ones taking the row's column), then its detail reports over other tables.
+// text lines: the labels of its header bands, one line a label, then for each row of its data member the detail
+// band's lines (its labels of one TopF in order, bound ones taking the row's column), then its detail reports over
+// other tables.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -34,6 +35,9 @@ namespace DevExpress.XtraReports.UI
     public abstract class XRControl
     {
         public string Text { get; set; } = "";
+        public float LeftF { get; set; }
+        public float TopF { get; set; }
+        public float WidthF { get; set; }
         public XRBindingCollection DataBindings { get; } = new XRBindingCollection();
 
         /// <summary>The text the control shows for a row of its band's table (null when the band has no row).</summary>
@@ -158,7 +162,8 @@ namespace DevExpress.XtraReports.UI
                 foreach (var linea in Lineas(banda, primera)) yield return linea;
             foreach (var fila in filas)
                 foreach (var banda in bandas.OfType<DetailBand>())
-                    yield return string.Join(" | ", banda.Controls.Select(c => c.TextoPara(fila)));
+                    foreach (var linea in banda.Controls.GroupBy(c => c.TopF))
+                        yield return string.Join(" | ", linea.Select(c => c.TextoPara(fila)));
             foreach (var detalle in bandas.OfType<DetailReportBand>())
                 if (Filas(detalle.DataMember).Any())
                     foreach (var linea in Componer(detalle.Bands, detalle.DataMember)) yield return linea;
