@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -117,6 +118,24 @@ namespace MdlPolizasReportes.Tests
             foreach (var herramienta in new[] { "Imprimir", "Exportar" })
                 Assert.Equal(new[] { "La fecha desde debe ser menor que la fecha hasta" }, Pulsar(pantalla, herramienta));
             Assert.Empty(_llamadas);
+        }
+
+        // Vencidas: el rango de frmListadoPolizasClientes acaba ayer, el tope de Hasta, sin avisos.
+        [Fact]
+        public void ClientesVencidasHastaAyer()
+        {
+            var pantalla = Abrir("frmListadoPolizasClientes");
+            var cultura = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("es-EC"); // la del ejemplo: la pantalla lee fechas día primero
+            try
+            {
+                Assert.Empty(Dialogos.Capturar(() => PantallaDeEjemplo.Campo<UltraOptionSet>(pantalla, "uosTipoSituacion").CheckedIndex = 0));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = cultura;
+            }
+            Assert.Equal(DateTime.Today.AddDays(-1), PantallaDeEjemplo.Campo<DateTimePicker>(pantalla, "udteHasta").Value.Date);
         }
 
         [Theory]

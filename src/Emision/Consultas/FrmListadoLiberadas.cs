@@ -52,6 +52,7 @@ namespace MdlPolizasReportes.Consultas
                 MostrarSplash(this);
                 var ds = _traerFiltrado("ConsultaPolizasLiberadas", dtpDesde.DateTime.ToString("yyyy-MM-dd"), 
                     dtpHasta.DateTime.ToString("yyyy-MM-dd"));
+                gcLiberadas.DataSource = null;
 
                 if (ds.Tables.Count <= 0)
                 {

@@ -18,6 +18,7 @@ namespace MdlPolizasReportes.Consultas
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing) _fuenteTitulos.Dispose();
         }
 
         #region Windows Form Designer generated code

@@ -23,6 +23,7 @@ namespace MdlPolizasReportes.Consultas
         private readonly TransactionHandler _transaction;
         private readonly Traer_FiltradoHandler _traerFiltrado;
         private readonly Acceso _acceso;
+        private readonly Font _fuenteTitulos = new Font("Tahoma", (float)8.25, FontStyle.Bold);
 
         public FrmListadoContragarantias(Acceso acceso, TransactionHandler transaction, Traer_FiltradoHandler traerFiltrado)
         {
@@ -179,7 +180,7 @@ namespace MdlPolizasReportes.Consultas
 
                 foreach (GridColumn col in gvGarantias.Columns)
                 {
-                    col.AppearanceHeader.Font = new Font("Tahoma", (float)8.25, FontStyle.Bold);
+                    col.AppearanceHeader.Font = _fuenteTitulos;
                     col.OptionsColumn.ReadOnly = true;
                     col.OptionsColumn.AllowEdit = false;
 

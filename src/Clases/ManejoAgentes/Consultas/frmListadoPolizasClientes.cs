@@ -277,7 +277,7 @@ namespace MdlPolizasReportes.Consultas
                     ugbFechas.Text = uosTipoSituacion.Value.ToString() == "T" ? "Fecha de Producción" : "Fecha de Emisión";
                     uosTipoPoliza.Value = "D";
                 }
-                else
+                else if (uosTipoSituacion.Value.ToString() == "T")
                 {
                     ugbFechas.Text = "Fecha de Emisión";
                 }
@@ -305,7 +305,7 @@ namespace MdlPolizasReportes.Consultas
                 {
                     ugbFechas.Text = "Fecha de Vencimiento";
                     udteHasta.MaxDate = DateTime.Now.AddDays(-1);
-                    udteHasta.Value = DateTime.Now.AddDays(-1);
+                    udteHasta.Value = udteHasta.MaxDate;
                     udteDesde.Value = Convert.ToDateTime("01/" + DateTime.Now.Month + "/" + DateTime.Now.Year);
                     udteDesde.MaxDate = Convert.ToDateTime("01/" + DateTime.Now.Month + "/" + DateTime.Now.Year);
                 }

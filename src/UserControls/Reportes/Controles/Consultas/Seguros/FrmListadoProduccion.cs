@@ -36,6 +36,7 @@ namespace MdlPolizasReportes.Consultas {
 
         public override void metImprimirFormaBase() {
             DataSet data = Consultar();
+            if (data == null) return;
             MostrarSplash(this);
 
             rptListadoPolizasV2 rptListado = new rptListadoPolizasV2 { DataSource = data };
@@ -67,7 +68,7 @@ namespace MdlPolizasReportes.Consultas {
             VerBtonModificar = false;
             VerBtonEliminar = false;
             VerBtonBuscar = false;
-            VerBtonEliminar = true;
+            VerBtonExportar = true;
 
         }
 
