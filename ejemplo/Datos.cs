@@ -45,36 +45,45 @@ namespace Ejemplo
             return ds;
         }
 
-        /// <summary>Each table is a procedure, each row one call; result set i comes back as the procedure's name, then name_i.</summary>
+        /// <summary>Each table is a procedure, each row one call, all in one transaction (an error rolls back the calls before it);
+        /// result set i comes back as the procedure's name, then name_i.</summary>
         public DataSet Transaction(DataSet datos)
         {
             var resultado = new DataSet();
-            foreach (DataTable tabla in datos.Tables)
-                foreach (DataRow fila in tabla.Rows)
+            using (var cn = new MySqlConnection(_cadena))
+            {
+                cn.Open();
+                using (var transaccion = cn.BeginTransaction())
                 {
-                    var parcial = new DataSet();
-                    Llamar(tabla.TableName, fila.ItemArray, parcial);
-                    for (int i = 0; i < parcial.Tables.Count; i++)
-                    {
-                        var nombre = i == 0 ? tabla.TableName : tabla.TableName + "_" + i;
-                        if (resultado.Tables.Contains(nombre))
-                            resultado.Tables[nombre].Merge(parcial.Tables[i]);
-                        else
+                    foreach (DataTable tabla in datos.Tables)
+                        foreach (DataRow fila in tabla.Rows)
                         {
-                            var copia = parcial.Tables[i].Copy();
-                            copia.TableName = nombre;
-                            resultado.Tables.Add(copia);
+                            var parcial = new DataSet();
+                            Llamar(tabla.TableName, fila.ItemArray, parcial, transaccion);
+                            for (int i = 0; i < parcial.Tables.Count; i++)
+                            {
+                                var nombre = i == 0 ? tabla.TableName : tabla.TableName + "_" + i;
+                                if (resultado.Tables.Contains(nombre))
+                                    resultado.Tables[nombre].Merge(parcial.Tables[i]);
+                                else
+                                {
+                                    var copia = parcial.Tables[i].Copy();
+                                    copia.TableName = nombre;
+                                    resultado.Tables.Add(copia);
+                                }
+                            }
                         }
-                    }
+                    transaccion.Commit();
                 }
+            }
             return resultado;
         }
 
-        private void Llamar(string procedimiento, object[] parametros, DataSet ds)
+        private void Llamar(string procedimiento, object[] parametros, DataSet ds, MySqlTransaction transaccion = null)
         {
             var nombre = procedimiento.Trim().TrimStart('[').TrimEnd(']');
             using (var cn = new MySqlConnection(_cadena))
-            using (var cmd = new MySqlCommand("CALL `" + nombre + "`(" + string.Join(",", parametros.Select((p, i) => "@p" + i)) + ")", cn))
+            using (var cmd = new MySqlCommand("CALL `" + nombre + "`(" + string.Join(",", parametros.Select((p, i) => "@p" + i)) + ")", transaccion?.Connection ?? cn, transaccion))
             {
                 for (int i = 0; i < parametros.Length; i++)
                     cmd.Parameters.AddWithValue("@p" + i, parametros[i] ?? DBNull.Value);
