@@ -19,9 +19,9 @@ namespace MdlPolizasReportes.Consultas.EstadisticasEmision
         {
             var data =
                 Traer_Filtrado("SOL_SEG_ESTADISTICAS_OPERADORES_EMISION", new object[] { desde, hasta, ramos, tipo_documentos, operadores });
-            var configuraciones = data.Tables[0];
-            data.Tables.Remove(configuraciones);
-            ExportarSOL_SEG_ESTADISTICAS_OPERADORES_EMISION(desde, hasta, configuraciones);
+            var estadisticas = data.Tables[0];
+            data.Tables.Remove(estadisticas);
+            ExportarSOL_SEG_ESTADISTICAS_OPERADORES_EMISION(desde, hasta, estadisticas);
         }
 
 
@@ -192,7 +192,7 @@ namespace MdlPolizasReportes.Consultas.EstadisticasEmision
             string tipo_documentoSaved = string.Empty;
             int tColumnasCeldasUsuario = tColumnasMeses * tColumnasUsuarios * tColumnasMetricas;
             int tColumnasCeldasRamo = tColumnasUsuarios * tColumnasMetricas;
-            int lastInitialRow = 2 + tColumnasCeldasUsuario;
+            int ultimaColumna = 2 + tColumnasCeldasUsuario;
             foreach (DataRow dr in dt.Rows)
             {
                 //Ramos por Categoria
@@ -221,7 +221,7 @@ namespace MdlPolizasReportes.Consultas.EstadisticasEmision
                     tipo_documentoSaved = tipo_documento;
                     oRng = Ws.Cells[fila, 2];
                     oRng.Value2 = tipo_documento;
-                    oRng = Ws.get_Range(Ws.Cells[fila, 3], Ws.Cells[fila, lastInitialRow]);
+                    oRng = Ws.get_Range(Ws.Cells[fila, 3], Ws.Cells[fila, ultimaColumna]);
                     oRng.Value2 = decimal.Zero;
                 }
 

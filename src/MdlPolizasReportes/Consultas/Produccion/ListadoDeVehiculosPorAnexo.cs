@@ -23,10 +23,10 @@ namespace MdlPolizasReportes.Consultas.Produccion
 
             ds.Tables.Remove(dt);
 
-            ExportarSOL_SEG_PROD_ACU_ANUAL_X_SUC_RAMO(hasta, dt);
+            ExportarSOL_SEG_PROD_LISTADO_DE_VEHICULOS_C(hasta, dt);
         }
 
-        private int ExportarSOL_SEG_PROD_ACU_ANUAL_X_SUC_RAMO(Microsoft.Office.Interop.Excel.Worksheet Ws, int initialRow, DateTime corte, DataTable dt)
+        private int ExportarSOL_SEG_PROD_LISTADO_DE_VEHICULOS_C(Microsoft.Office.Interop.Excel.Worksheet Ws, int initialRow, DateTime corte, DataTable dt)
         {
             int colLimit = 27;
             int rowInit = initialRow;
@@ -223,7 +223,7 @@ namespace MdlPolizasReportes.Consultas.Produccion
 
         }
 
-        private void ExportarSOL_SEG_PROD_ACU_ANUAL_X_SUC_RAMO(DateTime corte, DataTable dt)
+        private void ExportarSOL_SEG_PROD_LISTADO_DE_VEHICULOS_C(DateTime corte, DataTable dt)
         {
 
             try
@@ -235,8 +235,8 @@ namespace MdlPolizasReportes.Consultas.Produccion
                 objBook = objBooks.Add(System.Reflection.Missing.Value);
 
                 Microsoft.Office.Interop.Excel.Sheets objSheets = objBook.Worksheets;
-                Microsoft.Office.Interop.Excel._Worksheet Ws = objSheets[(object)1];
-                Microsoft.Office.Interop.Excel.Worksheet _Ws = objSheets[(object)1];
+                Microsoft.Office.Interop.Excel._Worksheet Ws = objSheets[1];
+                Microsoft.Office.Interop.Excel.Worksheet _Ws = objSheets[1];
 
                 //Cambiar el nombre de la hoja de Excel
                 _Ws.Name = "Prod. " + corte.Year.ToString();
@@ -246,12 +246,12 @@ namespace MdlPolizasReportes.Consultas.Produccion
 
 
                 dt.DefaultView.RowFilter = "sucursal=1";
-                int siguiente_fila = ExportarSOL_SEG_PROD_ACU_ANUAL_X_SUC_RAMO(_Ws, 1, corte, dt.DefaultView.ToTable());
+                int siguiente_fila = ExportarSOL_SEG_PROD_LISTADO_DE_VEHICULOS_C(_Ws, 1, corte, dt.DefaultView.ToTable());
 
                 siguiente_fila += 3;
 
                 dt.DefaultView.RowFilter = "sucursal=2";
-                siguiente_fila = ExportarSOL_SEG_PROD_ACU_ANUAL_X_SUC_RAMO(_Ws, siguiente_fila, corte, dt.DefaultView.ToTable());
+                siguiente_fila = ExportarSOL_SEG_PROD_LISTADO_DE_VEHICULOS_C(_Ws, siguiente_fila, corte, dt.DefaultView.ToTable());
 
             }
             catch (Exception ex)
@@ -275,8 +275,7 @@ namespace MdlPolizasReportes.Consultas.Produccion
         public void FormatoCellExcel(Microsoft.Office.Interop.Excel.Worksheet ws, object cell1, object cell2)
         {
             Microsoft.Office.Interop.Excel.Range range = ws.get_Range(cell1, cell2);
-            Microsoft.Office.Interop.Excel.Font ft1 = range.Font;
-            ft1.Color = OColor(67, 101, 247);
+            range.Font.Color = OColor(67, 101, 247);
         }
 
         public int OColor(int r, int g, int b)

@@ -20,7 +20,7 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
         /// </summary>
         public void Generar(int anio, DateTime desde, DateTime corte)
         {
-            DataSet dsProduccionBroker = (DataSet)this.TraerFiltrado("SOL_SEG_PROD_ACU_ANUAL_X_SUC_BROKER_LISTADO_V2", new object[] { "POR", anio, desde, corte });
+            DataSet dsProduccionBroker = this.TraerFiltrado("SOL_SEG_PROD_ACU_ANUAL_X_SUC_BROKER_LISTADO_V2", new object[] { "POR", anio, desde, corte });
             dsProduccionBroker.DataSetName = "dsProduccion";
             dsProduccionBroker.Tables[0].TableName = "produccionAcumuladaBroker";
               rptListadoProduccionBrokers rpt = new rptListadoProduccionBrokers()
@@ -44,7 +44,7 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
         /// </summary>
         public void Generar(int desde, DateTime corte)
         {
-            DataSet dsProduccionBroker = (DataSet)this.TraerFiltrado("SOL_SEG_PROD_ACU_ANUAL_X_SUC_BROKER_LISTADO", new object[] { "POR", desde, corte });
+            DataSet dsProduccionBroker = this.TraerFiltrado("SOL_SEG_PROD_ACU_ANUAL_X_SUC_BROKER_LISTADO", new object[] { "POR", desde, corte });
             dsProduccionBroker.DataSetName = "dsProduccion";
             dsProduccionBroker.Tables[0].TableName = "produccionAcumuladaBroker";
             rptListadoProduccionBrokers rpt = new rptListadoProduccionBrokers()

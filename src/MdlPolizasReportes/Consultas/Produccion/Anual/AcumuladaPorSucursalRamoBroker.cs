@@ -29,9 +29,9 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
         {
             DataSet ds = Traer_Filtrado("SOL_SEG_PROD_ACU_ANUAL_X_SUC_RAMO_BROKER_LISTADO_V2", new object[] { "POR", anio, desde, corte });
 
-            DataTable n = ds.Tables[0];
-            ds.Tables.Remove(n);
-            ExportarSOL_SEG_PROD_ACU_ANUAL_X_SUC_RAMO_BROKER(anio, desde, corte, n);
+            DataTable dt = ds.Tables[0];
+            ds.Tables.Remove(dt);
+            ExportarSOL_SEG_PROD_ACU_ANUAL_X_SUC_RAMO_BROKER(anio, desde, corte, dt);
         }
 
         private void ExportarSOL_SEG_PROD_ACU_ANUAL_X_SUC_RAMO_BROKER(int anio, DateTime desde, DateTime corte, DataTable dt)
@@ -45,7 +45,7 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                 Excel.Worksheet oSheet; 
 
                 oBooks =objApp.Workbooks;
-                objBook = (Excel.Workbook)(oBooks.Add(System.Reflection.Missing.Value));
+                objBook = oBooks.Add(System.Reflection.Missing.Value);
                 oSheets = objBook.Worksheets;
                 oSheet = (Excel.Worksheet)oSheets.get_Item(1);
                 oSheet.Name = "Prod. Gen. " + anio.ToString();

@@ -101,7 +101,7 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
             {
                 ((Range)Ws.Cells[iniR, 3 + i]).ColumnWidth = 17;
                 ((Range)Ws.Cells[iniR, 3 + tY + i]).ColumnWidth = 11;
-                ((Range)Ws.Cells[iniR, 4 + + 2 * tY + i]).ColumnWidth = 17;
+                ((Range)Ws.Cells[iniR, 4 + 2 * tY + i]).ColumnWidth = 17;
                 ((Range)Ws.Cells[iniR, 4 + 3 * tY + i]).ColumnWidth = 11;
             }
             #endregion
@@ -168,7 +168,7 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
             {
                 Ws.Cells[iniR, 3 + i] = iniY + i;
                 Ws.Cells[iniR, 3 + tY + i] = iniY + i;
-                Ws.Cells[iniR, 4 + + 2 * tY + i] = iniY + i;
+                Ws.Cells[iniR, 4 + 2 * tY + i] = iniY + i;
                 Ws.Cells[iniR, 4 + 3 * tY + i] = iniY + i;
             }
             rng = Ws.get_Range(Ws.Cells[iniR, 3], Ws.Cells[iniR, tY + 2]);
@@ -213,10 +213,10 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                         for (int i = 0; i < tY; i++)
                         {
                             string cellR = ((Range)Ws.Cells[ri, 3 + i]).get_Address(Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
-                            string cellR3 = ((Range)Ws.Cells[ri, 4 + + 2 * tY + i]).get_Address(Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
+                            string cellR3 = ((Range)Ws.Cells[ri, 4 + 2 * tY + i]).get_Address(Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
                             ((Range)Ws.Cells[ri, 3 + i]).FormulaR1C1Local = "=SUMA(F" + ri_aux.ToString() + "C" + (3 + i).ToString() + ":F" + (ri - 1).ToString() + "C" + (3 + i).ToString() + ")";
                             ((Range)Ws.Cells[ri, 3 + tY + i]).FormulaR1C1Local = "=SUMA(F" + ri_aux.ToString() + "C" + (3 + tY + i).ToString() + ":F" + (ri - 1).ToString() + "C" + (3 + tY + i).ToString() + ")";
-                            ((Range)Ws.Cells[ri, 4 + + 2 * tY + i]).FormulaR1C1Local = "=SUMA(F" + ri_aux.ToString() + "C" + (4 + 2 * tY + i).ToString() + ":F" + (ri - 1).ToString() + "C" + (4 + 2 * tY + i).ToString() + ")";
+                            ((Range)Ws.Cells[ri, 4 + 2 * tY + i]).FormulaR1C1Local = "=SUMA(F" + ri_aux.ToString() + "C" + (4 + 2 * tY + i).ToString() + ":F" + (ri - 1).ToString() + "C" + (4 + 2 * tY + i).ToString() + ")";
                             ((Range)Ws.Cells[ri, 4 + 3 * tY + i]).FormulaLocal = "=SI(" + cellR + "=0;0;ABS(" + cellR3 + "/" + cellR + "))";
                         }
                         tots.Add(ri.ToString());
@@ -242,7 +242,7 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                     {
                         ((Range)Ws.Cells[ri, 3 + i]).Value2 = 0.00m;
                         ((Range)Ws.Cells[ri, 3 + tY + i]).Value2 = 0.00m;
-                        ((Range)Ws.Cells[ri, 4 + + 2 * tY + i]).Value2 = 0.00m;
+                        ((Range)Ws.Cells[ri, 4 + 2 * tY + i]).Value2 = 0.00m;
                         ((Range)Ws.Cells[ri, 4 + 3 * tY + i]).Value2 = 0.00m;
                     }
                 }
@@ -264,10 +264,10 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                 for (int i = 0; i < tY; i++)
                 {
                     string cellR = ((Range)Ws.Cells[ri, 3 + i]).get_Address(Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
-                    string cellR3 = ((Range)Ws.Cells[ri, 4 + + 2 * tY + i]).get_Address(Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
+                    string cellR3 = ((Range)Ws.Cells[ri, 4 + 2 * tY + i]).get_Address(Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
                     ((Range)Ws.Cells[ri, 3 + i]).FormulaR1C1Local = "=SUMA(F" + ri_aux.ToString() + "C" + (3 + i).ToString() + ":F" + (ri - 1).ToString() + "C" + (3 + i).ToString() + ")";
                     ((Range)Ws.Cells[ri, 3 + tY + i]).FormulaR1C1Local = "=SUMA(F" + ri_aux.ToString() + "C" + (3 + tY + i).ToString() + ":F" + (ri - 1).ToString() + "C" + (3 + tY + i).ToString() + ")";
-                    ((Range)Ws.Cells[ri, 4 + + 2 * tY + i]).FormulaR1C1Local = "=SUMA(F" + ri_aux.ToString() + "C" + (4 + 2 * tY + i).ToString() + ":F" + (ri - 1).ToString() + "C" + (4 + 2 * tY + i).ToString() + ")";
+                    ((Range)Ws.Cells[ri, 4 + 2 * tY + i]).FormulaR1C1Local = "=SUMA(F" + ri_aux.ToString() + "C" + (4 + 2 * tY + i).ToString() + ":F" + (ri - 1).ToString() + "C" + (4 + 2 * tY + i).ToString() + ")";
                     ((Range)Ws.Cells[ri, 4 + 3 * tY + i]).FormulaLocal = "=SI(" + cellR + "=0;0;ABS(" + cellR3 + "/" + cellR + "))";
                 }
                 tots.Add(ri.ToString());
@@ -277,10 +277,10 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
             for (int i = 0; i < tY; i++)
             {
                 string cellR = ((Range)Ws.Cells[ri, 3 + i]).get_Address(Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
-                string cellR3 = ((Range)Ws.Cells[ri, 4 + + 2 * tY + i]).get_Address(Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
+                string cellR3 = ((Range)Ws.Cells[ri, 4 + 2 * tY + i]).get_Address(Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
                 ((Range)Ws.Cells[ri, 3 + i]).FormulaR1C1Local = "=F" + string.Join("C" + (3 + i).ToString() + "+F", totsSub) + "C" + (3 + i).ToString();
                 ((Range)Ws.Cells[ri, 3 + tY + i]).FormulaR1C1Local = "=F" + string.Join("C" + (3 + tY + i).ToString() + "+F", totsSub) + "C" + (3 + tY + i).ToString();
-                ((Range)Ws.Cells[ri, 4 + + 2 * tY + i]).FormulaR1C1Local = "=F" + string.Join("C" + (4 + + 2 * tY + i).ToString() + "+F", totsSub) + "C" + (4 + + 2 * tY + i).ToString();
+                ((Range)Ws.Cells[ri, 4 + 2 * tY + i]).FormulaR1C1Local = "=F" + string.Join("C" + (4 + 2 * tY + i).ToString() + "+F", totsSub) + "C" + (4 + 2 * tY + i).ToString();
                 ((Range)Ws.Cells[ri, 4 + 3 * tY + i]).FormulaLocal = "=SI(" + cellR + "=0;0;ABS(" + cellR3 + "/" + cellR + "))";
             }
 	        FormatoDeCeldas(Ws, iniR, ri, tY);

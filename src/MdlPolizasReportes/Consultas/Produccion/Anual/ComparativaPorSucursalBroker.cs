@@ -22,11 +22,11 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
 
         public void Generar(int desde, DateTime corte)
         {
-            DataSet ds       = (DataSet)Traer_Filtrado("SOL_SEG_PROD_CMP_ANUAL_X_SUC_BROKER", new object[] { "POR", desde, corte });
-            DataTable dtRep1 = ds.Tables[0];
-            ds.Tables.Remove(dtRep1);
+            DataSet ds = Traer_Filtrado("SOL_SEG_PROD_CMP_ANUAL_X_SUC_BROKER", new object[] { "POR", desde, corte });
+            DataTable dt = ds.Tables[0];
+            ds.Tables.Remove(dt);
 
-            ExportarSOL_SEG_PROD_CMP_ANUAL_X_SUC_BROKER(desde, corte, dtRep1);
+            ExportarSOL_SEG_PROD_CMP_ANUAL_X_SUC_BROKER(desde, corte, dt);
         }
 
         private void ExportarSOL_SEG_PROD_CMP_ANUAL_X_SUC_BROKER(int desde, DateTime corte, DataTable dt)
@@ -37,8 +37,8 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                 int hasta = corte.Year;
 
                 objApp = new ex.ApplicationClass();
-                ex.Workbooks booksG = objApp.Workbooks;
-                objBook = booksG.Add(Missing.Value);
+                ex.Workbooks objBooks = objApp.Workbooks;
+                objBook = objBooks.Add(Missing.Value);
                 ex.Sheets sheets = objBook.Worksheets;
                 ex.Worksheet Ws = (ex.Worksheet)sheets.get_Item(1);
                 Ws.Name = "Prod. Gen. " + desde.ToString() + " - " + hasta.ToString();
@@ -94,8 +94,7 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
             ex.Range vRange;
 
             int iniYear = desde;
-            int hasta = corte.Year;
-            int finalYear = hasta;
+            int finalYear = corte.Year;
             int nYears = finalYear - iniYear + 1;
             int initCurrRow = initialRow;
 
@@ -243,14 +242,14 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
                 }
 
 
-                int anio = Convert.ToInt32(row["año"]) - iniYear;
-                int cell = 2 + anio;
-                int cell2 = 3 + 2 * nYears + anio;
+                int offsetAnio = Convert.ToInt32(row["año"]) - iniYear;
+                int cell = 2 + offsetAnio;
+                int cell2 = 3 + 2 * nYears + offsetAnio;
 
                 Ws.Cells[initCurrRow, cell] = Convert.ToDecimal(Common.Common.DBNullToNull(row["prima_neta"]));
-                ((ex.Range)Ws.Cells[initCurrRow, 2 + nYears + anio]).FormulaR1C1Local = "=SI(F" + (totalBrokers + filaAuxInicio).ToString() + "C" + cell + "=0;0;F" + initCurrRow + "C" + cell + "/F" + (totalBrokers + filaAuxInicio).ToString() + "C" + cell + ")";
+                ((ex.Range)Ws.Cells[initCurrRow, 2 + nYears + offsetAnio]).FormulaR1C1Local = "=SI(F" + (totalBrokers + filaAuxInicio).ToString() + "C" + cell + "=0;0;F" + initCurrRow + "C" + cell + "/F" + (totalBrokers + filaAuxInicio).ToString() + "C" + cell + ")";
                 Ws.Cells[initCurrRow, cell2] = Convert.ToDecimal(Common.Common.DBNullToNull(row["Siniestros Pagados"]));
-                ((ex.Range)Ws.Cells[initCurrRow, 3 + 3 * nYears + anio]).FormulaR1C1Local = "=SI(F" + initCurrRow + "C" + cell + "=0;0;ABS(F" + initCurrRow + "C" + cell2 + "/F" + initCurrRow + "C" + cell + "))";
+                ((ex.Range)Ws.Cells[initCurrRow, 3 + 3 * nYears + offsetAnio]).FormulaR1C1Local = "=SI(F" + initCurrRow + "C" + cell + "=0;0;ABS(F" + initCurrRow + "C" + cell2 + "/F" + initCurrRow + "C" + cell + "))";
             }
 
             initCurrRow++;

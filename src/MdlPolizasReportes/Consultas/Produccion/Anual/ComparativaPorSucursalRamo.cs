@@ -337,8 +337,8 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
             {
                 objApp = new Microsoft.Office.Interop.Excel.Application();
                 
-                Microsoft.Office.Interop.Excel.Workbooks fgxWorkbooks = objApp.Workbooks;
-                objBook = fgxWorkbooks.Add(Missing.Value);
+                Microsoft.Office.Interop.Excel.Workbooks objBooks = objApp.Workbooks;
+                objBook = objBooks.Add(Missing.Value);
 
                 Microsoft.Office.Interop.Excel.Sheets sheets = objBook.Worksheets;
 
@@ -415,8 +415,7 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
         {
             Microsoft.Office.Interop.Excel.Range rangoexcel;
             rangoexcel = ws.get_Range(cell1, cell2);
-            Microsoft.Office.Interop.Excel.Font ElFiltro = rangoexcel.Font;
-            ElFiltro.Color = OColor(67, 101, 247);
+            rangoexcel.Font.Color = OColor(67, 101, 247);
         }
 
         public int OColor(int r, int g, int b)

@@ -24,10 +24,10 @@ namespace MdlPolizasReportes.Consultas.Produccion.Anual
 
         public void Generar(int desde, DateTime corte)
         {
-            DataSet _dsRez = this.Traer_Filtrado("SOL_SEG_PROD_CMP_ANUAL_X_SUC_RAMO_BROKER", "POR", desde, corte);
+            DataSet ds = this.Traer_Filtrado("SOL_SEG_PROD_CMP_ANUAL_X_SUC_RAMO_BROKER", "POR", desde, corte);
 
-            DataTable dt = _dsRez.Tables[0];
-            _dsRez.Tables.Remove(dt);
+            DataTable dt = ds.Tables[0];
+            ds.Tables.Remove(dt);
            
             ExportarSOL_SEG_PROD_CMP_ANUAL_X_SUC_RAMO_BROKER(desde, corte, dt);
         }
