@@ -128,9 +128,9 @@ namespace MdlPolizasReportes.Consultas
                 try
                 {
                     MostrarSplash(this);
-                    var optionsCsv = new DevExpress.XtraPrinting.XlsxExportOptionsEx { ExportType = DevExpress.Export.ExportType.WYSIWYG};
+                    var optionsXlsx = new DevExpress.XtraPrinting.XlsxExportOptionsEx { ExportType = DevExpress.Export.ExportType.WYSIWYG};
                     var tempfilepath = $@"{System.IO.Path.GetTempPath()}/ListadoPolizasLiberadas{DateTime.Now:yyyyMMddHHmmss}.xlsx";
-                    gcLiberadas.ExportToXlsx(tempfilepath, optionsCsv);
+                    gcLiberadas.ExportToXlsx(tempfilepath, optionsXlsx);
                     Conversiones.MostrarArchivo("xlsx", tempfilepath);
 
                     OcultarSplash();

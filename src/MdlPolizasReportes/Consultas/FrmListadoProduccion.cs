@@ -55,9 +55,9 @@ namespace MdlPolizasReportes.Consultas {
         }
 
         public override void metExportarFormaBase() {
-            DataSet lbl_ds = Consultar();
-            if (lbl_ds == null) return;
-            gridControl1.DataSource = lbl_ds.Tables[0];
+            DataSet ds = Consultar();
+            if (ds == null) return;
+            gridControl1.DataSource = ds.Tables[0];
             gridControl1.RefreshDataSource();
             CargaDeExcel.ExportExcel(gridControl1, $"ProdMensual_{DateTime.Now:ddMMyyyyHHmmss}.xlsx");
         }
@@ -87,7 +87,7 @@ namespace MdlPolizasReportes.Consultas {
                 string ramos = _mc.asignaValores(ramosDt, "id");
                 string tipoSeguro = _mc.asignaValores(tipoSeguroDt, "codigo");
 
-                object[] parametros1 = {
+                object[] parametros = {
                     _acceso.Empresa,
                     sucursal,
                     ramos,
@@ -102,7 +102,7 @@ namespace MdlPolizasReportes.Consultas {
                     null
                 };
 
-                DataSet ds = _traerFiltrado("SOL_SEGURO_POLIZAS_IMPX", parametros1);
+                DataSet ds = _traerFiltrado("SOL_SEGURO_POLIZAS_IMPX", parametros);
                 ds.Tables[0].TableName = "DATOS";
                 ds.Tables[1].TableName = "IMAGEN";
 

@@ -157,15 +157,15 @@ namespace MdlPolizasReportes.Consultas
                 return;
             }
 
-            string ver = "Pólizas Emitidas";
+            string subtitulo = "Pólizas Emitidas";
             string mEmiFac;
             string mtipoSeguro = _mc.asignaValores(ugTipoSeguro, "codigo");
 
-            if (TipoPoliza.Value.ToString() != "T") ver = ver + " " + TipoPoliza.Text;
+            if (TipoPoliza.Value.ToString() != "T") subtitulo = subtitulo + " " + TipoPoliza.Text;
 
-            if (TipoEstado.Value.ToString() != "T" && TipoPoliza.Value.ToString() == "D") ver = ver + " " + TipoEstado.Text;
+            if (TipoEstado.Value.ToString() != "T" && TipoPoliza.Value.ToString() == "D") subtitulo = subtitulo + " " + TipoEstado.Text;
 
-            if (TipoSituacion.Value.ToString() != "T") ver = ver + " " + TipoSituacion.Text;
+            if (TipoSituacion.Value.ToString() != "T") subtitulo = subtitulo + " " + TipoSituacion.Text;
 
             if (TipoPoliza.Value.ToString() == "D")
             {
@@ -197,7 +197,7 @@ namespace MdlPolizasReportes.Consultas
             {
                 var rpt = new rptListadoPolizas { DataSource = ds };
                 rpt.lblTitulo.Text = mtitulo;
-                rpt.lblsubtitulo.Text = ver;
+                rpt.lblsubtitulo.Text = subtitulo;
                 rpt.lblUsuario.Text = _codigoUsuario;
                 rpt.lblDesde.Text = string.Format("{0} Desde : {1:dd/MM/yyyy} - Hasta : {2:dd/MM/yyyy} ", mEmiFac,
                     dfDesde.DateTime, dfHasta.DateTime);
@@ -215,7 +215,7 @@ namespace MdlPolizasReportes.Consultas
             {
                 var rpt = new rptListadoPolizasRea { DataSource = ds };
                 rpt.lblTitulo.Text = mtitulo;
-                rpt.lblsubtitulo.Text = ver;
+                rpt.lblsubtitulo.Text = subtitulo;
                 rpt.lblUsuario.Text = _codigoUsuario;
                 rpt.lblDesde.Text = string.Format("{0} Desde : {1:dd/MM/yyyy} - Hasta : {2:dd/MM/yyyy} ", mEmiFac,
                     dfDesde.DateTime, dfHasta.DateTime);

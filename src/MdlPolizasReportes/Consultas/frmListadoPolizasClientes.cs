@@ -109,7 +109,7 @@ namespace MdlPolizasReportes.Consultas
 
             if (uosTipoPoliza.Value.ToString() == "D") tipoEstado = uosTipoEstado.Value.ToString();
 
-            object[] parametros = { _codigoEmpresa, sucursales, clientes, uosTipoPoliza.Value.ToString(), tipoSeguro, Convert.ToDateTime(udteDesde.Value), Convert.ToDateTime(udteHasta.Value), uosTipoSituacion.Value.ToString(), ",", tipoEstado };
+            object[] parametros = { _codigoEmpresa, sucursales, clientes, uosTipoPoliza.Value.ToString(), tipoSeguro, udteDesde.Value, udteHasta.Value, uosTipoSituacion.Value.ToString(), ",", tipoEstado };
 
             DataSet ds = TraerFiltrado("SOL_SEGURO_POLIZAS_CLIENTE_IMPX", parametros);
             ds.DataSetName = "dsPolizas_Reportes";
@@ -300,8 +300,8 @@ namespace MdlPolizasReportes.Consultas
                 udteDesde.MinDate = Convert.ToDateTime("01/01/1753");
                 udteDesde.MaxDate = Convert.ToDateTime("31/12/9998"); 
 
-                string tipoPolizas = uosTipoSituacion.Value.ToString();
-                if (tipoPolizas == "V")
+                string tipoSituacion = uosTipoSituacion.Value.ToString();
+                if (tipoSituacion == "V")
                 {
                     ugbFechas.Text = "Fecha de Vencimiento";
                     udteHasta.MaxDate = DateTime.Now.AddDays(-1);
@@ -309,7 +309,7 @@ namespace MdlPolizasReportes.Consultas
                     udteDesde.Value = Convert.ToDateTime("01/" + DateTime.Now.Month + "/" + DateTime.Now.Year);
                     udteDesde.MaxDate = Convert.ToDateTime("01/" + DateTime.Now.Month + "/" + DateTime.Now.Year);
                 }
-                else if (tipoPolizas == "PV")
+                else if (tipoSituacion == "PV")
                 {
                     ugbFechas.Text = "Fecha de Pólizas por Vencer";
                     udteDesde.Value = DateTime.Now.AddDays(-1);

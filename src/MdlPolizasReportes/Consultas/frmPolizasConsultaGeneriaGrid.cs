@@ -85,25 +85,25 @@ namespace MdlPolizasReportes.Consultas
                     }
                 }
                 _dtrelacion = ds.Tables[0].Copy();
-                DataTable x = _dtrelacion.DefaultView.ToTable(true, new string[] { "tabla1", "tabla2" });
-                foreach (DataRow row in x.Rows)
+                DataTable paresDeTablas = _dtrelacion.DefaultView.ToTable(true, new string[] { "tabla1", "tabla2" });
+                foreach (DataRow row in paresDeTablas.Rows)
                 {
                     int tabla1 = Int32.Parse(row["tabla1"].ToString());
                     int tabla2 = Int32.Parse(row["tabla2"].ToString());
                     var select = _dtrelacion.Select("tabla1 = " + tabla1.ToString() + " and tabla2 = " + tabla2.ToString());
-                    var dataColumn = new DataColumn[select.Length];
-                    var dataColumn2 = new DataColumn[select.Length];
+                    var columnasPadre = new DataColumn[select.Length];
+                    var columnasHijo = new DataColumn[select.Length];
                     var count = 0;
                     foreach (DataRow dataRow in select)
                     {
-                        dataColumn[count] = _data.Tables[tabla1].Columns[dataRow["pk"].ToString()];
-                        dataColumn2[count] = _data.Tables[tabla2].Columns[dataRow["fk"].ToString()];
+                        columnasPadre[count] = _data.Tables[tabla1].Columns[dataRow["pk"].ToString()];
+                        columnasHijo[count] = _data.Tables[tabla2].Columns[dataRow["fk"].ToString()];
                         count++;
                     }
                     var dataRelation = new DataRelation(
                         _data.Relations.Count == 0 ? "Detalle" : "Detalle" + _data.Relations.Count,
-                        dataColumn,
-                        dataColumn2);
+                        columnasPadre,
+                        columnasHijo);
                     _data.Relations.Add(dataRelation);
                 }
                 gcDocumentos.DataSource = _data.Tables[0];
@@ -120,7 +120,6 @@ namespace MdlPolizasReportes.Consultas
                         var dr = _dtrelacion.Select("pk = '" + col.FieldName + "' or fk='" + col.FieldName + "'");
                         for (int i = 0; i < dr.Length; i++)
                         {
-                            DataRow row = dr[i];
                             col.Visible = false;
                             break;
                         }
@@ -153,7 +152,6 @@ namespace MdlPolizasReportes.Consultas
                         var dr = _dtrelacion.Select("pk = '" + col.FieldName + "' or fk='" + col.FieldName + "'");
                         for (int i = 0; i < dr.Length; i++)
                         {
-                            DataRow row = dr[i];
                             col.Visible = false;
                             break;
                         }

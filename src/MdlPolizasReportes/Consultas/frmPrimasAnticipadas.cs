@@ -24,8 +24,8 @@ namespace MdlPolizasReportes.Consultas
             this.InitializeComponent();
             this._traerFiltrado = traerFiltrado;
 
-            DateTime fechaActual = new DateTime(System.DateTime.Now.Year, System.DateTime.Now.Month, 1);
-            this.dateDesde.Value = fechaActual;
+            DateTime primerDiaDelMes = new DateTime(System.DateTime.Now.Year, System.DateTime.Now.Month, 1);
+            this.dateDesde.Value = primerDiaDelMes;
             this.dateHasta.Value = System.DateTime.Now;
             this.utbm_menu.Visible = false;
         }
