@@ -162,8 +162,7 @@ namespace MdlPolizasReportes.Impresion.Clases
                 det.Rows.Add(r);
             }
 
-            var codePoliza = "codigoPoliza";
-            DataColumn parent1 = factura.Tables["FACTURA"].Columns[codePoliza];
+            DataColumn parent1 = factura.Tables["FACTURA"].Columns["codigoPoliza"];
             string table1Name = factura.Tables["FACTURA"].TableName;
             DataColumn child1 = factura.Tables["FacturaDetalle"].Columns["detalleAdicional"];
             string table2Name = factura.Tables["FacturaDetalle"].TableName;
@@ -757,7 +756,7 @@ namespace MdlPolizasReportes.Impresion.Clases
 
                     default:
                         var tipoEndoso = int.Parse(dsPoliza.Tables["FACTURA"].Rows[0]["tipoEndoso"].ToString());
-                        var miRepote = cp.Ramo == 1 && (tipoEndoso == 1 || tipoEndoso == 7) ? new UserControls.Reportes.Rpt.Emision.Condiciones_Particulares.IT.rpt_cp_it_poliza() :
+                        var condicionesParticulares = cp.Ramo == 1 && (tipoEndoso == 1 || tipoEndoso == 7) ? new UserControls.Reportes.Rpt.Emision.Condiciones_Particulares.IT.rpt_cp_it_poliza() :
                             cp.Ramo == 2 && (tipoEndoso == 1 || tipoEndoso == 7) ? new UserControls.Reportes.Rpt.Emision.Condiciones_Particulares.IT.rpt_cp_it_poliza() :
                             cp.Ramo == 1 && (tipoEndoso != 1 && tipoEndoso != 7) && tipoEndoso != 11 ? new UserControls.Reportes.Rpt.Emision.Condiciones_Particulares.IT.rpt_cp_it_anexo() :
                             cp.Ramo == 2 && (tipoEndoso != 1 && tipoEndoso != 7) && tipoEndoso != 11 ? new UserControls.Reportes.Rpt.Emision.Condiciones_Particulares.IT.rpt_cp_it_anexo() :
@@ -771,7 +770,6 @@ namespace MdlPolizasReportes.Impresion.Clases
                             tipoEndoso == 11 ? new UserControls.Reportes.Rpt.Emision.Condiciones_Particulares.rptAnexoExtension(dsPoliza) :
                             ((XtraReport)new UserControls.Reportes.Rpt.Emision.Condiciones_Particulares.rptCondParticulares(imprimeDetalle));
 
-                        var condicionesParticulares = miRepote;
                         condicionesParticulares.DataSource = dsPoliza;
                         condicionesParticulares.PrintingSystem.ContinuousPageNumbering = true;
                         condicionesParticulares.CreateDocument();
@@ -833,12 +831,12 @@ namespace MdlPolizasReportes.Impresion.Clases
                             datosFlotante.Tables[1].Columns["poliza"],
                             datosFlotante.Tables[1].Columns["anexo"]};
 
-                    var hijasLetrasCuotas = new[] { datosFlotante.Tables[0].Columns["ciaId"],
+                    var hijasFlotanteDetalle = new[] { datosFlotante.Tables[0].Columns["ciaId"],
                             datosFlotante.Tables[0].Columns["sucursal"],
                             datosFlotante.Tables[0].Columns["ramoId"],
                             datosFlotante.Tables[0].Columns["poliza"],
                             datosFlotante.Tables[0].Columns["anexo"]};
-                    datosFlotante.Relations.Add("dtFlotante_dtFlotanteDetalle", parent1Columnas, hijasLetrasCuotas);
+                    datosFlotante.Relations.Add("dtFlotante_dtFlotanteDetalle", parent1Columnas, hijasFlotanteDetalle);
 
                     liquidacion.DataSource = datosFlotante;
 

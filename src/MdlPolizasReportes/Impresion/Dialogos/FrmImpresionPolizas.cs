@@ -82,7 +82,7 @@ namespace MdlPolizasReportes.Impresion.Dialogos
 
                 if (IsMdiChild)
                 {
-                    var polizas = new CodigoPoliza(Convert.ToString(_codigoEmpresa), Convert.ToInt64(plSucursal.Value),Convert.ToInt32(plRamo.Value), Convert.ToInt32(plPoliza.Value), txtAnexo.Text, 0);
+                    var polizas = new CodigoPoliza(_codigoEmpresa, Convert.ToInt64(plSucursal.Value),Convert.ToInt32(plRamo.Value), Convert.ToInt32(plPoliza.Value), txtAnexo.Text, 0);
 
                     var impresion = new ImpresionPolizas(TraerFiltrado, Transaction);
 
@@ -133,8 +133,8 @@ namespace MdlPolizasReportes.Impresion.Dialogos
             {
                 dsSucursales = Transaction(dsSucursales);
                 plSucursal.BeginUpdate();
-                foreach (DataRow RAMO in dsSucursales.Tables[0].Rows)
-                    plSucursal.Items.Add(RAMO["seguri_codigo"], Convert.ToString(RAMO["seguri_descripcion"]));
+                foreach (DataRow sucursal in dsSucursales.Tables[0].Rows)
+                    plSucursal.Items.Add(sucursal["seguri_codigo"], Convert.ToString(sucursal["seguri_descripcion"]));
             }
             catch (Exception ex)
             {
@@ -279,7 +279,7 @@ namespace MdlPolizasReportes.Impresion.Dialogos
 
                 if (IsMdiChild)
                 {
-                    var polizas = new CodigoPoliza(Convert.ToString(_codigoEmpresa), Convert.ToInt64(plSucursal.Value),Convert.ToInt32(plRamo.Value), Convert.ToInt32(plPoliza.Value), txtAnexo.Text, 0);
+                    var polizas = new CodigoPoliza(_codigoEmpresa, Convert.ToInt64(plSucursal.Value),Convert.ToInt32(plRamo.Value), Convert.ToInt32(plPoliza.Value), txtAnexo.Text, 0);
 
                     var impresion = new ImpresionPolizas(TraerFiltrado, Transaction);
                     impresion.Transaction += Transaction;
@@ -355,14 +355,14 @@ namespace MdlPolizasReportes.Impresion.Dialogos
 
         private void SetPoliza(DataSet dsPoliza)
         {
-            DataTable dr = dsPoliza.Tables[0];
-            if (dr.Rows.Count > 0)
+            DataTable dt = dsPoliza.Tables[0];
+            if (dt.Rows.Count > 0)
             {
-                plPoliza.Value = dr.Rows[0]["poliza"];
-                txtAnexo.Text = dr.Rows[0]["anexo"].ToString();
-                plRamo.Value = dr.Rows[0]["ramoId"];
-                plSucursal.Value = dr.Rows[0]["sucursalId"];
-                txtCliente.Text = dr.Rows[0]["Solicitante"].ToString();
+                plPoliza.Value = dt.Rows[0]["poliza"];
+                txtAnexo.Text = dt.Rows[0]["anexo"].ToString();
+                plRamo.Value = dt.Rows[0]["ramoId"];
+                plSucursal.Value = dt.Rows[0]["sucursalId"];
+                txtCliente.Text = dt.Rows[0]["Solicitante"].ToString();
             }
             else
             {

@@ -65,7 +65,7 @@ namespace MdlPolizasReportes.Impresion.Dialogos
 
                 if (IsMdiChild)
                 {
-                    var CodigoPoliza = new CodigoPoliza(Convert.ToString(_codigoEmpresa), Convert.ToInt64(plSucursal.Value), Convert.ToInt32(plRamo.Value), Convert.ToInt32(plPoliza.Value), plAnexo.Value.ToString(), 0);
+                    var CodigoPoliza = new CodigoPoliza(_codigoEmpresa, Convert.ToInt64(plSucursal.Value), Convert.ToInt32(plRamo.Value), Convert.ToInt32(plPoliza.Value), plAnexo.Value.ToString(), 0);
 
                     var imprimir = new Clases.ImpresionPolizas(Traer_Filtrado, Transaction);
                     imprimir.Transaction += Transaction;
@@ -224,7 +224,7 @@ namespace MdlPolizasReportes.Impresion.Dialogos
 
                 if (IsMdiChild)
                 {
-                    var CodigoPoliza = new CodigoPoliza(Convert.ToString(_codigoEmpresa), Convert.ToInt64(plSucursal.Value), Convert.ToInt32(plRamo.Value), Convert.ToInt32(plPoliza.Value), plAnexo.Value.ToString(), 0);
+                    var CodigoPoliza = new CodigoPoliza(_codigoEmpresa, Convert.ToInt64(plSucursal.Value), Convert.ToInt32(plRamo.Value), Convert.ToInt32(plPoliza.Value), plAnexo.Value.ToString(), 0);
 
                     var imprimir = new Clases.ImpresionPolizas(Traer_Filtrado, Transaction);
                     imprimir.Transaction += Transaction;
