@@ -37,7 +37,7 @@ namespace DevExpress.XtraPrinting
                 hoja.Columns.Add(titulo, typeof(object));
             }
             foreach (var fila in vista.Filas)
-                hoja.Rows.Add(columnas.Select(c => vista.ExportaTexto(c) ? vista.TextoMostrado(c, fila) : vista.ValorCelda(c, fila) ?? (object)DBNull.Value).ToArray());
+                hoja.Rows.Add(columnas.Select(c => vista.ExportaTexto(c) ? vista.TextoMostrado(c, fila) : vista.ValorCelda(c, fila) ?? DBNull.Value).ToArray());
             MiniExcel.SaveAs(ruta, hoja, overwriteFile: true);
         }
     }

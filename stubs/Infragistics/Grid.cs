@@ -346,9 +346,9 @@ namespace Infragistics.Win.UltraWinGrid
     public delegate void CellEventHandler(object sender, CellEventArgs e);
 
     /// <summary>La celda de la fila de filtro de una columna: el texto escrito.</summary>
-    public class FilterCell
+    public class UltraGridFilterCell
     {
-        internal FilterCell(UltraGridColumn column, string text)
+        internal UltraGridFilterCell(UltraGridColumn column, string text)
         {
             Column = column;
             Text = text;
@@ -364,8 +364,8 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class FilterCellValueChangedEventArgs : EventArgs
     {
-        internal FilterCellValueChangedEventArgs(FilterCell filterCell) { FilterCell = filterCell; }
-        public FilterCell FilterCell { get; }
+        internal FilterCellValueChangedEventArgs(UltraGridFilterCell filterCell) { FilterCell = filterCell; }
+        public UltraGridFilterCell FilterCell { get; }
     }
 
     public delegate void FilterCellValueChangedEventHandler(object sender, FilterCellValueChangedEventArgs e);
@@ -416,7 +416,7 @@ namespace Infragistics.Win.UltraWinGrid
                 base.DataSource = null;
                 Columns.Clear();
                 var columnas = new List<UltraGridColumn>();
-                object origen = (object)_vista ?? value;
+                object origen = _vista ?? value;
                 if (origen != null)
                     foreach (PropertyDescriptor propiedad in BindingContext[origen, DataMember].GetItemProperties())
                     {
@@ -599,7 +599,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (_reponiendo) return;
             var caja = (TextBox)sender;
-            var args = new FilterCellValueChangedEventArgs(new FilterCell((UltraGridColumn)caja.Tag, caja.Text));
+            var args = new FilterCellValueChangedEventArgs(new UltraGridFilterCell((UltraGridColumn)caja.Tag, caja.Text));
             FilterCellValueChanged?.Invoke(this, args);
             if (args.FilterCell.Cancelado)
             {
